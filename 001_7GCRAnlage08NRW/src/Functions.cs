@@ -1,0 +1,6 @@
+/// <summary>
+/// Holds no members yet, so there is nothing to call.
+/// </summary>
+public static class Functions
+{
+}

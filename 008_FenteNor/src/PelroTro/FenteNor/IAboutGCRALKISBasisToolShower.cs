@@ -1,0 +1,10 @@
+namespace PelroTro.FenteNor
+{
+   /// <summary>
+   /// Displays the about information of the tool.
+   /// </summary>
+   public interface IAboutGCRALKISBasisToolShower
+    {
+       void DoIt();
+    }
+}

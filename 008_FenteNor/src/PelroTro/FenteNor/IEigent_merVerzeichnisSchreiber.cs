@@ -1,0 +1,10 @@
+namespace PelroTro.FenteNor
+{
+    /// <summary>
+    /// Writes the list of owners.
+    /// </summary>
+    public interface IEigentümerVerzeichnisSchreiber
+    {
+        void DoIt();
+    }
+}

@@ -1,0 +1,10 @@
+using PelroTro;
+
+
+public static class Functions
+    {
+
+    static Functions()
+        {
+        }
+    }

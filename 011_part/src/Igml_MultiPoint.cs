@@ -1,0 +1,8 @@
+using PelroTro;
+
+
+public interface Igml_MultiPoint:Igml_
+    {
+    PointMembers pointMembers { get; }
+
+    }

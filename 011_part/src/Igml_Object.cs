@@ -1,0 +1,9 @@
+public interface Igml_Object
+    {
+    string id { get; set; }
+
+    /// <summary>
+    /// zB = Flurstueck
+    /// </summary>
+    string Objekt_Klassenname { get; }
+    }

@@ -1,0 +1,6 @@
+public static class Functions
+{
+    static Functions()
+    {
+    }
+}

@@ -1,0 +1,11 @@
+#region
+
+
+#endregion
+
+/// <summary>
+/// Static container that holds no members yet.
+/// </summary>
+public static class Functions
+{
+}
