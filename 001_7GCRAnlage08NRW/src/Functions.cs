@@ -1,6 +1,6 @@
 /// <summary>
 /// Holds no members yet, so there is nothing to call.
 /// </summary>
-public static class Functions
+public static partial class Functions
 {
 }

@@ -1,6 +1,6 @@
 using System;
 
-public static class Functions
+public static partial class Functions
 {
 	/// <summary>
 	/// WPF requires a single-threaded apartment on the thread that creates and runs the

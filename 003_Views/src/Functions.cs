@@ -2,12 +2,8 @@ using System.Windows;
 using System.Windows.Controls;
 
 /// <summary>
-/// Static class with an empty static constructor, so it holds no state and needs no initialization
-/// order.
+/// One part of the global Functions class; this part declares no members.
 /// </summary>
-public static class Functions
+public static partial class Functions
 {
-	static Functions()
-	{
-	}
 }

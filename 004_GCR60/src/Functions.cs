@@ -1,9 +1,3 @@
-public static class Functions
+public static partial class Functions
 {
-	/// <summary>
-	/// Empty static constructor; the class holds no state to initialise.
-	/// </summary>
-	static Functions()
-	{
-	}
 }

@@ -1,9 +1,3 @@
-public static class Functions
+public static partial class Functions
 {
-	/// <summary>
-	/// Empty static constructor; the class holds no members.
-	/// </summary>
-	static Functions()
-	{
-	}
 }

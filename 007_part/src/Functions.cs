@@ -1,7 +1,5 @@
 /// <summary>
-/// Declares no members, and its empty static constructor does nothing on first use.
+/// One part of the global Functions class; this part declares no members.
 /// </summary>
-public static class Functions {
-    static Functions() {
-    }
+public static partial class Functions {
 }

@@ -1,9 +1,6 @@
 /// <summary>
-/// Explicit static constructor keeps the type from being marked beforefieldinit.
+/// One part of the global Functions class; this part declares no members.
 /// </summary>
-public static class Functions
+public static partial class Functions
 {
-    static Functions()
-    {
-    }
 }

@@ -1,10 +1,7 @@
 using PelroTro;
 
 
-public static class Functions
+public static partial class Functions
     {
 
-    static Functions()
-        {
-        }
     }

@@ -10,12 +10,8 @@ using FM_NAS_Basis_Attributes;
 using FM_NAS_Basis_Personen_Bestand;
 using FM_NAS_Basis_14000_PunktOrte;
 
-public static class Functions
+public static partial class Functions
 {   
-	static Functions()
-	{
-	
-	}
 }
 
 

@@ -1,6 +1,6 @@
 /// <summary>
 /// Holds no members, so it adds nothing callers can use.
 /// </summary>
-public static class Functions
+public static partial class Functions
 {
 }

@@ -1,11 +1,8 @@
 using PelroTro.VelbeTra;
 using System.Collections.Generic;
 using System.Text;
-public static class Functions
+public static partial class Functions
 {
-	static Functions()  // This is a static constructor.
-	{
-	}
 }
 
 namespace PelroTro.FenteNor

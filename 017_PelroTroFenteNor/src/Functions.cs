@@ -1,10 +1,6 @@
 /// <summary>
-/// Holds no members; the empty static constructor only marks the class as having explicit static
-/// initialisation.
+/// One part of the global Functions class; this part declares no members.
 /// </summary>
-public static class Functions
+public static partial class Functions
 {
-    static Functions()
-    {
-    }
 }

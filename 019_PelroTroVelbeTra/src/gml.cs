@@ -9,7 +9,7 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 using System.Linq;
 
-public static  class Functions
+public static partial class Functions
 {
 }
 namespace PelroTro.VelbeTra

@@ -5,11 +5,8 @@ using PelroTro.VelbeTra;
 using PelroTro.FenteNor;
 using PelroTro.GML;
 
-public static class Functions
+public static partial class Functions
 {
-    static Functions()
-    {
-    }
 }
 namespace PelroTro.FenteNor
 {

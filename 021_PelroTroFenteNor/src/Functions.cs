@@ -4,6 +4,6 @@ using Microsoft.Win32;
 /// <summary>
 /// Empty static class; it holds no members and is referenced nowhere in these files.
 /// </summary>
-public static class Functions
+public static partial class Functions
 {
 }

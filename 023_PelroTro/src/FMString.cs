@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime;
 using System.Text;
-using XSharp;
 #pragma warning disable 1591
 
 namespace PelroTro

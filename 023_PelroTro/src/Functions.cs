@@ -1,6 +1,3 @@
-public static class Functions
+public static partial class Functions
 {
-    static Functions()
-    {
-    }
 }

@@ -4,7 +4,7 @@ using Microsoft.Win32;
 using PelroTro.ViewModelSupport;
 using Controllers;
 
-public static class Functions { }
+public static partial class Functions { }
 
 namespace PelroTro.CsvNachNasErh
 {

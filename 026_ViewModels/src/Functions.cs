@@ -6,6 +6,6 @@
 /// <summary>
 /// Static container that holds no members yet.
 /// </summary>
-public static class Functions
+public static partial class Functions
 {
 }

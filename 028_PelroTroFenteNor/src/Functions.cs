@@ -1,9 +1,6 @@
 /// <summary>
-/// Static class with no members; the empty static constructor gives it no initialisation work.
+/// One part of the global Functions class; this part declares no members.
 /// </summary>
-public static class Functions
+public static partial class Functions
 { 
-	static Functions()
-	{
-	}
 } //end of static class Functions

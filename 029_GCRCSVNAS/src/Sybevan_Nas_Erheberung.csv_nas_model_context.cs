@@ -1,6 +1,6 @@
 /// <summary>
 /// Holds no members; it groups nothing yet.
 /// </summary>
-public static class Functions
+public static partial class Functions
 {
 }

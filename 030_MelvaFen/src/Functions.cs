@@ -3,11 +3,8 @@ using GCRGlobalsInterfaces;
 using Syvato.GCR.GCRGlobalsInterfaces;
 
 /// <summary>
-/// Static holder with an empty static constructor; it declares no members.
+/// One part of the global Functions class; this part declares no members.
 /// </summary>
-public static class Functions
+public static partial class Functions
 {
-    static Functions()
-    {
-    }
 }

@@ -1,6 +1,6 @@
 /// <summary>
 /// Static holder for shared helper methods; it declares no members.
 /// </summary>
-public static class Functions
+public static partial class Functions
     {
     }
