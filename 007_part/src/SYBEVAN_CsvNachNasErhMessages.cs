@@ -1,3 +1,6 @@
+// The controller and the model name this class GCR_CsvNachNasErhMessages: one class, so the ids match.
+global using GCR_CsvNachNasErhMessages = SYBEVAN_CsvNachNasErhMessages;
+
 public sealed class SYBEVAN_CsvNachNasErhMessages {
     public static string AuswahlCsvDatei;
     public static string LeseBestandsdaten;

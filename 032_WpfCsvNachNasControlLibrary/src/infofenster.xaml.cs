@@ -12,5 +12,7 @@ namespace WpfCsvNachNasControlLibrary {
             this.DataContext = dataContext;
             InitializeComponent();
         }
+
+        private void ZurückButton_Click(object sender, RoutedEventArgs e) { ((ViewModels.Ausgabe_ViewModel)this.DataContext).ZurückButton(); }
     }
 }

@@ -212,11 +212,9 @@ namespace GCR60
 
 
 		/// <summary>
-		/// This hides the base Initialize rather than overriding it, so a call through a base-typed
-		/// reference runs only the base version. The base version is not called from here; only the
-		/// output file name is set on the base.
+		/// Sets the defaults of a new configuration; of the base only the output file name is set.
 		/// </summary>
-		public new void Initialize() {
+		public void Initialize() {
 
 			// base
             _Ausgabedatei = "NAS-ERH.xml";
