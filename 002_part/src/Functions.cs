@@ -3,10 +3,15 @@ using System;
 public static partial class Functions
 {
 	/// <summary>
-	/// WPF requires a single-threaded apartment on the thread that creates and runs the
-	/// Application.
+	/// The program's entry point. WPF requires a single-threaded apartment on the thread that
+	/// creates and runs the Application.
 	/// </summary>
 	[STAThread]
+	public static int Main()
+	{
+		return Start();
+	}
+
 	public static int Start()
 	{
 		int result;

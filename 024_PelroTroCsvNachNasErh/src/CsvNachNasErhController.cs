@@ -3,6 +3,7 @@ using System.Windows;
 using Microsoft.Win32;
 using PelroTro.ViewModelSupport;
 using Controllers;
+using GCR_CSVNAS;
 
 public static partial class Functions { }
 

@@ -107,7 +107,7 @@ public sealed class AusgleichPunkt
         Hoch = coord;
         // The leading 2000000 restores the part cut off above, e.g. 312319.307 becomes 2312319.307
         // before the number is adjusted.
-        PKN = SYBEVAN60.SYBEVAN60Util.JustierePKZ2SYBEVAN(pkz, 2000000.0f + Rechts, Hoch);
+        PKN = GCR60.GCR60Util.JustierePKZ2GCR(pkz, 2000000.0f + Rechts, Hoch, GCR60.GCRPKZMischen.None);
 
         int numobs = 0;
         try

@@ -8,14 +8,10 @@ using GCR60;
 using PelroTro;
 using PelroTro.FenteNor;
 using PelroTro.VelbeTra;
-using _8_GCR_Utilities_NUnit;
-using FM_gml;
-using GCR_NASBasistool;
+using _8_GCR_Anlage08_NRW;
+using Anlagen;
 using GCRNASClassFactory;
-using GCRNASInterfaces;
 using MelvaFen;
-using GCR_CSVNAS.GCR_NASErh_Messages;
-using GCR_CSVNAS.GCR_NASErh_Services;
 using GalaSoft.MvvmLight.Messaging;
 using NUnit.Framework;
 

@@ -1,4 +1,5 @@
 using GalaSoft.MvvmLight.Messaging;
+using GCR_CSVNAS;
 using System.Text;
 
 namespace Service
