@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using GCRGlobalsInterfaces;
-using Syvato.GCR.GCRGlobalsInterfaces;
 
 /// <summary>
 /// One part of the global Functions class; this part declares no members.

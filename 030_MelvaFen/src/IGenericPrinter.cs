@@ -106,11 +106,11 @@ namespace MelvaFen
     float GetTextLength(string text);
     void SetDocInfo(DocInfo docInfo);
     void SetMargins(float leftMargin, float topMargin);
-    void SetMargins(float leftMargin, float topMargin, float rightMargin, float bottomMargin);
+    void SetMargins(float left, float above, float right, float below);
     void SetNextMargins(float leftMargin, float topMargin);
     void SetPageSettingsA4Portrait();
     void SetPageSettingsA4Landscape();
-    void SetActualFont(SYBEVANFont font);
+    void SetActualFont(GCRFont font);
     void SetActualPage(IGenericPrinterPage page);
     void SetActualTextPosition(float horizontal, float vertical);
     /// <summary>

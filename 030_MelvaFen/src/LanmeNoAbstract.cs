@@ -1,10 +1,7 @@
 using System;
-using GCRGlobalsInterfaces;
 using Syncfusion.Pdf;
 using Syncfusion.Pdf.Graphics;
-using Syncfusion.Pdf.Parsing;
 using Syncfusion.Pdf.Interactive;
-using Syvato.GCR.GCRGlobalsInterfaces;
 
 namespace MelvaFen
 {
@@ -14,7 +11,7 @@ namespace MelvaFen
     /// Attribute sind an __ zu erkennen. Die MethodenNamen sind für den Basic Konverter optimiert.
     /// Das heißt es ist möglich die dazugehörigen Basic Methoden einzutragen.
     /// </summary>
-    public abstract class LanmeNoAbstract : GCRGlobalsInterfaces.ILanmeNo
+    public abstract class LanmeNoAbstract : ILanmeNo
     {
 
         #region Options

@@ -66,7 +66,7 @@ namespace MelvaFen
         /// <summary>
         /// Builds the same style key as the Word output but neither stores nor uses it.
         /// </summary>
-        public override void PrLogFont(SYBEVANFont Pr_Font)
+        public override void PrLogFont(GCRFont Pr_Font)
         {
             string fonti = " "; //space für normal
             if (Pr_Font.Underline) { fonti += "U"; }

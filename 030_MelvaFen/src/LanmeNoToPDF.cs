@@ -1,9 +1,7 @@
 using System;
 using Syncfusion.Pdf;
 using Syncfusion.Pdf.Graphics;
-using Syncfusion.Pdf.Parsing;
 using Syncfusion.Pdf.Interactive;
-using Syvato.GCR.GCRGlobalsInterfaces;
 
 namespace MelvaFen
 {

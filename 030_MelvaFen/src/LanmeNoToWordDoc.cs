@@ -133,7 +133,7 @@ namespace MelvaFen
         /// The key starts with a space for plain text and gets one letter per attribute, e.g. bold
         /// red superscript gives " BRS". Font name and size are always Courier New 10 here.
         /// </summary>
-        public override void PrLogFont(SYBEVANFont Pr_Font)
+        public override void PrLogFont(GCRFont Pr_Font)
         {
             string fonti = " "; //space für normal
 

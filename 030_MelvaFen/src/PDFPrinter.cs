@@ -139,7 +139,7 @@ namespace MelvaFen
             ActualSection.PageSettings.Orientation = PdfPageOrientation.Landscape;
             ActualSection.PageSettings.Size = PdfPageSize.A4;
         }
-        void IGenericPrinter.SetActualFont(SYBEVANFont fontDescription)
+        void IGenericPrinter.SetActualFont(GCRFont fontDescription)
         {
             string fonti;
             PdfFontStyle fontStyle = PdfFontStyle.Regular;

@@ -1,4 +1,3 @@
-using SYBEVANGlobalsVars;
 
 
 namespace MelvaFen
@@ -37,31 +36,6 @@ namespace MelvaFen
       // TableTest writes into Section, so it must run after the section has been added.
       TableTest();
     }
-    /// <summary>
-    /// Never called in this class; it needs FirstParagraph, so it would only work after Init or
-    /// SetNewPage.
-    /// </summary>
-    private void ShapeTest()
-    {
-      Syncfusion.DocIO.DLS.Shape aShape = FirstParagraph.AppendShape(Syncfusion.DocIO.DLS.AutoShapeType.Rectangle, 100, 75);
-      aShape.AlternativeText = "demo shape";
-      aShape.FillFormat.Color = System.Drawing.Color.LightBlue;
-      aShape.HorizontalAlignment = Syncfusion.DocIO.ShapeHorizontalAlignment.Left;
-      aShape.HorizontalOrigin = Syncfusion.DocIO.DLS.HorizontalOrigin.Character;
-      aShape.LineFormat.Line = true;
-      aShape.LineFormat.Style = Syncfusion.DocIO.DLS.LineStyle.ThinThin;
-      aShape.Name = "Rectangle";
-      aShape.Title = "Rectangle shape demo";
-      aShape.VerticalAlignment = Syncfusion.DocIO.ShapeVerticalAlignment.Top;
-      aShape.VerticalOrigin = Syncfusion.DocIO.DLS.VerticalOrigin.Paragraph;
-      aShape.WrapFormat.TextWrappingStyle = Syncfusion.DocIO.DLS.TextWrappingStyle.Square;
-      string text = "Lorem ipsum dolor sit amet, lacus amet amet ultricies. Quisque mi venenatis morbi libero, orci dis, " +
-        "mi ut et class porta, massa ligula magna enim, aliquam orci vestibulum Turpis facilisis vitae consequat, cum a a,"+
-        "turpis dui consequat massa in dolor per, felis non amet.Auctor eleifend in omnis elit vestibulum, donec non elementum tellus est" +
-        " mauris, id aliquam, at lacus, arcu pretium proin lacus dolor et. Eu tortor, vel ultrices amet dignissim mauris vehicula";
-      aShape.TextBody.AddParagraph().AppendText(text);
-    }
-
     private void TableTest()
     {
       // add table
@@ -141,7 +115,7 @@ namespace MelvaFen
     {
     }
 
-    void IGenericPrinter.SetActualFont(SYBEVANFont font)
+    void IGenericPrinter.SetActualFont(GCRFont font)
     {
     }
 

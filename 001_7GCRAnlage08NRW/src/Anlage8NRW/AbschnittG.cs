@@ -1,5 +1,6 @@
 using PelroTro.GCRFileFormats;
 using PelroTro.AusgleichKernel;
+using _7_GCR_Anlage08_NRW;
 
 namespace Anlage8NRW
 {

@@ -2,6 +2,7 @@ using System;
 
 using PelroTro.GCRFileFormats;
 using PelroTro.AusgleichKernel;
+using _7_GCR_Anlage08_NRW;
 
 namespace Anlage8NRW
 {

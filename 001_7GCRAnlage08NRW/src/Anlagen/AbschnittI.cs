@@ -1,4 +1,5 @@
 using MelvaFen;
+using _7_GCR_Anlage08_NRW;
 
 namespace Anlagen
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System;
 using PelroTro.AusgleichKernel;
 using MelvaFen;
+using _7_GCR_Anlage08_NRW;
 
 namespace Anlagen
 {

@@ -1,5 +1,5 @@
-using PelroTro.FileConverters;
 using MelvaFen;
+using _7_GCR_Anlage08_NRW;
 
 #pragma warning disable 1591
 

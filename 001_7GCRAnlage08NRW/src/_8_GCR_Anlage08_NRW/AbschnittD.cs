@@ -1,4 +1,3 @@
-using PelroTro.FM_FunktionenEx;
 using MelvaFen;
 using _8_GCR_Anlage08_NRW;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
 
-using PelroTro.FM_FunktionenEx;
 
 using MelvaFen;
 using static MelvaFen.IGenericPrinter;
