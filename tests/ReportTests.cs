@@ -1,8 +1,13 @@
 using System.Collections.Generic;
 using System.IO;
+using _7_GCR_Anlage08_NRW;
 using _8_GCR_Anlage08_NRW;
+using Anlage8NRW;
 using Anlagen;
+using Kataster;
 using MelvaFen;
+using PelroTro.AusgleichKernel;
+using PelroTro.GCRFileFormats;
 using PdfSharp.Pdf.IO;
 using Xunit;
 using SharpPdf = PdfSharp.Pdf;
@@ -105,6 +110,73 @@ namespace Tests
             {
                 Assert.Equal(2, pdf.PageCount);
             }
+        }
+    
+        /// <summary>
+        /// A small adjustment result filled through the stand-in: one station with two
+        /// directions, a polar and a tape distance, a GNSS and a tie point, two new points.
+        /// </summary>
+        internal static Ausgleich Ausgleichsergebnis(KAFKASteuerdatei kafka)
+        {
+            Ausgleich a = new Ausgleich();
+            a.HEAD.Project = "2024-0815";
+            Punkt p1 = new Punkt { Name = "1001", NameNAS = "DENW1001", RechtsUrsprünglich = 363679.98, HochUrsprünglich = 5654321.445, Rechts = 363679.99, Hoch = 5654321.44, StandardAbweichungPunkt = 0.012, LokaleStandardAbweichungPunkt = 0.02, ZuschlagRechts = 0.03, ZuschlagHoch = 0.04 };
+            Punkt p2 = new Punkt { Name = "1002", NameNAS = "DENW1002", RechtsUrsprünglich = 363700.5, HochUrsprünglich = 5654400.25, Rechts = 363700.5, Hoch = 5654400.25, StandardAbweichungPunkt = 0.03, LokaleStandardAbweichungPunkt = 0.07 };
+            a.AllePunkte.Add(p1);
+            a.AllePunkte.Add(p2);
+            Standpunkt s = new Standpunkt { Name = "100", Orientierung = 12.3456, StandardabweichungOrientierung = 0.001 };
+            s.Richtungen.Add(new Richtung { ID = "1", ZielPunkt = p1, BeobachtungsWert = 45.1234, EV = 0.45, NV = 0.8, EP = 0.004 });
+            s.Richtungen.Add(new Richtung { ID = "2", ZielPunkt = p2, BeobachtungsWert = 98.765, EV = 0.005, NV = 3.1, EP = 0.05, GF = 0.06 });
+            a.Standpunkte.Add(s);
+            a.Strecken.Add(new Strecke { ID = "3", Group = StreckenGruppe.Polare, PA = "100", PE = "1001", BeobachtungsWert = 25.431, EV = 0.5, NV = 1.5 });
+            a.Strecken.Add(new Strecke { ID = "4", Group = StreckenGruppe.Messband, PA = "1001", PE = "1002", BeobachtungsWert = 84.2, EV = 0.3, NV = 0.4 });
+            a.BODY.GemessenePunkte.Add(new GemessenerPunkt { ID = "5", Name = "1001", Group = GemKoordinatenGruppe.GNSS, BeobachtungsWertRechts = 363679.99, BeobachtungsWertHoch = 5654321.44 });
+            a.BODY.GemessenePunkte.Add(new GemessenerPunkt { ID = "6", Name = "2001", Group = GemKoordinatenGruppe.Anschlusspunkt, VRechts = 0.03, VHoch = 0.04, StandardAbweichungRechts = 0.01 });
+            Dictionary<string, Beobachtung> richtungen = new Dictionary<string, Beobachtung>();
+            foreach (IRichtung r in s.Richtungen)
+            {
+                richtungen.Add(r.ID, new Beobachtung { AnfPNR = s.Name, EndPNR = r.ZielPunkt.Name, EV = r.EV, NV = r.NV, EP = r.EP, GF = r.GF });
+            }
+            a.Result.RichtungsStatistik = new BeobachtungsStatistik(richtungen, kafka.Kopfdaten1.GrenzwertNormierteVerbesserung);
+            a.Result.GemesseneKoordinatenStatistik = new BeobachtungsStatistik(new Dictionary<string, Beobachtung> { { "5", new Beobachtung { EV = 0.5, NV = 0.2 } } }, 2.5);
+            a.Result.DynKoordinatenStatistikRechts = new KlaffungsStatistik(a.BODY.GemessenePunkte);
+            a.Result.NumDirections = 2;
+            a.Result.NumObservationsXY = 8;
+            a.Result.AnzahlNV01 = 3;
+            a.Accept(new AddiereZuschlägeVisitor());
+            return a;
+        }
+
+        internal static KAFKASteuerdatei Kafka()
+        {
+            KAFKASteuerdatei kafka = new KAFKASteuerdatei { SigmaGPS = 0.02 };
+            kafka.Kopfdaten1.GrenzwertNormierteVerbesserung = 2.5;
+            kafka.Kopfdaten1.Kontrolle = 10;
+            return kafka;
+        }
+
+        [Fact]
+        public void SectionsAtoH_PrintFromTheAdjustmentResult()
+        {
+            KAFKASteuerdatei kafka = Kafka();
+            Ausgleich a = Ausgleichsergebnis(kafka);
+            AbschnittB1_Echtzeit b1 = new AbschnittB1_Echtzeit { GBNr = "2024-0815" };
+            b1.ListeDerMesswerte.Add(new GNSSMesswerte { Referenz = "SAPOS", Zielpunkt = "1001", Ostwert = 363679.99, Nordwert = 5654321.44, sx = 0.008, SV = 14, GDOP = 1.6, Epochen = 5 });
+            IGenericPrinter printer = new PDFPrinter();
+            printer.Init();
+            foreach (IAnlage8Seite seite in new IAnlage8Seite[] { new AbschnittA { GBNr = "2024-0815" }, b1, new AbschnittF(kafka, a),
+                new AbschnittF1("F", kafka, a), new AbschnittG(kafka, a), new AbschnittH(kafka, a, a, true), new ChecklisteAusgleichung(kafka, a, a, a) })
+            {
+                seite.Print(printer);
+            }
+            string file = Path.Combine(Folder, "AnlageAbisH.PDF");
+            printer.Finish(file);
+            Dictionary<string, string> fields = Fields(file);
+            Assert.Equal("1001", fields["SollPKN"]);
+            Assert.Equal("0.050", fields["SollMax"]);
+            // G sets the GNSS weight factor from SigmaGPS before it prints, F still has factor 1.
+            Assert.Equal("", fields["BemerkungenGN"]);
+            Assert.Contains(fields, f => f.Key.StartsWith("BemerkungenGN_") && f.Value == "Optimiert");
         }
     }
 }
