@@ -178,5 +178,54 @@ namespace Tests
             Assert.Equal("", fields["BemerkungenGN"]);
             Assert.Contains(fields, f => f.Key.StartsWith("BemerkungenGN_") && f.Value == "Optimiert");
         }
+    
+        /// <summary>
+        /// Writes a header and three lines through the line printer, in its own folder, since the
+        /// printers write Output.PDF and Result.docx into the current directory.
+        /// </summary>
+        internal static string PrintLines(ILanmeNo printer, string name)
+        {
+            string folder = Path.Combine(Folder, name);
+            Directory.CreateDirectory(folder);
+            string current = System.Environment.CurrentDirectory;
+            System.Environment.CurrentDirectory = folder;
+            try
+            {
+                printer.VM_Kopf();
+                for (int zeile = 1; zeile <= 3; zeile++)
+                {
+                    printer.VM_DruFZ();
+                    int spalte = printer.VM_DruF(4, 0, "Zeile " + zeile);
+                    printer.FM_Emph_On();
+                    printer.VM_DruR(30, ref spalte, (zeile * 1.5).ToString("F2"));
+                    printer.FM_Emph_Of();
+                }
+                printer.Close();
+            }
+            finally
+            {
+                System.Environment.CurrentDirectory = current;
+            }
+            return folder;
+        }
+
+        [Fact]
+        public void LanmeNo_WritesLinesToPdfAndWord()
+        {
+            string pdf = Path.Combine(PrintLines(LanmeNoFactory.GetPDFPrinter(), "LanmeNoPDF"), "Output.PDF");
+            using (SharpPdf.PdfDocument document = PdfReader.Open(pdf, PdfDocumentOpenMode.Import))
+            {
+                Assert.Equal("GC-R: S.: 1", document.Info.Title);
+                Assert.Equal(1, document.PageCount);
+            }
+            string docx = Path.Combine(PrintLines(LanmeNoFactory.GetWordPrinter(), "LanmeNoWord"), "Result.docx");
+            using (DocumentFormat.OpenXml.Packaging.WordprocessingDocument document = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Open(docx, false))
+            {
+                string text = document.MainDocumentPart.Document.Body.InnerText;
+                Assert.Contains("    Zeile 2", text);
+                Assert.Contains("4,50", text);
+                Assert.Empty(new DocumentFormat.OpenXml.Validation.OpenXmlValidator().Validate(document));
+            }
+        }
     }
 }

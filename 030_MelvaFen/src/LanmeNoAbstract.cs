@@ -617,6 +617,8 @@ namespace MelvaFen
 
         public void FPrEndDoc()  // NEW seit V5.5.1
         {
+            // Text still in the buffer belongs to the document.
+            FXPrWritestr();
             PrEndDoc();
         }
         /// <summary>
