@@ -227,5 +227,76 @@ namespace Tests
                 Assert.Empty(new DocumentFormat.OpenXml.Validation.OpenXmlValidator().Validate(document));
             }
         }
+    
+        [Fact]
+        public void AnlageD_PageBreak_EveryRowKeepsItsOwnFields()
+        {
+            List<PunktVPListe> punkte = new List<PunktVPListe>();
+            for (int n = 0; n < 70; n++)
+            {
+                punkte.Add(Punkt((2000 + n).ToString(), "13001", 363600 + n, 5654300, 0.001 * n));
+            }
+            string file = PrintD("AnlageD_70", null, punkte.ToArray());
+            Dictionary<string, string> fields = Fields(file);
+            Assert.Equal(70 * 10, fields.Count);
+            Assert.Equal("2069", fields["PKN_70"]);
+            Assert.Equal("0,069", fields["do_70"]);
+            using (SharpPdf.PdfDocument pdf = PdfReader.Open(file, PdfDocumentOpenMode.Import))
+            {
+                Assert.Equal(2, pdf.PageCount);
+            }
+        }
+
+        [Fact]
+        public void AnlageD_NewPointsShowNoDifferences_RemarksJoined()
+        {
+            PunktVPListe neu = Punkt("3001", "11003", 363679.98, 5654321.445, 0.5);
+            neu.IsNeu = true;
+            neu.IsMittel = true;
+            neu.Grenzwert = 0;
+            PunktVPListe unbekannt = Punkt("3002", "99999", 363679.98, 5654321.445, 0.5);
+            Dictionary<string, string> fields = Fields(PrintD("AnlageD_Neu", null, neu, unbekannt));
+            Assert.Equal(" ", fields["do"]);
+            Assert.Equal(" ", fields["GW"]);
+            Assert.Equal("A,M", fields["3001Bemerkung"]);
+            Assert.False(fields.ContainsKey("3002Bemerkung"));
+        }
+
+        [Fact]
+        public void LanmeNo_ColumnRules()
+        {
+            ILanmeNo printer = LanmeNoFactory.GetWordPrinter();
+            int spalte = 5;
+            Assert.Throws<System.ArgumentException>(() => printer.VM_DruF(4, 5, "x"));
+            Assert.Throws<System.ArgumentOutOfRangeException>(() => printer.VM_DruR(8, ref spalte, "zu lang"));
+            string folder = Path.Combine(Folder, "LanmeNoSpalten");
+            Directory.CreateDirectory(folder);
+            string current = System.Environment.CurrentDirectory;
+            System.Environment.CurrentDirectory = folder;
+            try
+            {
+                printer.VM_DruFZ();
+                spalte = 0;
+                // At the columns 10, 20, ... the text ends at the column plus 10.
+                printer.VM_DruS(20, ref spalte, "42");
+                printer.VM_DruFZ();
+                printer.VM_DruS(25, ref spalte, "42");
+                printer.Close();
+            }
+            finally
+            {
+                System.Environment.CurrentDirectory = current;
+            }
+            using (DocumentFormat.OpenXml.Packaging.WordprocessingDocument document = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Open(Path.Combine(folder, "Result.docx"), false))
+            {
+                List<string> zeilen = new List<string>();
+                foreach (DocumentFormat.OpenXml.Wordprocessing.Paragraph p in document.MainDocumentPart.Document.Body.Descendants<DocumentFormat.OpenXml.Wordprocessing.Paragraph>())
+                {
+                    zeilen.Add(p.InnerText);
+                }
+                Assert.Contains(new string(' ', 28) + "42", zeilen);
+                Assert.Contains(new string(' ', 25) + "42", zeilen);
+            }
+        }
     }
 }
