@@ -1,0 +1,302 @@
+using System.Collections.Generic;
+using System.IO;
+using _7_GCR_Anlage08_NRW;
+using _8_GCR_Anlage08_NRW;
+using Anlage8NRW;
+using Anlagen;
+using Kataster;
+using MelvaFen;
+using PelroTro.AusgleichKernel;
+using PelroTro.GCRFileFormats;
+using PdfSharp.Pdf.IO;
+using Xunit;
+using SharpPdf = PdfSharp.Pdf;
+
+namespace Tests
+{
+    public class ReportTests
+    {
+        private static readonly string Folder = Path.Combine(Path.GetTempPath(), "ReportTests");
+
+        /// <summary>
+        /// Prints D (and I when given) as CSVNAS_Model.GebeAnlageD_Aus does and returns the file.
+        /// </summary>
+        internal static string PrintD(string name, AbschnittI i, params PunktVPListe[] punkte)
+        {
+            Directory.CreateDirectory(Folder);
+            AbschnittD d = new AbschnittD();
+            d.GBNr = "2024-0815";
+            foreach (PunktVPListe p in punkte)
+            {
+                d.ListeDerVPPunkte.Add(p);
+            }
+            IGenericPrinter printer = new PDFPrinter();
+            printer.Init();
+            ((IAnlage8Seite)d).Print(printer);
+            if (i != null)
+            {
+                ((IAnlage8Seite)i).Print(printer);
+            }
+            string file = Path.Combine(Folder, name + ".PDF");
+            printer.Finish(file);
+            return file;
+        }
+
+        internal static PunktVPListe Punkt(string pkn, string objektArt, double ost, double nord, double dOst)
+        {
+            PunktVPListe p = PunktVPListe.GetDefault();
+            p.PKN = pkn;
+            p.ObjektArt = objektArt;
+            p.IsNachweis = true;
+            p.IsAusgleichung = true;
+            p.IsNeu = false;
+            p.OstNachweis = ost;
+            p.NordNachweis = nord;
+            p.OstAusgleichung = ost + dOst;
+            p.NordAusgleichung = nord;
+            p.Grenzwert = 0.06;
+            return p;
+        }
+
+        internal static Dictionary<string, string> Fields(string file)
+        {
+            Dictionary<string, string> fields = new Dictionary<string, string>();
+            using (SharpPdf.PdfDocument pdf = PdfReader.Open(file, PdfDocumentOpenMode.Import))
+            {
+                foreach (SharpPdf.PdfPage page in pdf.Pages)
+                {
+                    SharpPdf.PdfArray annotations = page.Elements.GetArray("/Annots");
+                    for (int n = 0; annotations != null && n < annotations.Elements.Count; n++)
+                    {
+                        SharpPdf.PdfDictionary widget = annotations.Elements.GetDictionary(n);
+                        fields.Add(widget.Elements.GetString("/T"), widget.Elements.GetString("/V"));
+                    }
+                }
+            }
+            return fields;
+        }
+
+        [Fact]
+        public void AnlageD_PrintsOneRowOfFieldsPerPoint()
+        {
+            string file = PrintD("AnlageD", null,
+                Punkt("1001", "13001", 363679.98, 5654321.445, -0.649),
+                Punkt("1002", "11003", 363700.5, 5654400.25, 0.012));
+            Dictionary<string, string> fields = Fields(file);
+            Assert.Equal("1001", fields["PKN"]);
+            Assert.Equal("1002", fields["PKN_2"]);
+            Assert.Equal("32363679,980", fields["ON"]);
+            Assert.Equal("-0,649", fields["do"]);
+            Assert.Equal("0,012", fields["do_2"]);
+            Assert.Equal("A", fields["1001Bemerkung"]);
+            Assert.Equal(2 * 10, fields.Count);
+        }
+
+        [Fact]
+        public void AnlageDI_AddsThePageOfConditions()
+        {
+            AbschnittI i = new AbschnittI();
+            i.GBNr = "2024-0815";
+            i.AnzahlDefinierterBedingungen = 3;
+            i.AnzahlDerEingerechnetenBedingungen = 3;
+            i.MaximaleAbweichung = 0.012;
+            i.MaxPKN = "1002";
+            string file = PrintD("AnlageD_I", i, Punkt("1001", "13001", 363679.98, 5654321.445, -0.649));
+            Dictionary<string, string> fields = Fields(file);
+            Assert.Equal("1.2 cm", fields["MaxAbw"]);
+            Assert.Equal("3", fields["AnzDefBed"]);
+            Assert.Equal("1002", fields["AnzDefBed_2"]);
+            using (SharpPdf.PdfDocument pdf = PdfReader.Open(file, PdfDocumentOpenMode.Import))
+            {
+                Assert.Equal(2, pdf.PageCount);
+            }
+        }
+    
+        /// <summary>
+        /// A small adjustment result filled through the stand-in: one station with two
+        /// directions, a polar and a tape distance, a GNSS and a tie point, two new points.
+        /// </summary>
+        internal static Ausgleich Ausgleichsergebnis(KAFKASteuerdatei kafka)
+        {
+            Ausgleich a = new Ausgleich();
+            a.HEAD.Project = "2024-0815";
+            Punkt p1 = new Punkt { Name = "1001", NameNAS = "DENW1001", RechtsUrsprünglich = 363679.98, HochUrsprünglich = 5654321.445, Rechts = 363679.99, Hoch = 5654321.44, StandardAbweichungPunkt = 0.012, LokaleStandardAbweichungPunkt = 0.02, ZuschlagRechts = 0.03, ZuschlagHoch = 0.04 };
+            Punkt p2 = new Punkt { Name = "1002", NameNAS = "DENW1002", RechtsUrsprünglich = 363700.5, HochUrsprünglich = 5654400.25, Rechts = 363700.5, Hoch = 5654400.25, StandardAbweichungPunkt = 0.03, LokaleStandardAbweichungPunkt = 0.07 };
+            a.AllePunkte.Add(p1);
+            a.AllePunkte.Add(p2);
+            Standpunkt s = new Standpunkt { Name = "100", Orientierung = 12.3456, StandardabweichungOrientierung = 0.001 };
+            s.Richtungen.Add(new Richtung { ID = "1", ZielPunkt = p1, BeobachtungsWert = 45.1234, EV = 0.45, NV = 0.8, EP = 0.004 });
+            s.Richtungen.Add(new Richtung { ID = "2", ZielPunkt = p2, BeobachtungsWert = 98.765, EV = 0.005, NV = 3.1, EP = 0.05, GF = 0.06 });
+            a.Standpunkte.Add(s);
+            a.Strecken.Add(new Strecke { ID = "3", Group = StreckenGruppe.Polare, PA = "100", PE = "1001", BeobachtungsWert = 25.431, EV = 0.5, NV = 1.5 });
+            a.Strecken.Add(new Strecke { ID = "4", Group = StreckenGruppe.Messband, PA = "1001", PE = "1002", BeobachtungsWert = 84.2, EV = 0.3, NV = 0.4 });
+            a.BODY.GemessenePunkte.Add(new GemessenerPunkt { ID = "5", Name = "1001", Group = GemKoordinatenGruppe.GNSS, BeobachtungsWertRechts = 363679.99, BeobachtungsWertHoch = 5654321.44 });
+            a.BODY.GemessenePunkte.Add(new GemessenerPunkt { ID = "6", Name = "2001", Group = GemKoordinatenGruppe.Anschlusspunkt, VRechts = 0.03, VHoch = 0.04, StandardAbweichungRechts = 0.01 });
+            Dictionary<string, Beobachtung> richtungen = new Dictionary<string, Beobachtung>();
+            foreach (IRichtung r in s.Richtungen)
+            {
+                richtungen.Add(r.ID, new Beobachtung { AnfPNR = s.Name, EndPNR = r.ZielPunkt.Name, EV = r.EV, NV = r.NV, EP = r.EP, GF = r.GF });
+            }
+            a.Result.RichtungsStatistik = new BeobachtungsStatistik(richtungen, kafka.Kopfdaten1.GrenzwertNormierteVerbesserung);
+            a.Result.GemesseneKoordinatenStatistik = new BeobachtungsStatistik(new Dictionary<string, Beobachtung> { { "5", new Beobachtung { EV = 0.5, NV = 0.2 } } }, 2.5);
+            a.Result.DynKoordinatenStatistikRechts = new KlaffungsStatistik(a.BODY.GemessenePunkte);
+            a.Result.NumDirections = 2;
+            a.Result.NumObservationsXY = 8;
+            a.Result.AnzahlNV01 = 3;
+            a.Accept(new AddiereZuschlägeVisitor());
+            return a;
+        }
+
+        internal static KAFKASteuerdatei Kafka()
+        {
+            KAFKASteuerdatei kafka = new KAFKASteuerdatei { SigmaGPS = 0.02 };
+            kafka.Kopfdaten1.GrenzwertNormierteVerbesserung = 2.5;
+            kafka.Kopfdaten1.Kontrolle = 10;
+            return kafka;
+        }
+
+        [Fact]
+        public void SectionsAtoH_PrintFromTheAdjustmentResult()
+        {
+            KAFKASteuerdatei kafka = Kafka();
+            Ausgleich a = Ausgleichsergebnis(kafka);
+            AbschnittB1_Echtzeit b1 = new AbschnittB1_Echtzeit { GBNr = "2024-0815" };
+            b1.ListeDerMesswerte.Add(new GNSSMesswerte { Referenz = "SAPOS", Zielpunkt = "1001", Ostwert = 363679.99, Nordwert = 5654321.44, sx = 0.008, SV = 14, GDOP = 1.6, Epochen = 5 });
+            IGenericPrinter printer = new PDFPrinter();
+            printer.Init();
+            foreach (IAnlage8Seite seite in new IAnlage8Seite[] { new AbschnittA { GBNr = "2024-0815" }, b1, new AbschnittF(kafka, a),
+                new AbschnittF1("F", kafka, a), new AbschnittG(kafka, a), new AbschnittH(kafka, a, a, true), new ChecklisteAusgleichung(kafka, a, a, a) })
+            {
+                seite.Print(printer);
+            }
+            string file = Path.Combine(Folder, "AnlageAbisH.PDF");
+            printer.Finish(file);
+            Dictionary<string, string> fields = Fields(file);
+            Assert.Equal("1001", fields["SollPKN"]);
+            Assert.Equal("0.050", fields["SollMax"]);
+            // G sets the GNSS weight factor from SigmaGPS before it prints, F still has factor 1.
+            Assert.Equal("", fields["BemerkungenGN"]);
+            Assert.Contains(fields, f => f.Key.StartsWith("BemerkungenGN_") && f.Value == "Optimiert");
+        }
+    
+        /// <summary>
+        /// Writes a header and three lines through the line printer, in its own folder, since the
+        /// printers write Output.PDF and Result.docx into the current directory.
+        /// </summary>
+        internal static string PrintLines(ILanmeNo printer, string name)
+        {
+            string folder = Path.Combine(Folder, name);
+            Directory.CreateDirectory(folder);
+            string current = System.Environment.CurrentDirectory;
+            System.Environment.CurrentDirectory = folder;
+            try
+            {
+                printer.VM_Kopf();
+                for (int zeile = 1; zeile <= 3; zeile++)
+                {
+                    printer.VM_DruFZ();
+                    int spalte = printer.VM_DruF(4, 0, "Zeile " + zeile);
+                    printer.FM_Emph_On();
+                    printer.VM_DruR(30, ref spalte, (zeile * 1.5).ToString("F2"));
+                    printer.FM_Emph_Of();
+                }
+                printer.Close();
+            }
+            finally
+            {
+                System.Environment.CurrentDirectory = current;
+            }
+            return folder;
+        }
+
+        [Fact]
+        public void LanmeNo_WritesLinesToPdfAndWord()
+        {
+            string pdf = Path.Combine(PrintLines(LanmeNoFactory.GetPDFPrinter(), "LanmeNoPDF"), "Output.PDF");
+            using (SharpPdf.PdfDocument document = PdfReader.Open(pdf, PdfDocumentOpenMode.Import))
+            {
+                Assert.Equal("GC-R: S.: 1", document.Info.Title);
+                Assert.Equal(1, document.PageCount);
+            }
+            string docx = Path.Combine(PrintLines(LanmeNoFactory.GetWordPrinter(), "LanmeNoWord"), "Result.docx");
+            using (DocumentFormat.OpenXml.Packaging.WordprocessingDocument document = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Open(docx, false))
+            {
+                string text = document.MainDocumentPart.Document.Body.InnerText;
+                Assert.Contains("    Zeile 2", text);
+                Assert.Contains("4,50", text);
+                Assert.Empty(new DocumentFormat.OpenXml.Validation.OpenXmlValidator().Validate(document));
+            }
+        }
+    
+        [Fact]
+        public void AnlageD_PageBreak_EveryRowKeepsItsOwnFields()
+        {
+            List<PunktVPListe> punkte = new List<PunktVPListe>();
+            for (int n = 0; n < 70; n++)
+            {
+                punkte.Add(Punkt((2000 + n).ToString(), "13001", 363600 + n, 5654300, 0.001 * n));
+            }
+            string file = PrintD("AnlageD_70", null, punkte.ToArray());
+            Dictionary<string, string> fields = Fields(file);
+            Assert.Equal(70 * 10, fields.Count);
+            Assert.Equal("2069", fields["PKN_70"]);
+            Assert.Equal("0,069", fields["do_70"]);
+            using (SharpPdf.PdfDocument pdf = PdfReader.Open(file, PdfDocumentOpenMode.Import))
+            {
+                Assert.Equal(2, pdf.PageCount);
+            }
+        }
+
+        [Fact]
+        public void AnlageD_NewPointsShowNoDifferences_RemarksJoined()
+        {
+            PunktVPListe neu = Punkt("3001", "11003", 363679.98, 5654321.445, 0.5);
+            neu.IsNeu = true;
+            neu.IsMittel = true;
+            neu.Grenzwert = 0;
+            PunktVPListe unbekannt = Punkt("3002", "99999", 363679.98, 5654321.445, 0.5);
+            Dictionary<string, string> fields = Fields(PrintD("AnlageD_Neu", null, neu, unbekannt));
+            Assert.Equal(" ", fields["do"]);
+            Assert.Equal(" ", fields["GW"]);
+            Assert.Equal("A,M", fields["3001Bemerkung"]);
+            Assert.False(fields.ContainsKey("3002Bemerkung"));
+        }
+
+        [Fact]
+        public void LanmeNo_ColumnRules()
+        {
+            ILanmeNo printer = LanmeNoFactory.GetWordPrinter();
+            int spalte = 5;
+            Assert.Throws<System.ArgumentException>(() => printer.VM_DruF(4, 5, "x"));
+            Assert.Throws<System.ArgumentOutOfRangeException>(() => printer.VM_DruR(8, ref spalte, "zu lang"));
+            string folder = Path.Combine(Folder, "LanmeNoSpalten");
+            Directory.CreateDirectory(folder);
+            string current = System.Environment.CurrentDirectory;
+            System.Environment.CurrentDirectory = folder;
+            try
+            {
+                printer.VM_DruFZ();
+                spalte = 0;
+                // At the columns 10, 20, ... the text ends at the column plus 10.
+                printer.VM_DruS(20, ref spalte, "42");
+                printer.VM_DruFZ();
+                printer.VM_DruS(25, ref spalte, "42");
+                printer.Close();
+            }
+            finally
+            {
+                System.Environment.CurrentDirectory = current;
+            }
+            using (DocumentFormat.OpenXml.Packaging.WordprocessingDocument document = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Open(Path.Combine(folder, "Result.docx"), false))
+            {
+                List<string> zeilen = new List<string>();
+                foreach (DocumentFormat.OpenXml.Wordprocessing.Paragraph p in document.MainDocumentPart.Document.Body.Descendants<DocumentFormat.OpenXml.Wordprocessing.Paragraph>())
+                {
+                    zeilen.Add(p.InnerText);
+                }
+                Assert.Contains(new string(' ', 28) + "42", zeilen);
+                Assert.Contains(new string(' ', 25) + "42", zeilen);
+            }
+        }
+    }
+}
