@@ -311,7 +311,7 @@ namespace GCR_CSVNAS
 
 		}
 
-		void AusgabeAltbestand()
+		internal void AusgabeAltbestand()
 		{
 			StreamWriter writer = new StreamWriter(this.Config.DateiNameUnverändertePunkte);
 			writer.Write(BestandAbgabe.Write_XML());
@@ -478,7 +478,7 @@ namespace GCR_CSVNAS
 		}
 
 
-		void GebeAnlageD_Aus()
+		internal void GebeAnlageD_Aus()
 		{
 			LeseMessergebnisse();
 			AbschnittD = new AbschnittD();
@@ -511,8 +511,7 @@ namespace GCR_CSVNAS
 				}
 				catch
 				{
-					MessageBoxResult result = System.Windows.MessageBox.Show("Die Datei \r\n" + s + "kann nicht erzeugt werden. Bitte schließen.", "Frage", MessageBoxButton.YesNo);
-					if (result == MessageBoxResult.Yes)
+					if (FrageJaNein("Die Datei \r\n" + s + "kann nicht erzeugt werden. Bitte schließen."))
 					{
 						continue;
 					}
@@ -521,15 +520,21 @@ namespace GCR_CSVNAS
 			}
 			if (IsOK)
 			{
-				MessageBoxResult result1 = System.Windows.MessageBox.Show("Anzeigen \r\n" + s, "Frage", MessageBoxButton.YesNo);
-
-				if (result1 == MessageBoxResult.Yes)
+				if (FrageJaNein("Anzeigen \r\n" + s))
 				{
 					System.Diagnostics.Process p = new System.Diagnostics.Process();
 					p.StartInfo.FileName = s;
 					p.Start();
 				}
 			}
+		}
+
+		/// <summary>
+		/// The Yes/No question of the report, a WPF message box; true for Yes.
+		/// </summary>
+		static bool FrageJaNein(string frage)
+		{
+			return System.Windows.MessageBox.Show(frage, "Frage", MessageBoxButton.YesNo) == MessageBoxResult.Yes;
 		}
 
 		/// <summary>
@@ -745,7 +750,7 @@ namespace GCR_CSVNAS
 		/// afterwards. Any code that writes XML between these two points is written in the first
 		/// mode.
 		/// </summary>
-		int ProduceXml()
+		internal int ProduceXml()
 		{
 			Bestandspunkte = new Dictionary<string, IAX_Punkte>();
 			AlkisPunkteMitZugeordnetemPunkt = new Dictionary<string, ALKIS_Punkt>();
@@ -1349,7 +1354,7 @@ namespace GCR_CSVNAS
 			this.Config.Initialize();
 		}
 
-		void SerializeConfig()
+		internal void SerializeConfig()
 		{
 			StreamWriter txtWriter = null;
 			XmlSerializer configserializer;

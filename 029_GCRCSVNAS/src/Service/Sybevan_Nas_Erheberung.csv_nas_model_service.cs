@@ -54,9 +54,17 @@ namespace Service
                         string inFile = asCmdLine[1];
 
                         System.Text.StringBuilder longPath = new System.Text.StringBuilder(261); //creates string buffer to receive long path
-                        // Expands a short 8.3 path into its long form. The buffer holds 261
-                        // characters.
-                        WINAPIfm.GetLongPathName(inFile, longPath, 261); //Macht aus kurzem Pfad lange Pfade
+                        // Expands a short 8.3 path into its long form (a Windows call; elsewhere
+                        // the path is taken as it is). The buffer holds 261 characters.
+                        if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT)
+                            WINAPIfm.GetLongPathName(inFile, longPath, 261); //Macht aus kurzem Pfad lange Pfade
+                        else
+                            longPath.Append(inFile);
+                        // The file dialog of "Lese CSV-Datei" starts with this file.
+                        if (longPath.Length > 0)
+                        {
+                            Model.Config.Eingabedatei = longPath.ToString();
+                        }
                     }
                     if (asCL > 2)
                     {
