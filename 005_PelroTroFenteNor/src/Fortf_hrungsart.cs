@@ -14,6 +14,17 @@ namespace PelroTro.FenteNor
 
         Delete = 2,
 
-        Update = 3
+        Update = 3,
+
+        none = 4,
+
+        /// <summary>
+        /// The names the NAS reader sets: wfs:Insert/featureMember, wfs:Replace, wfs:Delete, wfs:Update.
+        /// </summary>
+        Ur_Anlage = Insert,
+        Ersetzung = Replace,
+        Löschung = Delete,
+        Änderung = Update,
+        Unknown = none
     }
 }

@@ -1,6 +1,5 @@
 using System.Text;
 
-using PelroTro.CadBase;
 
 namespace PelroTro.FenteNor
 {

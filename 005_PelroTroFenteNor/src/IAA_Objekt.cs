@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 
-using PelroTro.FM_Funktionen_Ex;
-using PelroTro.CadBase;
 
 namespace PelroTro.FenteNor
 {

@@ -1,4 +1,3 @@
-using PelroTro.FM_Funktionen_Ex;
 
 namespace PelroTro.FenteNor
 {

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Collections;
 
-using PelroTro.CadBase;
-using PelroTro.FM_Funktionen_Ex;
 
 namespace PelroTro.FenteNor
 {

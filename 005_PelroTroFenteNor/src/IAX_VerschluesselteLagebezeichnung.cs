@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 
-using PelroTro.FM_Funktionen_Ex;
 
 namespace PelroTro.FenteNor
 {

@@ -1,4 +1,3 @@
-using PelroTro.CadBase;
 
 namespace PelroTro.FenteNor
 {

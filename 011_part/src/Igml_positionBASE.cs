@@ -8,7 +8,8 @@ public enum gml_PositionType
     /// None means no geometry is set; the other values tell which property of Igml_positionBASE
     /// holds it.
     /// </summary>
-    None, Point, Surface, MultiCurve, MultiPoint, MultiSurface, CompositeCurve, Curve
+    None, Point, Surface, MultiCurve, MultiPoint, MultiSurface, CompositeCurve, Curve,
+    nicht_gesetzt = None, SFOKB_G_PointProperty = Point
     }
 
 

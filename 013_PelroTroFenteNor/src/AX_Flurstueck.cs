@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using PelroTro;
-using PelroTro.FM_Funktionen;
 using PelroTro.VelbeTra;
 
 namespace PelroTro.FenteNor

@@ -1,5 +1,4 @@
 using PelroTro.VelbeTra;
-using PelroTro.FM_Funktionen;
 namespace PelroTro.FenteNor
 {
   public sealed class  AX_Funktion_Schwerefestpunkt : FM_NAS_SchlüsselWerte

@@ -1,5 +1,4 @@
 using PelroTro.VelbeTra;
-using PelroTro.FM_XmlInterface;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Text;

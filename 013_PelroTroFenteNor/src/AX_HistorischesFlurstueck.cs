@@ -1,7 +1,6 @@
 using System;
 using PelroTro;
 using PelroTro.VelbeTra;
-using PelroTro.FM_FunktionenEx;
 
 namespace PelroTro.FenteNor
 {

@@ -5,12 +5,8 @@ using PelroTro;
 using PelroTro.VelbeTra;
 
 using PelroTro.FenteNor;
-using PelroTro.FenteNor_Personen_Bestand;
 
 
-using PelroTro.FM_FunktionenEx;
-using PelroTro.FM_NASKataloge;
-using PelroTro.FM_NAS_gml;
 
 namespace PelroTro.FenteNor
 {

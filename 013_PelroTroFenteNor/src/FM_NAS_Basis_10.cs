@@ -1,14 +1,7 @@
 using System.Text;
 using System.Collections.Generic;
 using PelroTro;
-using PelroTro.FM_FunktionenEx;
 using PelroTro.VelbeTra;
-using FM_Gml_Interfaces;
-using FM_NAS_Basis_Kataloge;
-using FM_NAS_Basis_BasisFeatureObjekte;
-using FM_NAS_Basis_Attributes;
-using FM_NAS_Basis_Personen_Bestand;
-using FM_NAS_Basis_14000_PunktOrte;
 
 public static partial class Functions
 {   

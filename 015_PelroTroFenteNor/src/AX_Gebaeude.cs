@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Xml;
 using PelroTro.VelbeTra;
-using PelroTro.FM_FunktionenEx;
 
 namespace PelroTro.FenteNor
 {

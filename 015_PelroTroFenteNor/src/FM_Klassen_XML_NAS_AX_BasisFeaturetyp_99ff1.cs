@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Text;
 
-using PelroTro.ALKIS;
 using PelroTro;
 using PelroTro.VelbeTra;
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Text;
 
 using PelroTro;
-using PelroTro.FM_FunktionenEx;
 using PelroTro.VelbeTra;
 
 using Polygon=System.Collections.Generic.List<System.Drawing.PointF>;

@@ -24,5 +24,17 @@ namespace PelroTro.FenteNor
         /// NAS-Erweiterung BrB (BA)
         /// </summary>
         NasErhBrB_BA = 3,
+
+        NAS = 4,
+        DLM = 5,
+        DLKM = 6,
+        TrimXml = 7,
+        Umweltdatenkatalog = 8,
+        Tinen = 9,
+        XBPO_Vermarkungskennung = 10,
+        ErsatzXanaduFüri3 = 11,
+        Normal = 12,
+        GML = 13,
+        ALKIS = 14,
     }
 }

@@ -1,5 +1,3 @@
-using gml;
-using FM_FunktionenEx;
 using System;
 using System.Text;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using PelroTro.FM_XmlBase_Interfaces;
 using System.Xml;
 using PelroTro.VelbeTra;
 

@@ -1,5 +1,4 @@
 using System.Text;
-using PelroTro.FM_XmlBase_Interfaces;
 using System.Xml;
 using PelroTro.VelbeTra;
 

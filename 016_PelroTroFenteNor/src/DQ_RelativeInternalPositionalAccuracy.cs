@@ -1,6 +1,5 @@
 using System.Text;
 using PelroTro;
-using PelroTro.FM_Xml;
 using PelroTro.VelbeTra;
 
 

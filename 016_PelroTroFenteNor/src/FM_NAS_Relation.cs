@@ -1,4 +1,3 @@
-using PelroTro.FM_XmlBase_Interfaces;
 using PelroTro.VelbeTra;
 
 namespace PelroTro.FenteNor

@@ -17,7 +17,7 @@ namespace PelroTro.FenteNor
         /// Shared counter for generated ids; it only grows and is not guarded for concurrent
         /// construction.
         /// </summary>
-        private static int _ID_Static;
+        protected static int _ID_Static;
         protected IAA_Lebenszeitintervall m_lebenszeitintervall;
         protected IFM_NAS_Relation m_istTeilVon;
         protected Dictionary<string, IAP_PTO> m_AP_PTOs;

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Xml;
-using PelroTro.FM_FunktionenEx;
 using PelroTro.VelbeTra;
 
 namespace PelroTro.FenteNor

@@ -1,11 +1,9 @@
 using System;
 using System.Xml;
 
-using PelroTro.FM_Messaging;
 using PelroTro.FenteNor;
 
 using PelroTro.VelbeTra;
-using PelroTro.VelbeTra.FM_Xml_NAS_gml;
 
 namespace PelroTro.FenteNor
 {
@@ -63,7 +61,7 @@ namespace PelroTro.FenteNor
 		public override bool HasGeometry
 		{
 			// The position is cast to Igml_positionBASE, so any other position type throws here.
-			get { return ((Igml_positionBASE)Position).PositionType != positionTypen.keine; }
+			get { return ((Igml_positionBASE)Position).PositionType != gml_PositionType.None; }
 		}
 
 		#endregion

@@ -1,12 +1,9 @@
 using System.Xml;
 using System.Text;
 
-using PelroTro.FM_KoordinatenFunktionen;
-using PelroTro.FM_Messaging;
 using PelroTro.FenteNor;
 
 using PelroTro.VelbeTra;
-using PelroTro.VelbeTra.FM_Xml_NAS_gml;
 
 namespace PelroTro.FenteNor
 {

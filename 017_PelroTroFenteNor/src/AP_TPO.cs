@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Xml;
-using PelroTro.FM_FunktionenEx;
 using System.Globalization;
 using System.Media;
 using System.Windows.Forms;
@@ -18,7 +17,7 @@ namespace PelroTro.FenteNor
     /// - AP_LTO (02342)
     /// - AP_PTO (02341)
     /// </summary>
-    public abstract class AP_TPO : AP_GPO
+    public abstract class AP_TPO : AP_GPO, IAP_TPO
     {
          private string m_schriftinhalt;
         private double m_fontSperrung;

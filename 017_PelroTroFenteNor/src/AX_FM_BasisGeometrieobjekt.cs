@@ -158,7 +158,7 @@ namespace PelroTro.FenteNor
 		/// overlap and the intersection has at least one part. Holes and every surface member after
 		/// the first are ignored.
 		/// </summary>
-		public bool Overlaps(IAX_FM_BasisGeometrieobjekt item, out ISimplePolygon[] clippolygons)
+		public bool Overlaps(IAX_FM_BasisGeometrieobjekt item, ref ISimplePolygon[] clippolygons)
 		{
 			bool HasArea = IsOverlapCandidate(item);
 			clippolygons = null;

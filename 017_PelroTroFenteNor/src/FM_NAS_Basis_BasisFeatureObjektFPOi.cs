@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Xml;
 using System.Collections;
-using PelroTro.FM_FunktionenEx;
 using System.Media;
 using System.Windows.Forms;
 using PelroTro.VelbeTra;
@@ -24,7 +23,7 @@ namespace PelroTro.FenteNor
     /// Dieser Objekttyp enthält Angaben, die für alle Unterobjekttypen notwendig sind. Es handelt sich insbesondere um die Art des
     /// Präsentationsobjektes, gegebenenfalls die Signaturnummer, die Darstellungspriorität und Drehwinkel der Darstellung.
     /// </summary>
-    public abstract class AP_GPO: AX_FM_BasisGeometrieobjekt
+    public abstract class AP_GPO: AX_FM_BasisGeometrieobjekt, IAP_GPO
     {
         /// <summary>
         /// Wert wenn für das Objekt keine Signatur oder Beschriftungsregel bekannt ist.

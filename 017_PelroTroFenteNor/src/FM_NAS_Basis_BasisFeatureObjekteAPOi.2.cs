@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Xml;
-using PelroTro.FM_FunktionenEx;
 using System.Globalization;
 using System.Media;
 using System.Windows.Forms;
@@ -15,7 +14,7 @@ namespace PelroTro.FenteNor
     ///  Zusammenfassung des Objekttyps „AP_PPO“ (02310)
     ///  Dieser zweidimensionale Punktobjekttyp ist abgeleitet vom Objekttyp „AP_GPO“ und stellt ein Präsentationsobjekt in Form eines zweidimensionalen Punktsymbols dar.
     /// </summary>
-    public sealed class AP_PPO : AP_GPO
+    public sealed class AP_PPO : AP_GPO, IAP_PPO
     {
         private double m_skalierung;
 

@@ -1,6 +1,5 @@
 using System.Text;
 using System.Xml;
-using PelroTro.FM_FunktionenEx;
 using System.Media;
 using System.Windows.Forms;
 using PelroTro.VelbeTra;
@@ -83,7 +82,7 @@ namespace PelroTro.FenteNor
         }
     }
 
-    public class AP_PTO : AP_TPO
+    public class AP_PTO : AP_TPO, IAP_PTO
     {
 
         public AP_PTO()

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using PelroTro;
-using GalbeRex.FM_NAS_Basis;
 using PelroTro.VelbeTra;
 
 namespace PelroTro.FenteNor

@@ -1,7 +1,6 @@
 using PelroTro;
 using System.Text;
 using System.Xml;
-using PelroTro.FM_gml;
 using PelroTro.VelbeTra;
 
 

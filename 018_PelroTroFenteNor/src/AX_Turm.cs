@@ -3,7 +3,6 @@ using System.Xml;
 using System.Text;
 using System.Collections.Generic;
 using PelroTro.VelbeTra;
-using PelroTro.FM_gml;
 
 
 namespace PelroTro.FenteNor

@@ -2,8 +2,6 @@ using System.Text;
 using System.Collections.Generic;
 
 using PelroTro;
-using PelroTro.ALKIS;
-using PelroTro.FM_Functions;
 using PelroTro.VelbeTra;
 using PelroTro.FenteNor;
 

@@ -1,6 +1,5 @@
 using System.Text;
 using PelroTro;
-using PelroTro.ALKIS;
 using PelroTro.VelbeTra;
 
 namespace PelroTro.FenteNor

@@ -1,7 +1,5 @@
 using System.Text;
 using PelroTro;
-using PelroTro.FM_Functions;
-using PelroTro.ALKIS;
 using PelroTro.VelbeTra;
 
 namespace PelroTro.FenteNor

@@ -76,7 +76,7 @@ namespace PelroTro.VelbeTra
         #endregion
         #region =========================================== Konstruktoren =========================
         #region ----------------------------------- XML Reader --------------------------------
-        public FM_NAS_AttributBase(System.Xml.XmlReader xmlR, string kurzbezeichnung)
+        public FM_NAS_AttributBase(XmlReader xmlR, string kurzbezeichnung)
             : this()
         {
             KurzBezeichnung = kurzbezeichnung;
@@ -89,11 +89,11 @@ namespace PelroTro.VelbeTra
         /// Liest die Attribute (z.B. noSymbol="false" )und Textinhalt aus <Tag attribute="bla">Text</Tag>
         /// </summary>
         /// <param name="xmlR">XmlReader muss auf Tag stehen sweit als möglich Status XmlNodeType.Element</param>
-        public void _Constructor(System.Xml.XmlReader xmlR)
+        public void _Constructor(XmlReader xmlR)
         {
-            // Advances until the reader sits on an attribute node; ReadAttributes and the
+            // Advances until the reader sits on an element node; ReadAttributes and the
             // LocalName read after it depend on that position.
-            while (xmlR.NodeType != XmlNodeType.Attribute)
+            while (xmlR.NodeType != XmlNodeType.Element)
                 xmlR.Read();
             ReadAttributes(xmlR);  // Jetzt können wir die Attributwerte einlesen
             xmlBezeichnung = xmlR.LocalName;
@@ -110,22 +110,22 @@ namespace PelroTro.VelbeTra
                 xmlR.Read(); // Ignorieren break etc.
                 // Text is taken from whichever content node follows the start tag; the node-type
                 // checks decide whether _Text is filled.
-                if (xmlR.NodeType == XmlNodeType.ProcessingInstruction)
+                if (xmlR.NodeType == XmlNodeType.SignificantWhitespace)
                     _Text =  xmlR.ReadContentAsString();
-                while (xmlR.NodeType == XmlNodeType.Document)
+                while (xmlR.NodeType == XmlNodeType.Whitespace)
                 {
                     _Text = xmlR.ReadContentAsString();
                 }
                 // On this branch m_IsEmpty is set to true even though the element is not
                 // self-closing, so later reading and writing treat it as empty.
-                if (xmlR.NodeType == XmlNodeType.Text)
+                if (xmlR.NodeType == XmlNodeType.EndElement)
                 {
                     m_IsEmpty = true;
                 }
                 else
                 {
                     // 2013-08-08 XML-Kommentare werden vor dem Text gesetzt
-                    if (xmlR.NodeType == XmlNodeType.Comment)
+                    if (xmlR.NodeType == XmlNodeType.Text)
                         _Text = xmlR.ReadContentAsString();
                 }
             }
@@ -173,11 +173,11 @@ namespace PelroTro.VelbeTra
         /// Spult bis zum Ende  "&lt;OXXX:Schluessel&gt;" vor.
         /// </summary>
         /// <param name="xmlR">XmlReader muss vor XmlElement:OXXX:Schluessel stehen</param>
-        protected void ReadToEndElement(System.Xml.XmlReader xmlR)
+        protected void ReadToEndElement(XmlReader xmlR)
         {
             // Loops on xmlR.Read until the node type and name match, so an unmatched name reads on
             // to end of input.
-            while (!((xmlR.NodeType == XmlNodeType.Text) & (xmlR.LocalName == xmlBezeichnung)))
+            while (!((xmlR.NodeType == XmlNodeType.EndElement) & (xmlR.LocalName == xmlBezeichnung)))
             {
                 xmlR.Read();
             }

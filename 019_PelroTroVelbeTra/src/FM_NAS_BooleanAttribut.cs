@@ -11,7 +11,7 @@ namespace PelroTro.VelbeTra
     {
         #region ============================================ Initialisierung ===================
         #region --------------------------------------- Konstruktoren -------------------------
-        public FM_NAS_BooleanAttribut(System.Xml.XmlReader xmlR,string kurzbezeichnung) : base(xmlR,kurzbezeichnung)
+        public FM_NAS_BooleanAttribut(XmlReader xmlR,string kurzbezeichnung) : base(xmlR,kurzbezeichnung)
         {
              // Read text is compared case-insensitively, so "TRUE" and "True" both give true.
              _Wert = this.Text.Equals("true", StringComparison.OrdinalIgnoreCase);

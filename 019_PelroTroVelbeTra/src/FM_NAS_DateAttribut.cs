@@ -33,7 +33,7 @@ namespace PelroTro.VelbeTra
         }
         #endregion
         #region ---------------------------- NAS-XML-Reader ------------------------------------
-        public FM_NAS_DateAttribut(System.Xml.XmlReader xmlR,string kurzbezeichnung)
+        public FM_NAS_DateAttribut(XmlReader xmlR,string kurzbezeichnung)
             : base(xmlR, kurzbezeichnung)
         {
             // The base constructor has already read the text; Initialize sets Format before

@@ -16,7 +16,7 @@ namespace PelroTro.VelbeTra
 
         // ----------------------------------------------------------------------------------------------------
 
-        public FM_NAS_IntegerAttribut(System.Xml.XmlReader xmlR, string kurzbezeichnung)
+        public FM_NAS_IntegerAttribut(XmlReader xmlR, string kurzbezeichnung)
             : base(xmlR, kurzbezeichnung)
         {
             // Text that does not parse leaves Wert at 0.

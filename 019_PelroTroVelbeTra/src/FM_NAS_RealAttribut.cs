@@ -11,7 +11,7 @@ namespace PelroTro.VelbeTra
         #region ------------------------------------- Konstruktoren  -----------------------------
         /// <param name="xmlR">r.</param>
         /// <param name="kurzbezeichnung">The kurzbezeichnung.</param>
-        public FM_NAS_RealAttribut(System.Xml.XmlReader xmlR,string kurzbezeichnung):base(xmlR,kurzbezeichnung)
+        public FM_NAS_RealAttribut(XmlReader xmlR,string kurzbezeichnung):base(xmlR,kurzbezeichnung)
         {
             // The dot is swapped for a comma before parsing, so "12.05" is read as 12,05 under the
             // current culture; text that does not parse leaves Wert at 0.
@@ -22,7 +22,7 @@ namespace PelroTro.VelbeTra
 
         // ----------------------------------------------------------------------------------------------------
 
-        public override void ReadAttributes(System.Xml.XmlReader xmlR)
+        public override void ReadAttributes(XmlReader xmlR)
         {
             // GetIdFromAttributeId also calls Skip on the reader, and the uom setter picks the
             // output format.
@@ -30,6 +30,10 @@ namespace PelroTro.VelbeTra
         }
 
         // ----------------------------------------------------------------------------------------------------
+
+        public FM_NAS_RealAttribut(decimal wert,string xmlBezeichnung,string kurzbezeichnung) : this(wert,xmlBezeichnung,kurzbezeichnung,null)
+        {
+        }
 
         public FM_NAS_RealAttribut(decimal wert,string xmlBezeichnung,string kurzbezeichnung,string uom)
         {

@@ -28,17 +28,17 @@ namespace PelroTro.VelbeTra
 
         // ----------------------------------------------------------------------------------------------------
 
-        public FM_NAS_StringAttribut(System.Xml.XmlReader xmlR,string kurzbezeichnung)
+        public FM_NAS_StringAttribut(XmlReader xmlR,string kurzbezeichnung)
         {
             _Constructor(xmlR,kurzbezeichnung);
         }
 
-        internal void _Constructor(System.Xml.XmlReader xmlR, string kurzbezeichnung)
+        internal void _Constructor(XmlReader xmlR, string kurzbezeichnung)
         {
             KurzBezeichnung = kurzbezeichnung;
             // Same positioning as FM_NAS_AttributBase._Constructor: attributes can only be read
-            // once the reader is on an attribute node.
-            while (xmlR.NodeType != XmlNodeType.Attribute)
+            // once the reader is on an element node.
+            while (xmlR.NodeType != XmlNodeType.Element)
                 xmlR.Read();
             ReadAttributes(xmlR);  // Jetzt können wir die Attributwerte einlesen
             xmlBezeichnung = xmlR.LocalName;
@@ -53,7 +53,7 @@ namespace PelroTro.VelbeTra
                 xmlR.Read(); // Ignorieren .break etct.
                 switch (xmlR.NodeType)
                 {
-                    case XmlNodeType.Comment:
+                    case XmlNodeType.Text:
                         // 2012-04-25 Kommentare werden bei der Naskorrektur nicht gelesen , Daher _Readcontent away
                         try
                         {
@@ -72,24 +72,24 @@ namespace PelroTro.VelbeTra
                             xmlR.Read();
                         }
                         xmlR.Read();
-                        if (xmlR.NodeType == XmlNodeType.Document)
+                        if (xmlR.NodeType == XmlNodeType.Whitespace)
                             xmlR.Read();
                         break;
-                    case XmlNodeType.Text:
+                    case XmlNodeType.EndElement:
                         xmlR.Read();
                         break;
-                    case XmlNodeType.Document:
+                    case XmlNodeType.Whitespace:
                         _Text = xmlR.ReadContentAsString();
                         xmlR.Read();
                         break;
-                    case XmlNodeType.Attribute:
+                    case XmlNodeType.Element:
                             break;
                     default:
                         System.Console.WriteLine("PELROTRO.VELBETRA.FM_NAS_STRINGATTRIBUT._CONSTRUCTOR 4 " + xmlBezeichnung + " " + xmlR.LocalName + " " + xmlR.NodeType.ToString() + " " + xmlR.ReadState.ToString());
-                        // Moves at most six nodes ahead looking for an attribute node, and returns
+                        // Moves at most six nodes ahead looking for an element node, and returns
                         // if the end of the file is reached first.
                         int i = 0;
-                        while (xmlR.NodeType != XmlNodeType.Attribute)
+                        while (xmlR.NodeType != XmlNodeType.Element)
                         {
                             if (xmlR.ReadState == ReadState.EndOfFile)
                             {

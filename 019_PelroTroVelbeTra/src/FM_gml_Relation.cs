@@ -42,7 +42,7 @@ namespace PelroTro.VelbeTra
         /// <param name="tag">z.B. xlink:href</param>
         /// <param name="xmlR">Xmlreader, z.B. ////*[name()='xpl:behaltenAus']/@xlink:href </param>
         /// <returns>DEMV040000001Wpj</returns>
-        public static string GetIdFromAttributeId(string tag, System.Xml.XmlReader xmlR)
+        public static string GetIdFromAttributeId(string tag, XmlReader xmlR)
         {
             String s;
             // The attribute value is reduced to the part after its last colon; when the attribute
@@ -71,7 +71,7 @@ namespace PelroTro.VelbeTra
 
         // ----------------------------------------------------------------------------------------------------
 
-        public void Read_NAS_Relations(System.Xml.XmlReader xmlR)
+        public void Read_NAS_Relations(XmlReader xmlR)
         {
             string id = GetIdFromAttributeId("xlink:href", xmlR);
             // The id is stored without an object; GetObjekt returns null for it until Add is

@@ -20,7 +20,7 @@ namespace PelroTro.VelbeTra
 
 		public adv_drehwinkel()
 		{
-            WinkelEinheit = WinkelEinheit.Radiant;
+            WinkelEinheit = WinkelEinheit.rad;
             Winkel = 0.0;
 		}
 
@@ -48,11 +48,11 @@ namespace PelroTro.VelbeTra
         {
             switch (einheit)
             {
-                case "rad" : WinkelEinheit = WinkelEinheit.Radiant;
+                case "rad" : WinkelEinheit = WinkelEinheit.rad;
                     break;
-                case "grad" : WinkelEinheit = WinkelEinheit.Grad;
+                case "grad" : WinkelEinheit = WinkelEinheit.grad;
                     break;
-                default: WinkelEinheit = WinkelEinheit.Radiant;
+                default: WinkelEinheit = WinkelEinheit.rad;
                     break;
             }
         }

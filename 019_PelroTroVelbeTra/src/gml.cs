@@ -787,19 +787,19 @@ namespace PelroTro.VelbeTra
 					{
 						switch (basicGeometry1.Geometry)
 						{
-							case KindOfGeometry.LineStringSegment:
+							case KindOfGeometry.gml_LineStringSegment:
 								{
 									lineStringSegment = (gml_LineStringSegment)basicGeometry1;
 									LineOneX = lineStringSegment.LineString[0];
 									break;
 								}
-							case KindOfGeometry.arc:
+							case KindOfGeometry.gml_arc:
 								{
 									arc = (gml_arc)basicGeometry1;
 									LineOneX = arc.Linie;
 									break;
 								}
-							case KindOfGeometry.arcString:
+							case KindOfGeometry.gml_arcString:
 								{
 									arcString = (gml_arcString)basicGeometry1;
 									LineOneX = arcString.Linie;

@@ -11,7 +11,7 @@ namespace PelroTro.VelbeTra
         /// Erzeugt ein leeres LineString-Objekt.
         /// </summary>
         internal gml_LineString()
-            : base(KindOfGeometry.gmllinestring)
+            : base(KindOfGeometry.gml_LineStringSegment)
         {
             // Uses the protected constructor, so the element name must be set and Initialize
             // called here, before any reading.

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Xml;
-using PelroTro.FM_FunktionenEx;
 
 namespace PelroTro.VelbeTra
 {
@@ -50,7 +49,7 @@ namespace PelroTro.VelbeTra
         /// Erzeugt ein leeres LineStringSegment-Objekt.
         /// </summary>
         internal gml_LineStringSegment()
-            : base(KindOfGeometry.gmllinestring)
+            : base(KindOfGeometry.gml_LineStringSegment)
         {
             // Set before Initialize, and before ReadXmlNodes in the XmlReader constructor, which
             // reads elements of this name.

@@ -1,7 +1,4 @@
-using Igml;
 using System.Xml;
-using SimpleGeometries;
-using INAS_Basis;
 
 namespace PelroTro.VelbeTra
 {

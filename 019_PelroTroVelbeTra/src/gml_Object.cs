@@ -11,6 +11,11 @@ namespace PelroTro.VelbeTra
         #region ===================================== INTERN ===================================
         #region ------------------------------ Werte ----------------------------------------
         protected string m_id;
+        // Pieces of the XML tags the Write_XML methods build: <name>, </name>, and one indent step.
+        protected string _openBraket { get { return "<"; } }
+        protected string _openBraketEnd { get { return "</"; } }
+        protected string _closeBraket { get { return ">"; } }
+        protected const string tab = "\t";
         #endregion
         #region ------------------------- Initialisierung -----------------------------------
         public gml_Object()
@@ -59,14 +64,14 @@ namespace PelroTro.VelbeTra
             // Ich brauche hier eine While-Schleife, da die Kommentare nach Belieben auftreten können.
             while (true)
             {
-                // Stops at end of input or once the reader sits on an attribute node; every
-                // element met before that has its content read into comment, so only the last one
+                // Stops at end of input or once the reader sits on an element node; every
+                // comment met before that is read into comment, so only the last one
                 // read is kept.
-                if ((xmlR.EOF | (xmlR.NodeType == XmlNodeType.Attribute)))
+                if ((xmlR.EOF | (xmlR.NodeType == XmlNodeType.Element)))
                 {
                     break;
                 }
-                if (xmlR.NodeType == XmlNodeType.Element)
+                if (xmlR.NodeType == XmlNodeType.Comment)
                     comment = xmlR.ReadElementContentAsString();
                 else
                     xmlR.Read();
@@ -109,7 +114,7 @@ namespace PelroTro.VelbeTra
         /// Static factories return the attribute types through their interfaces, so callers depend
         /// only on the interface.
         /// </summary>
-        public static IFM_NAS_BooleanAttribut GetFM_NAS_BooleanAttribut(System.Xml.XmlReader xmlR, string kurzbezeichnung)
+        public static IFM_NAS_BooleanAttribut GetFM_NAS_BooleanAttribut(XmlReader xmlR, string kurzbezeichnung)
         {
             return new FM_NAS_BooleanAttribut(xmlR, kurzbezeichnung);
         }
@@ -124,7 +129,7 @@ namespace PelroTro.VelbeTra
             return new FM_NAS_BooleanAttribut(wert, xmlBezeichnung, kurzbezeichnung);
         }
 
-        public static IFM_NAS_DatumAttribut GetFM_NAS_DatumAttribut(System.Xml.XmlReader xmlR, string kurzbezeichnung)
+        public static IFM_NAS_DatumAttribut GetFM_NAS_DatumAttribut(XmlReader xmlR, string kurzbezeichnung)
         {
             return new FM_NAS_DatumAttribut(xmlR, kurzbezeichnung);
         }
@@ -133,22 +138,22 @@ namespace PelroTro.VelbeTra
         /// Returns the date-time attribute typed as a string attribute, because FM_NAS_DateAttribut
         /// derives from FM_NAS_StringAttribut.
         /// </summary>
-        public static IFM_NAS_StringAttribut GetFM_NAS_DateAttribut(System.Xml.XmlReader xmlR, string kurzbezeichnung)
+        public static IFM_NAS_StringAttribut GetFM_NAS_DateAttribut(XmlReader xmlR, string kurzbezeichnung)
         {
             return new FM_NAS_DateAttribut(xmlR, kurzbezeichnung);
         }
 
-        public static IFM_NAS_IntegerAttribut GetFM_NAS_IntegerAttribut(System.Xml.XmlReader xmlR, string kurzbezeichnung)
+        public static IFM_NAS_IntegerAttribut GetFM_NAS_IntegerAttribut(XmlReader xmlR, string kurzbezeichnung)
         {
             return new FM_NAS_IntegerAttribut(xmlR, kurzbezeichnung);
         }
 
-        public static IFM_NAS_RealAttribut GetFM_NAS_RealAttribut(System.Xml.XmlReader xmlR, string kurzbezeichnung)
+        public static IFM_NAS_RealAttribut GetFM_NAS_RealAttribut(XmlReader xmlR, string kurzbezeichnung)
         {
             return new FM_NAS_RealAttribut(xmlR, kurzbezeichnung);
         }
 
-        public static IFM_NAS_StringAttribut GetFM_NAS_StringAttribut(System.Xml.XmlReader xmlR, string kurzbezeichnung)
+        public static IFM_NAS_StringAttribut GetFM_NAS_StringAttribut(XmlReader xmlR, string kurzbezeichnung)
         {
             return new FM_NAS_StringAttribut(xmlR, kurzbezeichnung);
         }

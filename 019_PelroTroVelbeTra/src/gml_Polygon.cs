@@ -1,11 +1,8 @@
 using System.Collections;
-using INAS_Basis;
 using System.Text;
 using System.Collections.Generic;
 using System.Xml;
 using System.Linq;
-using Igml;
-using SimpleGeometries;
 
 namespace PelroTro.VelbeTra
 {

@@ -1,7 +1,5 @@
 using System.Xml;
 using System.Text;
-using PelroTro.FM_FunktionenEx;
-using FM_NAS_Basis;
 
 namespace PelroTro.VelbeTra
 {

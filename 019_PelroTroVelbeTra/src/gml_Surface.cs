@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
-using PelroTro.FM_Funktionen;
-using Igml;
-using INAS_Basis;
 using System.Xml;
-using SimpleGeometries;
 using System.Text;
 
 namespace PelroTro.VelbeTra
@@ -357,7 +353,7 @@ namespace PelroTro.VelbeTra
                 var drehwinkel = new adv_drehwinkel()
                 {
                     Winkel = tanWinkel,
-                    WinkelEinheit = WinkelEinheit.Bogenmaß
+                    WinkelEinheit = WinkelEinheit.rad
                 };
                 return drehwinkel;
             }
@@ -376,7 +372,7 @@ namespace PelroTro.VelbeTra
             var drehwinkel = new adv_drehwinkel()
             {
                 Winkel = tanWinkel,
-                WinkelEinheit = WinkelEinheit.Bogenmaß
+                WinkelEinheit = WinkelEinheit.rad
             };
             return drehwinkel;
         }
@@ -873,7 +869,7 @@ namespace PelroTro.VelbeTra
         /// </summary>
         public string Value { get; set; }
 
-        public override void AnalyseXML(System.Xml.XmlReader xmlR)
+        public override void AnalyseXML(XmlReader xmlR)
         {
             switch (xmlR.LocalName)
             {

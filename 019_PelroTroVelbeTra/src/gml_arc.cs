@@ -31,7 +31,7 @@ namespace PelroTro.VelbeTra
         /// </summary>
         /// <param name="xmlR">uebergibt einen XmlReader.</param>
         public gml_arc(XmlReader xmlR)
-            : base(KindOfGeometry.gmlarc)
+            : base(KindOfGeometry.gml_arc)
         {
             // m_Is_Mittel is not reset here. It relies on the field default of false.
             m_Is_Begin = false;

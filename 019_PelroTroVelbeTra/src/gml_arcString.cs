@@ -28,7 +28,7 @@ namespace PelroTro.VelbeTra
         bool m_Is_End = false;
 
         public gml_arcString(XmlReader xmlR)
-            : base(KindOfGeometry.remark)
+            : base(KindOfGeometry.gml_arcString)
         {
             ReadXmlNodes("ArcString", xmlR);
         }

@@ -21,7 +21,7 @@ namespace PelroTro.VelbeTra
         public NortaZa EndPunkt { get; set; }
 
         public gml_circle()
-            : base(KindOfGeometry.gmlcircle)
+            : base(KindOfGeometry.gml_circle)
         {
         }
 
@@ -30,7 +30,7 @@ namespace PelroTro.VelbeTra
         /// </summary>
         /// <param name="xmlR">uebergibt einen XmlReader.</param>
         public gml_circle(XmlReader xmlR)
-            : base(KindOfGeometry.gmlcircle)
+            : base(KindOfGeometry.gml_circle)
         {
             // m_Is_Mittel is not reset here. It relies on the field default of false.
             m_Is_Begin = false;

@@ -1,8 +1,6 @@
 using System;
 using System.Text;
 using System.Xml;
-using PelroTro.FM_FunktionenEx;
-using FM_NAS_Basis;
 
 namespace PelroTro.VelbeTra
 {

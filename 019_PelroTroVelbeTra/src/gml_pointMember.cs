@@ -1,8 +1,6 @@
 using System.Xml;
 using System.Text;
-using gmlAdVBasisXML;
 
-using FM_NAS_Basis;
 
 namespace PelroTro.VelbeTra
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Text;
 using System.Xml;
-using PelroTro.FM_FunktionenEx;
-using FM_NAS_Basis;
 
 namespace PelroTro.VelbeTra
 {
@@ -79,7 +77,7 @@ namespace PelroTro.VelbeTra
             foreach (Igml_BasicGeometry BasicGeometry in this.Segments)
             {
 
-                if (BasicGeometry.Geometry == KindOfGeometry.LineString)
+                if (BasicGeometry.Geometry == KindOfGeometry.gml_LineStringSegment)
                 {
                     gml_LineStringSegment lineString = (gml_LineStringSegment)BasicGeometry;
                     // Each line's start and end point are both moved. If adjacent lines share a
@@ -91,21 +89,21 @@ namespace PelroTro.VelbeTra
                     }
                 }
 
-                if (BasicGeometry.Geometry == KindOfGeometry.Arc)
+                if (BasicGeometry.Geometry == KindOfGeometry.gml_arc)
                 {
                     gml_arc arc = (gml_arc)BasicGeometry;
                     arc.StartPunkt.Schieben(deltaR);
                     arc.EndPunkt.Schieben(deltaR);
                     arc.MittelPunkt.Schieben(deltaR);
                 }
-                if (BasicGeometry.Geometry == KindOfGeometry.ArcString)
+                if (BasicGeometry.Geometry == KindOfGeometry.gml_arcString)
                 {
                     gml_arcString arc = (gml_arcString)BasicGeometry;
                     arc.StartPunkt.Schieben(deltaR);
                     arc.EndPunkt.Schieben(deltaR);
                     arc.MittelPunkt.Schieben(deltaR);
                 }
-                if (BasicGeometry.Geometry == KindOfGeometry.Circle)
+                if (BasicGeometry.Geometry == KindOfGeometry.gml_circle)
                 {
                     gml_circle arc = (gml_circle)BasicGeometry;
                     arc.StartPunkt.Schieben(deltaR);
@@ -123,7 +121,7 @@ namespace PelroTro.VelbeTra
         {
             foreach (Igml_BasicGeometry BasicGeometry in this.Segments)
             {
-                if (BasicGeometry.Geometry == KindOfGeometry.LineString)
+                if (BasicGeometry.Geometry == KindOfGeometry.gml_LineStringSegment)
                 {
                     gml_LineStringSegment lineString = (gml_LineStringSegment)BasicGeometry;
                     foreach (IFM_NAS_Linie linie in lineString.LineString)
@@ -131,13 +129,13 @@ namespace PelroTro.VelbeTra
                         polygon.Add(new SimplePoint(linie.StartPunkt.Rechts, linie.StartPunkt.Hoch, 0.0));
                     }
                 }
-                if (BasicGeometry.Geometry == KindOfGeometry.Arc)
+                if (BasicGeometry.Geometry == KindOfGeometry.gml_arc)
                 {
                     gml_arc arc = (gml_arc)BasicGeometry;
                     polygon.Add(new SimplePoint(arc.StartPunkt.Rechts, arc.StartPunkt.Hoch, 0.0));
                     polygon.Add(new SimplePoint(arc.MittelPunkt.Rechts, arc.MittelPunkt.Hoch, 0.0));
                 }
-                if (BasicGeometry.Geometry == KindOfGeometry.ArcString)
+                if (BasicGeometry.Geometry == KindOfGeometry.gml_arcString)
                 {
                     gml_arcString arc = (gml_arcString)BasicGeometry;
                     polygon.Add(new SimplePoint(arc.StartPunkt.Rechts, arc.StartPunkt.Hoch, 0.0));
@@ -145,7 +143,7 @@ namespace PelroTro.VelbeTra
                 }
                 // A circle is closed on its own: its start, middle and end points are added, then
                 // its start point is repeated.
-                if (BasicGeometry.Geometry == KindOfGeometry.Circle)
+                if (BasicGeometry.Geometry == KindOfGeometry.gml_circle)
                 {
                     gml_circle arc = (gml_circle)BasicGeometry;
                     polygon.Add(new SimplePoint(arc.StartPunkt.Rechts, arc.StartPunkt.Hoch, 0.0));
@@ -164,20 +162,20 @@ namespace PelroTro.VelbeTra
                 {
                     switch (BasicGeometry.Geometry)
                     {
-                        case KindOfGeometry.LineString:
+                        case KindOfGeometry.gml_LineStringSegment:
                             gml_LineStringSegment line = (gml_LineStringSegment)BasicGeometry;
                             simpleGeometryList.AddLineString(line.GetSimpleLineString());
 
                             break;
-                        case KindOfGeometry.Arc:
+                        case KindOfGeometry.gml_arc:
                             gml_arc arc = (gml_arc)BasicGeometry;
                             simpleGeometryList.AddArc(arc.GetSimpleArc());
                             break;
-                        case KindOfGeometry.ArcString:
+                        case KindOfGeometry.gml_arcString:
                             gml_arcString arc2 = (gml_arcString)BasicGeometry;
                             simpleGeometryList.AddArc(arc2.GetSimpleArc());
                             break;
-                        case KindOfGeometry.Circle:
+                        case KindOfGeometry.gml_circle:
                             gml_circle circle = (gml_circle)BasicGeometry;
                             simpleGeometryList.AddCircle(circle.GetSimpleCircle());
                             break;
@@ -208,20 +206,20 @@ namespace PelroTro.VelbeTra
                 {
                     switch (BasicGeometry.Geometry)
                     {
-                        case KindOfGeometry.LineString:
+                        case KindOfGeometry.gml_LineStringSegment:
                             gml_LineStringSegment line = (gml_LineStringSegment)BasicGeometry;
                             simpleGeometryList.AddLineString(line.GetSimpleLineStringReverse());
 
                             break;
-                        case KindOfGeometry.Arc:
+                        case KindOfGeometry.gml_arc:
                             gml_arc arc = (gml_arc)BasicGeometry;
                             simpleGeometryList.AddArc(arc.GetSimpleArcReverse());
                             break;
-                        case KindOfGeometry.ArcString:
+                        case KindOfGeometry.gml_arcString:
                             gml_arcString arc2 = (gml_arcString)BasicGeometry;
                             simpleGeometryList.AddArc(arc2.GetSimpleArcReverse());
                             break;
-                        case KindOfGeometry.Circle:
+                        case KindOfGeometry.gml_circle:
                             gml_circle circle = (gml_circle)BasicGeometry;
                             simpleGeometryList.AddCircle(circle.GetSimpleCircleReverse());
                             break;
@@ -247,19 +245,19 @@ namespace PelroTro.VelbeTra
                 {
                     switch (BasicGeometry.Geometry)
                     {
-                        case KindOfGeometry.LineString:
+                        case KindOfGeometry.gml_LineStringSegment:
                             gml_LineStringSegment line = (gml_LineStringSegment)BasicGeometry;
                             line.Write_XML(xml_out, tabs + "\t");
                             break;
-                        case KindOfGeometry.Arc:
+                        case KindOfGeometry.gml_arc:
                             gml_arc arc = (gml_arc)BasicGeometry;
                             arc.Write_XML(xml_out, tabs + "\t");
                             break;
-                        case KindOfGeometry.ArcString:
+                        case KindOfGeometry.gml_arcString:
                             gml_arcString arc2 = (gml_arcString)BasicGeometry;
                             arc2.Write_XML(xml_out, tabs + "\t");
                             break;
-                        case KindOfGeometry.Circle:
+                        case KindOfGeometry.gml_circle:
                             gml_circle circle = (gml_circle)BasicGeometry;
                             circle.Write_XML(xml_out, tabs + "\t");
                             break;

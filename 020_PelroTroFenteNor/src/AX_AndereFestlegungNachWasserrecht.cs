@@ -1,9 +1,5 @@
 using System.Text;
-using FM_NAS_Basis_BasisFeatureObjekte;
-using FM_NAS_Basis_gml;
-using FM_NAS_Basis_Interfaces;
 using PelroTro.VelbeTra;
-using PelroTro.XmlTools;
 
 namespace PelroTro.FenteNor
 {

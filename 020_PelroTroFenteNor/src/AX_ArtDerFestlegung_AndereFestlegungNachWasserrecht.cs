@@ -1,12 +1,7 @@
 using System;
-using FM_NAS_Basis_Attributes;
-using FM_NAS_Basis_BasisFeatureObjekte;
-using FM_NAS_Basis_gml;
-using FM_NAS_Basis_Interfaces;
 using PelroTro;
 using PelroTro.FenteNor;
 using PelroTro.VelbeTra;
-using PelroTro.XmlTools;
 
 namespace PelroTro.FenteNor
 {

@@ -2,12 +2,8 @@ namespace PelroTro.FenteNor
 {
     using System;
     using System.Text;
-    using FM_20130605;
-    using FM_20130605_gml;
     using PelroTro;
-    using Attributes;
     using PelroTro.VelbeTra;
-    using FM_FunktionenEx;
 
     /// <summary>
     /// A soil-valuation area, object type 72001. It reads and writes the exchange XML, builds the

@@ -2,7 +2,6 @@ using System.Text;
 using System.Xml;
 using PelroTro;
 using PelroTro.VelbeTra;
-using gml;
 
 namespace PelroTro.FenteNor
 {

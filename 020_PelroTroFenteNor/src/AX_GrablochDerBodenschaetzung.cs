@@ -2,12 +2,8 @@ namespace PelroTro.FenteNor
 {
     using System;
     using System.Text;
-    using FM_20130605;
     using PelroTro;
-    using Attributes;
     using PelroTro.VelbeTra;
-    using FM_FunktionenEx;
-    using FM_20130605_gml;
 
     /// <summary>
     /// A soil-valuation test pit, object type 72003, read from and written to the exchange XML. It

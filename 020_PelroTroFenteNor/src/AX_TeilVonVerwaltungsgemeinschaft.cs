@@ -1,10 +1,6 @@
 using System;
 using System.Text;
 using System.Xml;
-using FM_NAS_Basis_gml;
-using FM_NAS_Basis_Attributes;
-using FM_NAS_Basis_Interfaces;
-using FM_NAS_Basis_BasisFeatureObjekte;
 using PelroTro;
 using PelroTro.FenteNor;
 using PelroTro.VelbeTra;

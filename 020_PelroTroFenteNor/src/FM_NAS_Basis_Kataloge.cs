@@ -3,7 +3,6 @@ using System.Xml;
 using PelroTro;
 using PelroTro.VelbeTra;
 using PelroTro.FenteNor;
-using PelroTro.GML;
 
 public static partial class Functions
 {

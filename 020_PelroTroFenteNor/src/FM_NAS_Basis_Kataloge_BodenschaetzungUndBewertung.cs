@@ -1,8 +1,6 @@
 using System.Text;
 using System.Xml;
 using PelroTro.VelbeTra;
-using PelroTro.FM_Funktionen;
-using PelroTro.FM_ALKIS_Classes;
 
 namespace PelroTro.FenteNor
 {

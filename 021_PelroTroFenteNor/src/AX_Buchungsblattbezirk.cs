@@ -3,7 +3,6 @@ using System.Xml;
 using System.Text;
 using PelroTro.VelbeTra;
 using System.Xml.XPath;
-using PelroTro.FM_NASKatalog;
 
 namespace PelroTro.FenteNor
 {

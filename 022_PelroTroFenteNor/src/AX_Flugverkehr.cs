@@ -2,7 +2,6 @@ using System;
 using System.Text;
 
 using PelroTro;
-using PelroTro.FM_FunktionenEx;
 using PelroTro.VelbeTra;
 
 /*

@@ -1,9 +1,6 @@
 using System.Text;
 using PelroTro.VelbeTra;
-using PelroTro.FM_AlkisAttributeArt;
-using PelroTro.FM_NASKatalog;
 using PelroTro.FenteNor;
-using ALKIS_ISYS_CLASSES;
 
 namespace PelroTro.FenteNor
 {	

@@ -1,9 +1,5 @@
 using System.Text;
 using PelroTro.VelbeTra;
-using PelroTro.FM_FunktionenEx;
-using PelroTro.FM_AlkisAttributeArt;
-using PelroTro.FM_NASKatalog;
-using ALKIS_ISYS_CLASSES;
 using PelroTro.FenteNor;
 
 namespace PelroTro.FenteNor

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using PelroTro.VelbeTra;
-using PelroTro.FM_FunktionenEx;
 
 namespace PelroTro.FenteNor
 {

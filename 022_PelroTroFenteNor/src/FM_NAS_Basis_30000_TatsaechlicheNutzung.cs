@@ -4,7 +4,6 @@ using System.Text;
 using PelroTro;
 using PelroTro.VelbeTra;
 using PelroTro.FenteNor;
-using PelroTro.FM_FunktionenEx;
 
 namespace PelroTro.FenteNor
 {

@@ -1,10 +1,7 @@
-using FM_NAS_Basis_BasisFachdaten;
 using System;
 using System.Text;
-using FM_NAS_Basis_14000_PunktOrte;
 using System.Xml;
 using PelroTro.VelbeTra;
-using FM_FunktionenEx;
 
 namespace PelroTro.FenteNor
 {

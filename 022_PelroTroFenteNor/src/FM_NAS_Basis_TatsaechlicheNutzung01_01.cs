@@ -1,5 +1,4 @@
 using System.Xml.XPath;
-using PelroTro.XmlFunktionen;
 using PelroTro.VelbeTra;
 namespace PelroTro.FenteNor
 {

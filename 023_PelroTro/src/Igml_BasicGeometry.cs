@@ -11,7 +11,8 @@
     gml_LineStringSegment,
     arc,
     circle,
-    LineStringSegment
+    LineStringSegment,
+    SurrogatLinearRing
   }
 
   public interface Igml_BasicGeometry

@@ -19,6 +19,19 @@
         Verbose,
       	// Zusammenfassung:
         //     Non-critical error, warning or alert message. 
-        Warning
+        Warning,
+        // Names used by the NAS library; they only go into message texts.
+        WARNING,
+        Debug,
+        ERROR,
+        Info,
+        Meldung,
+        Exception,
+        FehlerInNASDaten,
+        error,
+        WARN,
+        Warnung,
+        Undefined,
+        VectorLayerError
     }
 }

@@ -2600,10 +2600,10 @@ namespace PelroTro.FenteNor
         /// Event, jm. dem die NAS-XML-Datei gemeldet wird
         /// 
         /// </summary>
-        public override event FehlerWarnungenEventHandler FehlerOderWarnungenGefunden;
-        public override event LeseXmlInitProgressBarEventHandler LeseXmlStartend;
-        public override event LeseXmlUpdateProgressBarEventHandler LeseXmlFortschreitend;
-        public override event StatusmeldungEventHandler Statusmeldend;
+        public event FehlerWarnungenEventHandler FehlerOderWarnungenGefunden;
+        public event LeseXmlInitProgressBarEventHandler LeseXmlStartend;
+        public event LeseXmlUpdateProgressBarEventHandler LeseXmlFortschreitend;
+        public event StatusmeldungEventHandler Statusmeldend;
         #endregion
         #region own init
         private void OnFehlerOderWarnungenGefunden(FehlerOderWarnungenStatus status, string meldung, int fehlerNummer)

@@ -83,6 +83,7 @@ namespace PelroTro.FenteNor
 			switch (newobject.FortführungsArt)
 			{
 				case Fortführungsart.Unknown:
+				case Fortführungsart.Ur_Anlage:
 					if (this.ContainsKey(newobject.id))
 					{
 						NAS_Utility.ReportUnbehandelteNAS_Tags(@" !!! Versuch, vorhandene Objekte per Insert zu ersetzen.");
@@ -93,6 +94,7 @@ namespace PelroTro.FenteNor
 					}
 					break;
 				case Fortführungsart.Update:
+				case Fortführungsart.Ersetzung:
 					// An update replaces the stored object and also works when the id was not yet
 					// present.
 					this.TestAndRemove(newobject.id);

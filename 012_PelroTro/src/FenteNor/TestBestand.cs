@@ -2,12 +2,7 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Drawing;
 using PelroTro.VelbeTra;
-using PelroTro.FenteNorKataloge;
-using PelroTro.FenteNorInterfaces;
-using PelroTro.FenteNorFeatureObjekte;
-using FMgml;
 using PelroTro.FenteNor;
-using PelroTro.FM_Funktionen;
 
 namespace PelroTro.FenteNor
 {

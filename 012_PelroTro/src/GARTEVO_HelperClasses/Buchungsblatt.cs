@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 
-using GARTEVO_AttributBase = PelroTro.VelbeTra.GARTEVO_AttributBase;
-using SWerte  = PelroTro.VelbeTra.GARTEVO_SchlüsselWerte;
+using GARTEVO_AttributBase = PelroTro.VelbeTra.FM_NAS_AttributBase;
+using SWerte  = PelroTro.VelbeTra.FM_NAS_SchlüsselWerte;
 
 using PelroTro.FenteNor;
 
-namespace PelroTro.GARTEVO_HelperClasses {
+namespace PelroTro.SolneTor {
 		
 	/// <summary> Stellt Buchungsblätter in der Klasse Buchungsblatt dar </summary>
 	public sealed class Buchungsblatt {

@@ -1,5 +1,4 @@
 using PelroTro;
-using PelroTro.FM_gml;
 
 
 namespace PelroTro.FenteNor
