@@ -773,7 +773,7 @@ namespace PelroTro.FenteNor
         {
         }
 
-        private AX_Behoerde(string schlüssel) : base(schlüssel, "schluessel", "SSL")
+        private AX_Behoerde(string schlüssel) : base(schlüssel, "stellenart", "SSL")
         {
             InterneListe = Liste;
         }
