@@ -1,0 +1,52 @@
+using System.Text;
+using PelroTro;
+
+namespace PelroTro.FenteNor
+{
+    /// <summary>
+    /// Höhleneingang (Objektart 61005).
+    /// </summary>
+    public sealed class AX_Hoehleneingang : AX_FM_BasisGeometrieobjektMitEigenenPräsentationsregeln
+    {
+        /// <summary>
+        /// Name der Höhle.
+        /// </summary>
+        public IFM_NAS_StringAttribut name { get; set; }
+
+        public AX_Hoehleneingang() : this(true) { }
+
+        public AX_Hoehleneingang(bool leer) : base(leer) { }
+
+        public AX_Hoehleneingang(XmlReader xmlR) : this(false)
+        {
+            ReadXmlNodes("AX_Hoehleneingang", xmlR);
+        }
+
+        public override void AnalyseXML(XmlReader xmlR)
+        {
+            switch (xmlR.LocalName)
+            {
+                case "name":
+                    name = GetFM_NAS_StringAttribut(xmlR, "NAM");
+                    _AlleAttribute.Add(name);
+                    break;
+                default:
+                    base.AnalyseXML(xmlR);
+                    break;
+            }
+        }
+
+        public override string Objektart => "61005";
+
+        public override string Objekt_Kurzbezeichnung => "";
+
+        public override void Write_XML(StringBuilder xml_out, string tabs)
+        {
+            xml_out.AppendLine(tabs + "<AX_Hoehleneingang gml:id=\"" + id + "\">");
+            base.Write_XML(xml_out, tabs + "\t");
+            if (name != null)
+                name.Write_XML(xml_out, tabs + "\t");
+            xml_out.AppendLine(tabs + "</AX_Hoehleneingang>");
+        }
+    }
+}
