@@ -1,0 +1,191 @@
+using System;
+using System.IO;
+using System.Text;
+using PelroTro;
+using PelroTro.FenteNor;
+using PelroTro.VelbeTra;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The NAS library's jobs on the small files in data/nas, read the way 028 LeseNAS reads them.
+    /// The library keeps its read filter and reader state in statics, so these tests run one after
+    /// the other in one collection.
+    /// </summary>
+    [Collection("NAS library")]
+    public class NasLibraryTests
+    {
+        private static readonly string Daten =
+            Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "data", "nas");
+
+        /// <summary>
+        /// Like LeseNAS.LeseAlleNASDateien/DoLeseBestandsdatenEin: every stream the StreamProvider
+        /// yields is read into one Bestand, in as many passes as the read filter asks for; then
+        /// AbschlussAktion.
+        /// </summary>
+        private static IAX_Bestandsdatenauszug Lies(params string[] dateien)
+        {
+            IAX_Bestandsdatenauszug bestand = null;
+            IBestandEinleseFilter filter = AX_Bestandsdatenauszug.GetReadFilter();
+            filter.SetFirstPath();
+            while (true)
+            {
+                StreamProvider provider = new StreamProvider(dateien);
+                provider.DoIt();
+                foreach (StreamDescription beschreibung in provider)
+                {
+                    XmlReader reader = FMXmlReader.CreateReader(new StreamReader(beschreibung.Stream, Encoding.UTF8));
+                    while (!reader.EOF && reader.NodeType != XmlNodeType.Element)
+                        reader.Read();
+                    if (bestand == null)
+                        bestand = new AX_Bestandsdatenauszug();
+                    NortaZa.XanaDu = false;
+                    bestand.LeseBestand(reader, beschreibung.FileName);
+                    beschreibung.Stream.Dispose();
+                }
+                provider.Close();
+                if (!filter.IsActive || !filter.SetNextPath())
+                    break;
+            }
+            bestand.AbschlussAktion();
+            return bestand;
+        }
+
+        private static void FilterAus()
+        {
+            IBestandEinleseFilter filter = AX_Bestandsdatenauszug.GetReadFilter();
+            filter.ResetAll();
+            filter.IsActive = false;
+            filter.BoundingBox = null;
+        }
+
+        private static void PrüfeBestand(IAX_Bestandsdatenauszug b)
+        {
+            Assert.Equal(2, b.Flurstuecke.Count);
+            IAX_Flurstueck flurstück = (IAX_Flurstueck)b.getHat("DENW43AL0000FLS1");
+            Assert.Equal(10000m, flurstück.amtlicheFlaeche.Wert);
+            Assert.Equal("05443000100010______", flurstück.flurstueckskennzeichen.Text);
+
+            IAX_Punkte ap = b.Vermessungspunkte["DENW43AL0000AP01"];
+            Assert.IsType<AX_Aufnahmepunkt>(ap);
+            Assert.Equal("323505530000101", ap.PKN);
+            IAX_Punktort au = Assert.Single(ap.AllePunktorte.Values);
+            Assert.Equal("DENW43AL0000POA1", au.id);
+            Assert.Equal(350010.123, au.Rechts, 3);
+            Assert.Equal(5530010.456, au.Hoch, 3);
+
+            IAX_Punkte gp = b.Vermessungspunkte["DENW43AL0000GEP1"];
+            Assert.IsType<AX_BesondererGebaeudepunkt>(gp);
+            Assert.Equal(5530030.25, Assert.Single(gp.AllePunktorte.Values).Hoch, 3);
+
+            Assert.Equal(1, b.Anschriften.Count);
+            Assert.Equal(2, b.TatsächlicheNutzungen.Count);
+        }
+
+        [Fact]
+        public void LeseBestand_XmlUndZip_MitAbschlussAktion()
+        {
+            FilterAus();
+            PrüfeBestand(Lies(Path.Combine(Daten, "bestand.xml")));
+
+            PrüfeBestand(Lies(Path.Combine(Daten, "bestand.zip")));
+        }
+
+        [Fact]
+        public void WriteXml_LiestSichWieder()
+        {
+            FilterAus();
+            IAX_Bestandsdatenauszug b = Lies(Path.Combine(Daten, "bestand.xml"));
+            string datei = Path.Combine(Path.GetTempPath(), "nas_rundlauf_" + Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                File.WriteAllText(datei, b.Write_XML(), new UTF8Encoding(false));
+                IAX_Bestandsdatenauszug wieder = Lies(datei);
+                PrüfeBestand(wieder);
+                // The surfaces survive the trip: their area is the same as before.
+                wieder.OrdneMöglicheNutzungsartenZu();
+                AX_Flurstueck f = (AX_Flurstueck)wieder.getHat("DENW43AL0000FLS1");
+                Assert.Equal(4000.0, f.NutzungsartFlächen["DENW43AL0000WBF1_0"], 3);
+            }
+            finally
+            {
+                File.Delete(datei);
+            }
+        }
+
+        [Fact]
+        public void Fortfuehrung_InsertReplaceDelete()
+        {
+            FilterAus();
+            IAX_Bestandsdatenauszug b = Lies(Path.Combine(Daten, "bestand.xml"), Path.Combine(Daten, "fortfuehrung.xml"));
+            Assert.NotNull(b.getHat("DENW43AL0000FLS3"));
+            Assert.Null(b.getHat("DENW43AL0000FLS2"));
+            Assert.NotNull(b.getHat("DENW43AL0000FLS1"));
+            Assert.Equal(2, b.Flurstuecke.Count);
+            AX_Anschrift anschrift = (AX_Anschrift)b.getHat("DENW43AL0000ANS1");
+            Assert.Equal("30", anschrift.hausnummer.Text);
+            Assert.Equal(1, b.Anschriften.Count);
+        }
+
+        [Fact]
+        public void Lesefilter_FensterPolygonUndGruppen()
+        {
+            IBestandEinleseFilter filter = AX_Bestandsdatenauszug.GetReadFilter();
+            try
+            {
+                // Window around parcel 1 only, parcels and points: parcel 2, the land uses and
+                // the address stay out; the points come in through their Punktorte.
+                FilterAus();
+                filter.IsActive = true;
+                filter.BoundingBox = new SimpleBoundingBox(349990, 120, 5529990, 120);
+                filter.WithPoints = true;
+                filter.Gruppe1_Flurstuecke = true;
+                IAX_Bestandsdatenauszug b = Lies(Path.Combine(Daten, "bestand.xml"));
+                Assert.NotNull(b.getHat("DENW43AL0000FLS1"));
+                Assert.Null(b.getHat("DENW43AL0000FLS2"));
+                Assert.Equal(0, b.TatsächlicheNutzungen.Count);
+                Assert.Equal(0, b.Anschriften.Count);
+                Assert.NotNull(b.getHat("DENW43AL0000POA1"));
+                Assert.True(b.Vermessungspunkte.ContainsKey("DENW43AL0000AP01"));
+
+                // A triangle that only touches the land-use strip east of x = 350040, land uses
+                // only: the farmland comes in, the housing area and the parcels do not.
+                FilterAus();
+                filter.IsActive = true;
+                SimplePolygon dreieck = new SimplePolygon();
+                dreieck.AddPoint(350060, 5530010, 0);
+                dreieck.AddPoint(350090, 5530010, 0);
+                dreieck.AddPoint(350075, 5530090, 0);
+                dreieck.AddPoint(350060, 5530010, 0);
+                filter.BoundingBox = dreieck.BoundingBox;
+                filter.ClipPolygon = dreieck;
+                filter.Gruppe4_TatsNutzungen = true;
+                b = Lies(Path.Combine(Daten, "bestand.xml"));
+                Assert.NotNull(b.getHat("DENW43AL0000LWS1"));
+                Assert.Null(b.getHat("DENW43AL0000WBF1"));
+                Assert.Equal(0, b.Flurstuecke.Count);
+            }
+            finally
+            {
+                FilterAus();
+            }
+        }
+
+        [Fact]
+        public void OrdneMoeglicheNutzungsartenZu_FlaechenJeNutzung()
+        {
+            FilterAus();
+            IAX_Bestandsdatenauszug b = Lies(Path.Combine(Daten, "bestand.xml"));
+            Assert.False(b.NutzungenSindZugeordnet);
+            b.OrdneMöglicheNutzungsartenZu();
+            Assert.True(b.NutzungenSindZugeordnet);
+            AX_Flurstueck f1 = (AX_Flurstueck)b.getHat("DENW43AL0000FLS1");
+            Assert.Equal(2, f1.möglicheNutzungsart.Count);
+            Assert.Equal(4000.0, f1.NutzungsartFlächen["DENW43AL0000WBF1_0"], 3);
+            Assert.Equal(6000.0, f1.NutzungsartFlächen["DENW43AL0000LWS1_0"], 3);
+            AX_Flurstueck f2 = (AX_Flurstueck)b.getHat("DENW43AL0000FLS2");
+            Assert.Equal(0, f2.möglicheNutzungsart.Count);
+        }
+    }
+}
