@@ -3,7 +3,6 @@ using System.Xml;
 using PelroTro;
 using PelroTro.VelbeTra;
 using PelroTro.FenteNor;
-using PelroTro.GML;
 
 public static partial class Functions
 {
@@ -774,7 +773,7 @@ namespace PelroTro.FenteNor
         {
         }
 
-        private AX_Behoerde(string schlüssel) : base(schlüssel, "schluessel", "SSL")
+        private AX_Behoerde(string schlüssel) : base(schlüssel, "stellenart", "SSL")
         {
             InterneListe = Liste;
         }
