@@ -187,5 +187,67 @@ namespace Tests
             AX_Flurstueck f2 = (AX_Flurstueck)b.getHat("DENW43AL0000FLS2");
             Assert.Equal(0, f2.möglicheNutzungsart.Count);
         }
+        /// <summary>
+        /// One line of the point list: PKN, Rechts with zone, Hoch, Objektart, Vermarkung, GST,
+        /// koordinatenstatus, herkunft, Lagestatus, INS, Stelle, Land, LZK, BZA.
+        /// </summary>
+        private static ALKIS_Punkt Punkt(string pkn, string rechts, string hoch, string objektart, string vermarkung, bool neu)
+        {
+            string zeile = pkn.PadRight(15) + " " + rechts.PadLeft(12) + " " + hoch.PadLeft(11) + " " + objektart.PadRight(5)
+                + " " + vermarkung + " 1000 1000 1010 UT " + (neu ? "INS" : "   ") + " 4430 05   0000";
+            ALKIS_Punkt punkt = new ALKIS_Punkt(zeile);
+            punkt.Lagestatus = "ETRS89_UTM32";
+            return punkt;
+        }
+
+        [Fact]
+        public void Fortfuehrungsauftrag_NeuerUndGeaenderterPunkt_LiestSichAlsFortfuehrung()
+        {
+            FilterAus();
+            IAX_Bestandsdatenauszug b = Lies(Path.Combine(Daten, "bestand.xml"));
+            AA_ObjektAusgabeArt ausgabeArt = FM_AA_XmlBase.AusgabeArt;
+            string datei = Path.Combine(Path.GetTempPath(), "nas_auftrag_" + Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                FM_AA_XmlBase.AusgabeArt = AA_ObjektAusgabeArt.Normal;
+                AX_Fortführungsauftrag auftrag = new AX_Fortführungsauftrag();
+                auftrag.ProgrammName = "Test";
+                auftrag.Lizenznehmer = "Test";
+                auftrag.GeoInfoDokVersion = b.GeoInfoDokVersion;
+                auftrag.empfaenger.Direkt = true;
+                auftrag.auftragsnummer = "A1";
+                auftrag.Addcrs("ETRS89_UTM32", 3, true);
+
+                IAX_Punkte neu = auftrag.AddiereNeuenPunkt(Punkt("323505530000102", "32350030,000", "5530040,000", "13001", "1200", true));
+
+                // As 029 does it: the stored point takes the new values, then goes into the order.
+                IAX_Punkte alt = b.VermessungspunktePKN["323505530000101"];
+                alt.Abmarkung = "1100";
+                Assert.True(alt.SetzeErstenPunktort("ETRS89_UTM32"));
+                alt.AktuellerPunktort.SetzeRechtsHoch(350010.2, 5530010.5);
+                auftrag.AddiereGeändertenPunkt(alt, Punkt("323505530000101", "32350010,200", "5530010,500", "13001", "1100", false));
+                Assert.Equal(2, auftrag.AnzahlderPunkte);
+
+                File.WriteAllText(datei, auftrag.WriteXML(), new UTF8Encoding(false));
+                IAX_Bestandsdatenauszug fortgeführt = Lies(Path.Combine(Daten, "bestand.xml"), datei);
+
+                IAX_Punkte geändert = fortgeführt.VermessungspunktePKN["323505530000101"];
+                Assert.Equal("DENW43AL0000AP01", geändert.id);
+                Assert.Equal("1100", geändert.Abmarkung);
+                Assert.Equal(350010.2, Assert.Single(geändert.AllePunktorte.Values).Rechts, 3);
+
+                IAX_Punkte neuGelesen = fortgeführt.VermessungspunktePKN["323505530000102"];
+                Assert.Equal(neu.id, neuGelesen.id);
+                IAX_Punktort ort = Assert.Single(neuGelesen.AllePunktorte.Values);
+                Assert.Equal(350030.0, ort.Rechts, 3);
+                Assert.Equal(5530040.0, ort.Hoch, 3);
+                Assert.Equal(3, fortgeführt.Vermessungspunkte.Count);
+            }
+            finally
+            {
+                FM_AA_XmlBase.AusgabeArt = ausgabeArt;
+                File.Delete(datei);
+            }
+        }
     }
 }
