@@ -1,5 +1,4 @@
 
-
 namespace MelvaFen
 {
   /// <summary>

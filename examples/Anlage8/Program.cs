@@ -59,6 +59,7 @@ public static class Program
             {
                 case "Projekt":
                     a.HEAD.Project = f[1];
+                    a.M0 = d(2);
                     break;
                 case "Kafka":
                     kafka.SigmaGPS = d(1);
@@ -101,6 +102,9 @@ public static class Program
         a.Result.NumDistances = polar.Count + messband.Count;
         a.Result.NumCoordinates = gnss.Count;
         a.Result.NumObservationsXY = richtungen.Count + polar.Count + messband.Count + 2 * gnss.Count;
+        a.Beobachtungen.AddRange(new[] { richtungen, polar, messband, gnss }.SelectMany(b => b.Values));
+        a.ZahlDerKoordinatenUnbekanntenLage = a.AllePunkte.Sum(p => p.ZahlDerUnbekanntenLage);
+        a.Redundanz = a.Beobachtungen.Count - a.ZahlDerKoordinatenUnbekanntenLage - a.ZahlDerStandpunkte;
         a.Accept(new AddiereZuschlägeVisitor());
         return a;
     }
