@@ -1,4 +1,3 @@
-
 namespace MelvaFen
 {
   /// <summary>
