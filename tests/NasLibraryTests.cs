@@ -81,6 +81,7 @@ namespace Tests
 
             Assert.Equal(1, b.Anschriften.Count);
             Assert.Equal(2, b.TatsächlicheNutzungen.Count);
+            Assert.Equal(1, b.Gebaeude.Count);
         }
 
         [Fact]
@@ -107,6 +108,16 @@ namespace Tests
                 wieder.OrdneMöglicheNutzungsartenZu();
                 AX_Flurstueck f = (AX_Flurstueck)wieder.getHat("DENW43AL0000FLS1");
                 Assert.Equal(4000.0, f.NutzungsartFlächen["DENW43AL0000WBF1_0"], 3);
+                // The building's roof line is a gml:Arc through (350020, 5530080); its tip is
+                // only there when the arc was written back.
+                SimplePolygon spitze = new SimplePolygon();
+                spitze.AddPoint(350015, 5530072, 0);
+                spitze.AddPoint(350025, 5530072, 0);
+                spitze.AddPoint(350025, 5530085, 0);
+                spitze.AddPoint(350015, 5530085, 0);
+                spitze.AddPoint(350015, 5530072, 0);
+                ISimplePolygon[] schnitt = null;
+                Assert.True(((AX_FM_BasisGeometrieobjekt)wieder.getHat("DENW43AL0000GEB1")).Overlaps(spitze, ref schnitt));
             }
             finally
             {
@@ -165,6 +176,40 @@ namespace Tests
                 Assert.NotNull(b.getHat("DENW43AL0000LWS1"));
                 Assert.Null(b.getHat("DENW43AL0000WBF1"));
                 Assert.Equal(0, b.Flurstuecke.Count);
+            }
+            finally
+            {
+                FilterAus();
+            }
+        }
+
+        [Fact]
+        public void Update_AendertAttributUndEndetLoeschtObjekt()
+        {
+            FilterAus();
+            IAX_Bestandsdatenauszug b = Lies(Path.Combine(Daten, "bestand.xml"), Path.Combine(Daten, "update.xml"));
+            Assert.Equal("32", ((AX_Anschrift)b.getHat("DENW43AL0000ANS1")).hausnummer.Text);
+            Assert.Null(b.getHat("DENW43AL0000FLS2"));
+            Assert.Equal(1, b.Flurstuecke.Count);
+        }
+
+        [Fact]
+        public void Lesefilter_FeatureCollectionAusserhalbDesFensters_WirdNichtGelesen()
+        {
+            IBestandEinleseFilter filter = AX_Bestandsdatenauszug.GetReadFilter();
+            try
+            {
+                FilterAus();
+                filter.IsActive = true;
+                filter.BoundingBox = new SimpleBoundingBox(340000, 100, 5520000, 100);
+                filter.Gruppe1_Flurstuecke = true;
+                XmlReader reader = FMXmlReader.CreateReader(new StreamReader(Path.Combine(Daten, "bestand.xml"), Encoding.UTF8));
+                while (!reader.EOF && reader.NodeType != XmlNodeType.Element)
+                    reader.Read();
+                AX_Bestandsdatenauszug b = new AX_Bestandsdatenauszug();
+                NortaZa.XanaDu = false;
+                Assert.False(b.LeseBestand(reader, "bestand.xml"));
+                Assert.Null(b.getHat("DENW43AL0000FLS1"));
             }
             finally
             {
