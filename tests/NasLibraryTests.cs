@@ -184,6 +184,18 @@ namespace Tests
         }
 
         [Fact]
+        public void ZweimalGelesen_VorhandeneIdsWerdenNichtDoppeltEingefuegt()
+        {
+            FilterAus();
+            IAX_Bestandsdatenauszug b = Lies(Path.Combine(Daten, "bestand.xml"));
+            IAA_Objekt flurstück = b.getHat("DENW43AL0000FLS1");
+            TestBestand.LeseNAShinzu(b, File.ReadAllText(Path.Combine(Daten, "bestand.xml")));
+            // An insert of an id already stored keeps the stored object.
+            Assert.Same(flurstück, b.getHat("DENW43AL0000FLS1"));
+            PrüfeBestand(b);
+        }
+
+        [Fact]
         public void Update_AendertAttributUndEndetLoeschtObjekt()
         {
             FilterAus();
