@@ -473,10 +473,10 @@ namespace PelroTro.FenteNor
             // Opening the log here truncates any earlier log of the same name. Kopfmeldung is set
             // afterwards so it is not overwritten.
             this._LogFile.DateiName = filenameofbestandsdatenauszug + ".LOG";
-            this._LogFile.Kopfmeldung = GCRNASBasisLibs.GCRNASApplication.GCRNAS_AppName + " " +
-                GCRNASBasisLibs.GCRNASApplication.GCRNAS_Versionsnr +
+            this._LogFile.Kopfmeldung = GCRNASApplication.GCRNAS_AppName + " " +
+                GCRNASApplication.GCRNAS_Versionsnr +
                 "\r\n" +
-                GCRNASBasisLibs.GCRNASApplication.Lizenznehmer + "\r\n" +
+                GCRNASApplication.Lizenznehmer + "\r\n" +
                 "Lesen der Datei: " + filenameofbestandsdatenauszug;
         } //end of BeginBestandsdatenLesen
 
@@ -545,7 +545,7 @@ namespace PelroTro.FenteNor
 
                     NortaZa.XanaDu = false;
                     lesen = (this.Bestand.LeseBestand(xmlreader, streamdescription.FileName));
-                    GCRNASBasisLibs.GCRNASApplication.EnthältBestandsdatenauszug = true;
+                    GCRNASApplication.EnthältBestandsdatenauszug = true;
                     gelesen = true;
                 } //end if
                 // A false result from LeseBestand is logged as "outside the filter".
@@ -571,7 +571,7 @@ namespace PelroTro.FenteNor
         /// </summary>
         private void SetBestandEvents()
         {
-            GCRNASBasisLibs.GCRNASApplication.EnthältBestandsdatenauszug = false;
+            GCRNASApplication.EnthältBestandsdatenauszug = false;
             // The same handler serves both progress events.
             this.Bestand.LeseXmlStartend += new LeseXmlInitProgressBarEventHandler(this.NASProgressBar);
             this.Bestand.LeseXmlFortschreitend += new LeseXmlUpdateProgressBarEventHandler(this.NASProgressBar);
@@ -607,7 +607,7 @@ namespace PelroTro.FenteNor
             try
             {
                 // Final processing happens only if at least one file with Bestandsdaten was read.
-                if (GCRNASBasisLibs.GCRNASApplication.EnthältBestandsdatenauszug)
+                if (GCRNASApplication.EnthältBestandsdatenauszug)
                 {
                     this.SchreibeStatusZeile("NAS Einlesen: Abschlussaktion");
                     NortaZa.XanaDu = false;

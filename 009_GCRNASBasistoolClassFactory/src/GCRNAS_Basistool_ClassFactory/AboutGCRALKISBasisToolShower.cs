@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using PelroTro.FenteNor;
 using PelroTro.FenteNor.ViewModels;
 
-namespace GCRNAS_Basistool_ClassFactory
+namespace GCRNASClassFactory
 {
     /// <summary>
     /// Shows the about dialog and closes the whole shell when the user cancels it.

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using PelroTro.FenteNor;
 using PelroTro.FenteNor.ViewModels;
 
-namespace GCRNAS_Basistool_ClassFactory
+namespace GCRNASClassFactory
 {
     #region Class Factory Klasse.
     /// <summary>
