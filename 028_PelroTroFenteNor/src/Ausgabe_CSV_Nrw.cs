@@ -29,7 +29,7 @@ namespace PelroTro.FenteNor
 				// Indexes 1 and 2 (TXT and CSV) share one writer class.
 				case 1:
 				case 2:
-					ausgabe = new PunkteAlsTextdatei(bestand);
+					ausgabe = new PunkteAlsTextdatei(bestand, filterIndex == 2);
 					break;
 				case 3:
 					ausgabe = new PunkteAlsGsi(bestand);
