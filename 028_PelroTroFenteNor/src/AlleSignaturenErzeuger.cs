@@ -1,15 +1,6 @@
 using System;
-using PelroTro.FM_NAS_Basis;
-using VorschriftUndUmrechnung;
-using PelroTro.Konfiguration;
-using PelroTro.FM_NAS_Basis_Interfaces;
 using System.Windows.Forms;
 using PelroTro;
-using PelroTro.FM_NAS_Basis_Klassifikationen;
-using PelroTro.FM_NAS_Basis_10;
-using PelroTro.FM_NAS_Basis_Attributes;
-using PelroTro.FM_ALKIS_Signaturen;
-using PelroTro.FM_NAS_Basis_Kataloge;
 
 namespace PelroTro.FenteNor
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using GeneralGofPatterns; 
-using FM_NAS_Basis; 
 
 namespace PelroTro.FenteNor
 {

@@ -1,4 +1,3 @@
-using PelroTro.FM_NAS;
 
 namespace PelroTro.FenteNor
     {

@@ -1,6 +1,4 @@
 using PelroTro;
-using PelroTro.FM_Attributes;
-using PelroTro.FM_NAS;
 using PelroTro.VelbeTra;
 using System;
 using System.Windows.Forms;

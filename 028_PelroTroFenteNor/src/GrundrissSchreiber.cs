@@ -1,11 +1,5 @@
 using PelroTro;
 using PelroTro.CadBase;
-using PelroTro.FM_Attributes;
-using PelroTro.FM_ConfigurationWindows;
-using PelroTro.FM_Functions;
-using PelroTro.FM_gml_Interfaces.FM_gml_Basis;
-using PelroTro.FM_NAS;
-using PelroTro.FM_ValueTypes;
 using PelroTro.VelbeTra;
 using System;
 using System.Collections.Specialized;

@@ -1,7 +1,3 @@
-using PelroTro.SYBEVANFileFormats;
-using PelroTro.FM_NAS_Basis_Interfaces;
-using PelroTro.FM_NAS_Basis_Personen_Bestand;
-using PelroTro.FM_NAS_Basis_Kataloge;
 
 namespace PelroTro.FenteNor
 {

@@ -1,4 +1,3 @@
-using PelroTro.FM_NAS;
 using PelroTro.CadBase;
 using System;
 using System.Collections.Generic;

@@ -6,8 +6,6 @@ using System.Collections.Generic;
 using System.Text; 
 using PelroTro; 
 using PelroTro.VelbeTra;
-using FM_NAS_Basis; 
-using PelroTro.FM_HtmlDokument; 
 
 namespace PelroTro.FenteNor
 {

@@ -1,6 +1,4 @@
 using System;
-using PelroTro.FM_NAS_Basis_Interfaces;
-using PelroTro.Konfiguration;
 using System.Windows.Forms;
 namespace PelroTro.FenteNor
 {
