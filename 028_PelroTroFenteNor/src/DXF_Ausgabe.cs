@@ -18,6 +18,7 @@ namespace PelroTro.FenteNor
 		internal const string XDataAppName = "ALKIS";
 		private IDXFSchreiber Schreiber;
 		private Ausgabethema Thema;
+		private string Koordinatensystem;
 		private string _ActiveLayerName = "0";
 		private SimpleGeometryList _SimplegeometryList = new SimpleGeometryList();
 
@@ -114,6 +115,7 @@ namespace PelroTro.FenteNor
 			{
 			Config = config;
 			Thema = ausgabethema;
+			Koordinatensystem = bestand.StandardKoordinatenSystem;
 			NeueZeichnung();
 			double kartenMaßstab;
 			if (double.TryParse(config.KartenMaßstab, NumberStyles.Float, CultureInfo.InvariantCulture, out kartenMaßstab) && kartenMaßstab > 0)
@@ -192,19 +194,22 @@ namespace PelroTro.FenteNor
 
 		void IGeometryFeatureMemberVistorInterface.Visit(IAX_FM_BasisGeometrieobjekt objekt)
 			{
-			if (objekt.Position == null || !Thema.IstAuszugeben(objekt))
+			IAP_GPO gpo = objekt as IAP_GPO;
+			// Presentation objects go with the object they present; only positions in the drawing's system are drawn.
+			if (objekt.Position == null || !Thema.IstAuszugeben(gpo != null && gpo.AA_O != null ? gpo.AA_O : objekt)
+				|| (!string.IsNullOrEmpty(objekt.Position.crs) && objekt.Position.crs != Koordinatensystem))
 				{
 				return;
 				}
 			XDataALKISid id = Config.Gruppe1_AttribALKISid ? new XDataALKISid(objekt.id, objekt.Objektart) : null;
 			string layer = Config.VereinfachteLayerstruktur ? objekt.Basis_LayerRing : objekt.LayerRing;
 			IAP_TPO tpo = objekt as IAP_TPO;
-			IAP_GPO gpo = objekt as IAP_GPO;
 			int priorität = gpo != null ? gpo.darstellungsprioritaet : 0;
 			if (tpo != null)
 				{
-				string text = tpo.BeschriftungsText;
-				if (!string.IsNullOrEmpty(text) && objekt.Position.IsPoint && SetActiveLayer(layer))
+				// BeschriftungsText is worked out when KannBeschriften is read.
+				string text = tpo.KannBeschriften ? tpo.BeschriftungsText : null;
+				if (!string.IsNullOrWhiteSpace(text) && objekt.Position.IsPoint && SetActiveLayer(layer))
 					{
 					Ifm_ac_Text t = SchreibeText(text, new fm_ac_Triple(objekt.Position.Point.Rechts, objekt.Position.Point.Hoch),
 						2.0 * Maßstab, Grad(tpo.drehwinkel), Horizontal(tpo.horizontaleAusrichtung), Vertikal(tpo.vertikaleAusrichtung));
@@ -271,6 +276,12 @@ namespace PelroTro.FenteNor
 						}
 					}
 				}
+			int n = linie.Punkte.Count;
+			// A closed polyline does not repeat its first vertex.
+			if (geschlossen && n > 2 && linie.Punkte[0].X == linie.Punkte[n - 1].X && linie.Punkte[0].Y == linie.Punkte[n - 1].Y)
+				{
+				linie.Punkte.RemoveAt(n - 1);
+				}
 			linie.Geschlossen = geschlossen;
 			linie.XData = id;
 			linie.Darstellungspriorität = priorität;
@@ -300,8 +311,12 @@ namespace PelroTro.FenteNor
 			SetActiveLayer("Punktnummern");
 			foreach (IAX_Punkte punkt in bestand.VermessungspunktePKN.Values)
 				{
+				if (!punkt.SetzeErstenPunktort(Koordinatensystem))
+					{
+					continue;
+					}
 				IAX_Punktort ort = punkt.AktuellerPunktort;
-				if (ort == null || (Config.NurPunkteMitKartendarstellung && !ort.MitKartendarstellung))
+				if (Config.NurPunkteMitKartendarstellung && !ort.MitKartendarstellung)
 					{
 					continue;
 					}

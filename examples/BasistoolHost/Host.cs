@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using GCRNASClassFactory;
 using PelroTro.FenteNor;
+using PelroTro.FenteNor.ViewModels;
 
 namespace BasistoolHost
 {
@@ -26,8 +27,15 @@ namespace BasistoolHost
         public bool Geschlossen;
         private ILogFile _LogFile;
 
+        /// <summary>
+        /// Starts as the shell does: the licence check of the about form runs first (without showing it); without a
+        /// licence the library stays in demo mode.
+        /// </summary>
         public Host()
         {
+            AboutMelreRaViewModel lizenz = new AboutMelreRaViewModel();
+            lizenz.DoOnLoadPreBinding();
+            lizenz.DoOnLoadPostBinding();
             Config.Initialize();
             Config.VorgabeDateinamen = true;
             Config.AutomAppStart = false;
@@ -113,7 +121,11 @@ namespace BasistoolHost
             if (Config.ACAD2000) Config.AutoCADVersionen.Add(2000);
             if (Config.ACAD2007) Config.AutoCADVersionen.Add(2007);
             if (Config.ACAD2010) Config.AutoCADVersionen.Add(2010);
-            if (Ausgabe != null) Config.DateiNameOhneEndung = Ausgabe;
+            if (Ausgabe != null)
+            {
+                Config.DateiNameOhneEndung = Ausgabe;
+                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(Ausgabe));
+            }
             if (Config.DXFSchreiben) Factory.MakeGrundrissSchreiber(this, Config, Bestand).DoIt();
             if (Config.PunktDateitypen.Count > 0) Factory.MakePunktealsTextdateiSchreiber(this, Config, Bestand).DoIt();
             if (Config.EigentümerDateitypen.Count > 0) Factory.MakeEigentümerVerzeichnisSchreiber(this, Config, Bestand).DoIt();
@@ -156,6 +168,8 @@ namespace BasistoolHost
     {
         public readonly Queue<string> Dateinamen = new Queue<string>();
         public int Wartezeit = 1500;
+        /// <summary>How the other dialogs are closed.</summary>
+        public DialogResult Antwort = DialogResult.OK;
         public readonly List<string> Gesehen = new List<string>();
         private readonly Timer Timer = new Timer();
         private readonly Dictionary<Form, DateTime> Offen = new Dictionary<Form, DateTime>();
@@ -187,9 +201,15 @@ namespace BasistoolHost
                 }
                 else if ((DateTime.Now - Offen[form]).TotalMilliseconds >= Wartezeit)
                 {
-                    form.DialogResult = name != null ? DialogResult.Cancel : DialogResult.OK;
+                    form.DialogResult = name != null ? DialogResult.Cancel : Antwort;
                 }
             }
+        }
+
+        public void Stop()
+        {
+            Timer.Stop();
+            Timer.Dispose();
         }
 
         private static IEnumerable<Control> Alle(Control control)
