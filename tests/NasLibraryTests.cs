@@ -1,0 +1,310 @@
+using System;
+using System.IO;
+using System.Text;
+using PelroTro;
+using PelroTro.FenteNor;
+using PelroTro.VelbeTra;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The NAS library's jobs on the small files in data/nas, read the way 028 LeseNAS reads them.
+    /// The library keeps its read filter and reader state in statics, so these tests run one after
+    /// the other in one collection.
+    /// </summary>
+    [Collection("NAS library")]
+    public class NasLibraryTests
+    {
+        private static readonly string Daten =
+            Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "data", "nas");
+
+        /// <summary>
+        /// Like LeseNAS.LeseAlleNASDateien/DoLeseBestandsdatenEin: every stream the StreamProvider
+        /// yields is read into one Bestand, in as many passes as the read filter asks for; then
+        /// AbschlussAktion.
+        /// </summary>
+        private static IAX_Bestandsdatenauszug Lies(params string[] dateien)
+        {
+            IAX_Bestandsdatenauszug bestand = null;
+            IBestandEinleseFilter filter = AX_Bestandsdatenauszug.GetReadFilter();
+            filter.SetFirstPath();
+            while (true)
+            {
+                StreamProvider provider = new StreamProvider(dateien);
+                provider.DoIt();
+                foreach (StreamDescription beschreibung in provider)
+                {
+                    XmlReader reader = FMXmlReader.CreateReader(new StreamReader(beschreibung.Stream, Encoding.UTF8));
+                    while (!reader.EOF && reader.NodeType != XmlNodeType.Element)
+                        reader.Read();
+                    if (bestand == null)
+                        bestand = new AX_Bestandsdatenauszug();
+                    NortaZa.XanaDu = false;
+                    bestand.LeseBestand(reader, beschreibung.FileName);
+                    beschreibung.Stream.Dispose();
+                }
+                provider.Close();
+                if (!filter.IsActive || !filter.SetNextPath())
+                    break;
+            }
+            bestand.AbschlussAktion();
+            return bestand;
+        }
+
+        private static void FilterAus()
+        {
+            IBestandEinleseFilter filter = AX_Bestandsdatenauszug.GetReadFilter();
+            filter.ResetAll();
+            filter.IsActive = false;
+            filter.BoundingBox = null;
+        }
+
+        private static void PrüfeBestand(IAX_Bestandsdatenauszug b)
+        {
+            Assert.Equal(2, b.Flurstuecke.Count);
+            IAX_Flurstueck flurstück = (IAX_Flurstueck)b.getHat("DENW43AL0000FLS1");
+            Assert.Equal(10000m, flurstück.amtlicheFlaeche.Wert);
+            Assert.Equal("05443000100010______", flurstück.flurstueckskennzeichen.Text);
+
+            IAX_Punkte ap = b.Vermessungspunkte["DENW43AL0000AP01"];
+            Assert.IsType<AX_Aufnahmepunkt>(ap);
+            Assert.Equal("323505530000101", ap.PKN);
+            IAX_Punktort au = Assert.Single(ap.AllePunktorte.Values);
+            Assert.Equal("DENW43AL0000POA1", au.id);
+            Assert.Equal(350010.123, au.Rechts, 3);
+            Assert.Equal(5530010.456, au.Hoch, 3);
+
+            IAX_Punkte gp = b.Vermessungspunkte["DENW43AL0000GEP1"];
+            Assert.IsType<AX_BesondererGebaeudepunkt>(gp);
+            Assert.Equal(5530030.25, Assert.Single(gp.AllePunktorte.Values).Hoch, 3);
+
+            Assert.Equal(1, b.Anschriften.Count);
+            Assert.Equal(2, b.TatsächlicheNutzungen.Count);
+            Assert.Equal(1, b.Gebaeude.Count);
+        }
+
+        [Fact]
+        public void LeseBestand_XmlUndZip_MitAbschlussAktion()
+        {
+            FilterAus();
+            PrüfeBestand(Lies(Path.Combine(Daten, "bestand.xml")));
+
+            PrüfeBestand(Lies(Path.Combine(Daten, "bestand.zip")));
+        }
+
+        [Fact]
+        public void WriteXml_LiestSichWieder()
+        {
+            FilterAus();
+            IAX_Bestandsdatenauszug b = Lies(Path.Combine(Daten, "bestand.xml"));
+            string datei = Path.Combine(Path.GetTempPath(), "nas_rundlauf_" + Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                File.WriteAllText(datei, b.Write_XML(), new UTF8Encoding(false));
+                IAX_Bestandsdatenauszug wieder = Lies(datei);
+                PrüfeBestand(wieder);
+                // The surfaces survive the trip: their area is the same as before.
+                wieder.OrdneMöglicheNutzungsartenZu();
+                AX_Flurstueck f = (AX_Flurstueck)wieder.getHat("DENW43AL0000FLS1");
+                Assert.Equal(4000.0, f.NutzungsartFlächen["DENW43AL0000WBF1_0"], 3);
+                // The building's roof line is a gml:Arc through (350020, 5530080); its tip is
+                // only there when the arc was written back.
+                SimplePolygon spitze = new SimplePolygon();
+                spitze.AddPoint(350015, 5530072, 0);
+                spitze.AddPoint(350025, 5530072, 0);
+                spitze.AddPoint(350025, 5530085, 0);
+                spitze.AddPoint(350015, 5530085, 0);
+                spitze.AddPoint(350015, 5530072, 0);
+                ISimplePolygon[] schnitt = null;
+                Assert.True(((AX_FM_BasisGeometrieobjekt)wieder.getHat("DENW43AL0000GEB1")).Overlaps(spitze, ref schnitt));
+            }
+            finally
+            {
+                File.Delete(datei);
+            }
+        }
+
+        [Fact]
+        public void Fortfuehrung_InsertReplaceDelete()
+        {
+            FilterAus();
+            IAX_Bestandsdatenauszug b = Lies(Path.Combine(Daten, "bestand.xml"), Path.Combine(Daten, "fortfuehrung.xml"));
+            Assert.NotNull(b.getHat("DENW43AL0000FLS3"));
+            Assert.Null(b.getHat("DENW43AL0000FLS2"));
+            Assert.NotNull(b.getHat("DENW43AL0000FLS1"));
+            Assert.Equal(2, b.Flurstuecke.Count);
+            AX_Anschrift anschrift = (AX_Anschrift)b.getHat("DENW43AL0000ANS1");
+            Assert.Equal("30", anschrift.hausnummer.Text);
+            Assert.Equal(1, b.Anschriften.Count);
+        }
+
+        [Fact]
+        public void Lesefilter_FensterPolygonUndGruppen()
+        {
+            IBestandEinleseFilter filter = AX_Bestandsdatenauszug.GetReadFilter();
+            try
+            {
+                // Window around parcel 1 only, parcels and points: parcel 2, the land uses and
+                // the address stay out; the points come in through their Punktorte.
+                FilterAus();
+                filter.IsActive = true;
+                filter.BoundingBox = new SimpleBoundingBox(349990, 120, 5529990, 120);
+                filter.WithPoints = true;
+                filter.Gruppe1_Flurstuecke = true;
+                IAX_Bestandsdatenauszug b = Lies(Path.Combine(Daten, "bestand.xml"));
+                Assert.NotNull(b.getHat("DENW43AL0000FLS1"));
+                Assert.Null(b.getHat("DENW43AL0000FLS2"));
+                Assert.Equal(0, b.TatsächlicheNutzungen.Count);
+                Assert.Equal(0, b.Anschriften.Count);
+                Assert.NotNull(b.getHat("DENW43AL0000POA1"));
+                Assert.True(b.Vermessungspunkte.ContainsKey("DENW43AL0000AP01"));
+
+                // A triangle that only touches the land-use strip east of x = 350040, land uses
+                // only: the farmland comes in, the housing area and the parcels do not.
+                FilterAus();
+                filter.IsActive = true;
+                SimplePolygon dreieck = new SimplePolygon();
+                dreieck.AddPoint(350060, 5530010, 0);
+                dreieck.AddPoint(350090, 5530010, 0);
+                dreieck.AddPoint(350075, 5530090, 0);
+                dreieck.AddPoint(350060, 5530010, 0);
+                filter.BoundingBox = dreieck.BoundingBox;
+                filter.ClipPolygon = dreieck;
+                filter.Gruppe4_TatsNutzungen = true;
+                b = Lies(Path.Combine(Daten, "bestand.xml"));
+                Assert.NotNull(b.getHat("DENW43AL0000LWS1"));
+                Assert.Null(b.getHat("DENW43AL0000WBF1"));
+                Assert.Equal(0, b.Flurstuecke.Count);
+            }
+            finally
+            {
+                FilterAus();
+            }
+        }
+
+        [Fact]
+        public void ZweimalGelesen_VorhandeneIdsWerdenNichtDoppeltEingefuegt()
+        {
+            FilterAus();
+            IAX_Bestandsdatenauszug b = Lies(Path.Combine(Daten, "bestand.xml"));
+            IAA_Objekt flurstück = b.getHat("DENW43AL0000FLS1");
+            TestBestand.LeseNAShinzu(b, File.ReadAllText(Path.Combine(Daten, "bestand.xml")));
+            // An insert of an id already stored keeps the stored object.
+            Assert.Same(flurstück, b.getHat("DENW43AL0000FLS1"));
+            PrüfeBestand(b);
+        }
+
+        [Fact]
+        public void Update_AendertAttributUndEndetLoeschtObjekt()
+        {
+            FilterAus();
+            IAX_Bestandsdatenauszug b = Lies(Path.Combine(Daten, "bestand.xml"), Path.Combine(Daten, "update.xml"));
+            Assert.Equal("32", ((AX_Anschrift)b.getHat("DENW43AL0000ANS1")).hausnummer.Text);
+            Assert.Null(b.getHat("DENW43AL0000FLS2"));
+            Assert.Equal(1, b.Flurstuecke.Count);
+        }
+
+        [Fact]
+        public void Lesefilter_FeatureCollectionAusserhalbDesFensters_WirdNichtGelesen()
+        {
+            IBestandEinleseFilter filter = AX_Bestandsdatenauszug.GetReadFilter();
+            try
+            {
+                FilterAus();
+                filter.IsActive = true;
+                filter.BoundingBox = new SimpleBoundingBox(340000, 100, 5520000, 100);
+                filter.Gruppe1_Flurstuecke = true;
+                XmlReader reader = FMXmlReader.CreateReader(new StreamReader(Path.Combine(Daten, "bestand.xml"), Encoding.UTF8));
+                while (!reader.EOF && reader.NodeType != XmlNodeType.Element)
+                    reader.Read();
+                AX_Bestandsdatenauszug b = new AX_Bestandsdatenauszug();
+                NortaZa.XanaDu = false;
+                Assert.False(b.LeseBestand(reader, "bestand.xml"));
+                Assert.Null(b.getHat("DENW43AL0000FLS1"));
+            }
+            finally
+            {
+                FilterAus();
+            }
+        }
+
+        [Fact]
+        public void OrdneMoeglicheNutzungsartenZu_FlaechenJeNutzung()
+        {
+            FilterAus();
+            IAX_Bestandsdatenauszug b = Lies(Path.Combine(Daten, "bestand.xml"));
+            Assert.False(b.NutzungenSindZugeordnet);
+            b.OrdneMöglicheNutzungsartenZu();
+            Assert.True(b.NutzungenSindZugeordnet);
+            AX_Flurstueck f1 = (AX_Flurstueck)b.getHat("DENW43AL0000FLS1");
+            Assert.Equal(2, f1.möglicheNutzungsart.Count);
+            Assert.Equal(4000.0, f1.NutzungsartFlächen["DENW43AL0000WBF1_0"], 3);
+            Assert.Equal(6000.0, f1.NutzungsartFlächen["DENW43AL0000LWS1_0"], 3);
+            AX_Flurstueck f2 = (AX_Flurstueck)b.getHat("DENW43AL0000FLS2");
+            Assert.Equal(0, f2.möglicheNutzungsart.Count);
+        }
+        /// <summary>
+        /// One line of the point list: PKN, Rechts with zone, Hoch, Objektart, Vermarkung, GST,
+        /// koordinatenstatus, herkunft, Lagestatus, INS, Stelle, Land, LZK, BZA.
+        /// </summary>
+        private static ALKIS_Punkt Punkt(string pkn, string rechts, string hoch, string objektart, string vermarkung, bool neu)
+        {
+            string zeile = pkn.PadRight(15) + " " + rechts.PadLeft(12) + " " + hoch.PadLeft(11) + " " + objektart.PadRight(5)
+                + " " + vermarkung + " 1000 1000 1010 UT " + (neu ? "INS" : "   ") + " 4430 05   0000";
+            ALKIS_Punkt punkt = new ALKIS_Punkt(zeile);
+            punkt.Lagestatus = "ETRS89_UTM32";
+            return punkt;
+        }
+
+        [Fact]
+        public void Fortfuehrungsauftrag_NeuerUndGeaenderterPunkt_LiestSichAlsFortfuehrung()
+        {
+            FilterAus();
+            IAX_Bestandsdatenauszug b = Lies(Path.Combine(Daten, "bestand.xml"));
+            AA_ObjektAusgabeArt ausgabeArt = FM_AA_XmlBase.AusgabeArt;
+            string datei = Path.Combine(Path.GetTempPath(), "nas_auftrag_" + Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                FM_AA_XmlBase.AusgabeArt = AA_ObjektAusgabeArt.Normal;
+                AX_Fortführungsauftrag auftrag = new AX_Fortführungsauftrag();
+                auftrag.ProgrammName = "Test";
+                auftrag.Lizenznehmer = "Test";
+                auftrag.GeoInfoDokVersion = b.GeoInfoDokVersion;
+                auftrag.empfaenger.Direkt = true;
+                auftrag.auftragsnummer = "A1";
+                auftrag.Addcrs("ETRS89_UTM32", 3, true);
+
+                IAX_Punkte neu = auftrag.AddiereNeuenPunkt(Punkt("323505530000102", "32350030,000", "5530040,000", "13001", "1200", true));
+
+                // As 029 does it: the stored point takes the new values, then goes into the order.
+                IAX_Punkte alt = b.VermessungspunktePKN["323505530000101"];
+                alt.Abmarkung = "1100";
+                Assert.True(alt.SetzeErstenPunktort("ETRS89_UTM32"));
+                alt.AktuellerPunktort.SetzeRechtsHoch(350010.2, 5530010.5);
+                auftrag.AddiereGeändertenPunkt(alt, Punkt("323505530000101", "32350010,200", "5530010,500", "13001", "1100", false));
+                Assert.Equal(2, auftrag.AnzahlderPunkte);
+
+                File.WriteAllText(datei, auftrag.WriteXML(), new UTF8Encoding(false));
+                IAX_Bestandsdatenauszug fortgeführt = Lies(Path.Combine(Daten, "bestand.xml"), datei);
+
+                IAX_Punkte geändert = fortgeführt.VermessungspunktePKN["323505530000101"];
+                Assert.Equal("DENW43AL0000AP01", geändert.id);
+                Assert.Equal("1100", geändert.Abmarkung);
+                Assert.Equal(350010.2, Assert.Single(geändert.AllePunktorte.Values).Rechts, 3);
+
+                IAX_Punkte neuGelesen = fortgeführt.VermessungspunktePKN["323505530000102"];
+                Assert.Equal(neu.id, neuGelesen.id);
+                IAX_Punktort ort = Assert.Single(neuGelesen.AllePunktorte.Values);
+                Assert.Equal(350030.0, ort.Rechts, 3);
+                Assert.Equal(5530040.0, ort.Hoch, 3);
+                Assert.Equal(3, fortgeführt.Vermessungspunkte.Count);
+            }
+            finally
+            {
+                FM_AA_XmlBase.AusgabeArt = ausgabeArt;
+                File.Delete(datei);
+            }
+        }
+    }
+}
