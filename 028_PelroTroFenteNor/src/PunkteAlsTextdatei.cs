@@ -39,7 +39,7 @@ namespace PelroTro.FenteNor
 					}
 				IAX_Punktort ort = punkt.AktuellerPunktort;
 				string zeile = Zeile(punkt, ort);
-				if (ZweitSystem != null && punkt.SetzeErstenPunktort(ZweitSystem))
+				if (ZweitSystem != null && MitZweitSystem && punkt.SetzeErstenPunktort(ZweitSystem))
 					{
 					zeile = zeile + Trenner + Zahl(punkt.AktuellerPunktort.Rechts, 3) + Trenner + Zahl(punkt.AktuellerPunktort.Hoch, 3);
 					punkt.SetzeErstenPunktort(Bestand.StandardKoordinatenSystem);
@@ -55,6 +55,9 @@ namespace PelroTro.FenteNor
 			}
 
 		protected virtual string Trenner { get { return " "; } }
+
+		/// <summary>Whether the format has room for the coordinates of the second system.</summary>
+		protected virtual bool MitZweitSystem { get { return true; } }
 
 		protected abstract string Zeile(IAX_Punkte punkt, IAX_Punktort ort);
 
@@ -121,10 +124,12 @@ namespace PelroTro.FenteNor
 			}
 		}
 
-	/// <summary>Leica GSI-16: words 11 (point number), 81 and 82 (easting, northing in mm).</summary>
+	/// <summary>Leica GSI-16: words 11 (point number), 81 and 82 (easting, northing in mm); one system only.</summary>
 	public sealed class PunkteAlsGsi : PunkteAlsTextdateiBasis
 		{
 		private int Zeilennummer;
+
+		protected override bool MitZweitSystem { get { return false; } }
 
 		public PunkteAlsGsi(IAX_Bestandsdatenauszug bestand) : base(bestand)
 			{

@@ -72,6 +72,7 @@ namespace BasistoolHost
                 host.Config.CheckedKoordinatensysteme = 1;
                 host.Config.AnderesSystem = wert;
                 host.DoRechneTransformationsparameter();
+                Console.WriteLine("Transformieren: " + host.Transformieren);
             }
             if (schalter.TryGetValue("anderessystem", out wert))
             {
@@ -100,7 +101,11 @@ namespace BasistoolHost
                 host.Dialoge.Dateinamen.Enqueue(System.IO.Path.GetFullPath(wert));
             }
             host.DoSchreibeRaus();
-            if (schalter.ContainsKey("about")) host.DoShowAboutGCRALKISBasisTool();
+            if (schalter.ContainsKey("about"))
+            {
+                host.DoShowAboutGCRALKISBasisTool();
+                Console.WriteLine("Lizenznehmer: " + PelroTro.FenteNor.GCRNASApplication.Lizenznehmer + (host.Geschlossen ? ", abgebrochen" : ""));
+            }
             if (schalter.ContainsKey("beendet")) Console.WriteLine("DXF Ausgabe beendet: " + host.ZeigeDXF_Ausgabe_Beendet());
             if (schalter.TryGetValue("log", out wert)) host.SchreibeLog(System.IO.Path.GetFullPath(wert));
         }
