@@ -300,6 +300,20 @@ namespace Tests
         }
 
         [Fact]
+        public void Output_WithoutInventory_InsertsEveryPoint()
+        {
+            string ordner = Arbeitsordner();
+            CSVNAS_Model model = Model();
+            // A point of an office that no inventory has named.
+            Assert.True(model.ÜbernehmeEingabeDatei(Path.Combine(ordner, "0263_888888.TXT")));
+            model.MitBestand = false;
+            model.Config.Ausgabedatei = Path.Combine(ordner, "neu.xml");
+            Assert.Equal(1, model.ProduceXml());
+            string auftrag = File.ReadAllText(model.Config.Ausgabedatei);
+            Assert.Contains("323885832500400", auftrag.Substring(auftrag.IndexOf("<wfs:Insert>")));
+        }
+
+        [Fact]
         public void OutputNames_OutsideNrw_FollowTheInventorysApplicationNumber()
         {
             string ordner = Arbeitsordner();

@@ -236,7 +236,11 @@ namespace PelroTro.FenteNor
 		{
 			string orgname = "";
 			AX_Dienststelle dNachweis = AX_Dienststelle.getDienststelleByKey(alkisPunkt.ZuständigeStelleLand + alkisPunkt.ZuständigeStelleStelle);
-			orgname = dNachweis.Name;
+			// Offices are known only from a read inventory; for another office the name stays empty.
+			if (dNachweis != null)
+			{
+				orgname = dNachweis.Name;
+			}
 			return orgname;
 		}
 
