@@ -28,7 +28,7 @@ namespace PelroTro.FenteNor
 		public AboutGCRALKISBasistool(AboutMelreRaViewModel viewModel)
 		{
 			this.ViewModel = viewModel;
-			this.ClientSize = new System.Drawing.Size(520, 470);
+			this.ClientSize = new System.Drawing.Size(520, 530);
 			this.Name = "AboutGCRALKISBasistool";
 			this.FormBorderStyle = FormBorderStyle.FixedDialog;
 			this.StartPosition = FormStartPosition.CenterScreen;
@@ -78,7 +78,26 @@ namespace PelroTro.FenteNor
 			this.AcceptButton = this.obtnOK;
 			this.CancelButton = this.obtnAbbruch;
 			this.ResumeLayout(false);
+			this.ViewModel.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(this.ViewModelPropertyChanged);
 			this.ViewModel.DoOnLoadPostBinding();
+		}
+
+		/// <summary>
+		/// Reads the changed view-model property into its bound controls (Mono's binding does not follow
+		/// INotifyPropertyChanged by itself).
+		/// </summary>
+		private void ViewModelPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+		{
+			foreach (Control control in this.Controls)
+			{
+				foreach (Binding binding in control.DataBindings)
+				{
+					if (binding.DataSource == this.ViewModel && binding.BindingMemberInfo.BindingField == e.PropertyName)
+					{
+						binding.ReadValue();
+					}
+				}
+			}
 		}
 
 		private Label NeuesLabel(string eigenschaft)
@@ -112,7 +131,7 @@ namespace PelroTro.FenteNor
 		{
 			Button button = new Button();
 			button.Location = new System.Drawing.Point(x, y);
-			button.Size = new System.Drawing.Size(120, 23);
+			button.Size = new System.Drawing.Size(120, 36);
 			button.DataBindings.Add("Text", this.ViewModel, textEigenschaft);
 			button.Click += click;
 			this.Controls.Add(button);
