@@ -143,7 +143,7 @@ namespace PelroTro.CadBase
         internal void SchreibeKopf(DxfGruppenSchreiber w, string typ)
         {
             w.Gruppe(0, typ);
-            w.Gruppe(8, LayerName);
+            w.Gruppe(8, DxfGruppenSchreiber.Name(LayerName));
             if (IsInPaperSpace) w.Gruppe(67, 1);
             int farbe = TrueColor != null ? TrueColor.ToAci() : Color;
             if (farbe != 256) w.Gruppe(62, farbe);
@@ -184,11 +184,11 @@ namespace PelroTro.CadBase
             foreach (IFM_AC_Triple p in Punkte)
             {
                 w.Gruppe(0, "VERTEX");
-                w.Gruppe(8, LayerName);
+                w.Gruppe(8, DxfGruppenSchreiber.Name(LayerName));
                 w.Punkt(10, p.X, p.Y, p.Z);
             }
             w.Gruppe(0, "SEQEND");
-            w.Gruppe(8, LayerName);
+            w.Gruppe(8, DxfGruppenSchreiber.Name(LayerName));
         }
     }
 
@@ -233,7 +233,7 @@ namespace PelroTro.CadBase
         internal override void Schreibe(DxfGruppenSchreiber w)
         {
             SchreibeKopf(w, "INSERT");
-            w.Gruppe(2, BlockName);
+            w.Gruppe(2, DxfGruppenSchreiber.Name(BlockName));
             w.Punkt(10, Position.X, Position.Y, Position.Z);
             if (Skalierung != 1.0) { w.Gruppe(41, Skalierung); w.Gruppe(42, Skalierung); w.Gruppe(43, Skalierung); }
             if (Drehwinkel != 0.0) w.Gruppe(50, Drehwinkel);
@@ -408,10 +408,10 @@ namespace PelroTro.CadBase
                 {
                     w.Gruppe(0, "BLOCK");
                     w.Gruppe(8, "0");
-                    w.Gruppe(2, block.Name);
+                    w.Gruppe(2, DxfGruppenSchreiber.Name(block.Name));
                     w.Gruppe(70, 0);
                     w.Punkt(10, 0, 0, 0);
-                    w.Gruppe(3, block.Name);
+                    w.Gruppe(3, DxfGruppenSchreiber.Name(block.Name));
                     foreach (I_fm_ac_Element e in block.Elemente) ((fm_ac_Element)e).Schreibe(w);
                     w.Gruppe(0, "ENDBLK");
                     w.Gruppe(8, "0");
@@ -478,7 +478,7 @@ namespace PelroTro.CadBase
             foreach (IAcadEigenschaften layer in Layer.Values)
             {
                 w.Gruppe(0, "LAYER");
-                w.Gruppe(2, layer.LayerName);
+                w.Gruppe(2, DxfGruppenSchreiber.Name(layer.LayerName));
                 w.Gruppe(70, 0);
                 w.Gruppe(62, layer.TrueColor != null ? layer.TrueColor.ToAci() : (layer.Color > 0 && layer.Color < 256 ? layer.Color : 7));
                 w.Gruppe(6, "CONTINUOUS");
@@ -502,6 +502,14 @@ namespace PelroTro.CadBase
     {
         readonly TextWriter Writer;
         internal DxfGruppenSchreiber(TextWriter writer) { Writer = writer; }
+
+        /// <summary>A layer or block name without the characters DXF does not allow in names.</summary>
+        internal static string Name(string name)
+        {
+            StringBuilder sb = new StringBuilder(name);
+            foreach (char c in "<>/\\\":;?*|=`,") sb.Replace(c, '_');
+            return sb.ToString();
+        }
 
         internal void Gruppe(int code, string value)
         {
