@@ -197,7 +197,8 @@ namespace PelroTro.FenteNor
 			IAP_GPO gpo = objekt as IAP_GPO;
 			// Presentation objects go with the object they present; only positions in the drawing's system are drawn.
 			if (objekt.Position == null || !Thema.IstAuszugeben(gpo != null && gpo.AA_O != null ? gpo.AA_O : objekt)
-				|| (!string.IsNullOrEmpty(objekt.Position.crs) && objekt.Position.crs != Koordinatensystem))
+				|| (!string.IsNullOrEmpty(objekt.Position.crs) && objekt.Position.crs != Koordinatensystem)
+				|| (Config.NurPunkteMitKartendarstellung && objekt is IAX_Punktort && !((IAX_Punktort)objekt).MitKartendarstellung))
 				{
 				return;
 				}
