@@ -155,6 +155,23 @@ namespace Tests
             return kafka;
         }
 
+        /// <summary>
+        /// A row of section B1, as the GNSS device's program hands it over.
+        /// </summary>
+        class GNSSMesswerte : IGNSSMesswerte
+        {
+            public string Referenz { get; set; }
+            public string Zielpunkt { get; set; }
+            public double Ostwert { get; set; }
+            public double Nordwert { get; set; }
+            public double sx { get; set; }
+            public double andere { get; set; }
+            public int SV { get; set; }
+            public double GDOP { get; set; }
+            public int Epochen { get; set; }
+            public System.DateTime DatumUhrzeit { get; set; }
+        }
+
         [Fact]
         public void SectionsAtoH_PrintFromTheAdjustmentResult()
         {

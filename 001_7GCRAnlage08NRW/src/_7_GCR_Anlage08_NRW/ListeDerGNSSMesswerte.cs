@@ -20,19 +20,5 @@ namespace _7_GCR_Anlage08_NRW
         DateTime DatumUhrzeit { get; }
     }
 
-    public class GNSSMesswerte : IGNSSMesswerte
-    {
-        public string Referenz { get; set; }
-        public string Zielpunkt { get; set; }
-        public double Ostwert { get; set; }
-        public double Nordwert { get; set; }
-        public double sx { get; set; }
-        public double andere { get; set; }
-        public int SV { get; set; }
-        public double GDOP { get; set; }
-        public int Epochen { get; set; }
-        public DateTime DatumUhrzeit { get; set; }
-    }
-
     public class ListeDerGNSSMesswerte : ObservableCollection<IGNSSMesswerte> { }
 }
