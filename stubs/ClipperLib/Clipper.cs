@@ -24,7 +24,7 @@ namespace ClipperLib
 
     public enum PolyType { ptSubject, ptClip }
 
-    public enum ClipType { ctIntersection, ctUnion, ctDifference, ctXor }
+    public enum ClipType { ctIntersection }
 
     public class Clipper
     {
@@ -40,14 +40,11 @@ namespace ClipperLib
             return path.Count > 2;
         }
 
-        /// <summary>Clips with the even-odd fill rule for subject and clip, Clipper 6's default.</summary>
+        /// <summary>Intersects with the even-odd fill rule for subject and clip, Clipper 6's default.</summary>
         public bool Execute(ClipType clipType, List<List<IntPoint>> solution)
         {
-            Clipper2Lib.ClipType ct = clipType == ClipType.ctIntersection ? Clipper2Lib.ClipType.Intersection
-                : clipType == ClipType.ctUnion ? Clipper2Lib.ClipType.Union
-                : clipType == ClipType.ctDifference ? Clipper2Lib.ClipType.Difference : Clipper2Lib.ClipType.Xor;
             solution.Clear();
-            foreach (Path64 p in Clipper2Lib.Clipper.BooleanOp(ct, _subject, _clip, FillRule.EvenOdd))
+            foreach (Path64 p in Clipper2Lib.Clipper.Intersect(_subject, _clip, FillRule.EvenOdd))
             {
                 List<IntPoint> r = new List<IntPoint>(p.Count);
                 foreach (Point64 pt in p)
