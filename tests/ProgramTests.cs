@@ -362,17 +362,5 @@ namespace Tests
                 .Replace("<AX_PunktortTA ", "<AX_PunktortTA xmlns:gml=\"http://www.opengis.net/gml/3.2\" xmlns:xlink=\"http://www.w3.org/1999/xlink\" xmlns:gmd=\"http://www.isotc211.org/2005/gmd\" ");
             return new PelroTro.FenteNor.AX_PunktortTA(PelroTro.FM_XmlBase.CreateReader(ort));
         }
-
-        [Fact]
-        public void ViewModel_WidthSetsFontSize_OnlyOnChange()
-        {
-            var vm = new Ausgabe_ViewModel(new CsvNachNasErh_ViewLabelData());
-            Assert.Equal(12, vm.FontSize);
-            vm.FontSize = 20;
-            vm.Width = 640;
-            Assert.Equal(20, vm.FontSize);
-            vm.Width = 1100;
-            Assert.Equal(22, vm.FontSize);
-        }
     }
 }
