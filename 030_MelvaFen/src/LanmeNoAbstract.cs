@@ -835,7 +835,7 @@ namespace MelvaFen
         public void FPrWriteStr(string cString) // (1204)
         {
             // Text is only buffered here; it reaches the printer on the next FXPrWritestr, which
-            // runs at a line or page break, a font change or a colour change.
+            // runs at a line or page break, a font change, a colour change or the end of the document.
             sOutBuff = sOutBuff + cString;
         }
 
