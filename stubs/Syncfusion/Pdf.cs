@@ -1,7 +1,8 @@
 // Stand-in for the Syncfusion.Pdf, Syncfusion.Pdf.Graphics and Syncfusion.Pdf.Interactive members
 // that part 030 (PDFPrinter, LanmeNoToPDF) calls. Written from those callers; it writes real PDF
 // through PDFsharp 6.2.4, with the Helvetica/Arial and Courier fonts taken from Debian's Liberation
-// fonts. Positions are client coordinates in points, inside the margins of the page's section.
+// fonts (on Windows from Arial and Courier New). Positions are client coordinates in points,
+// inside the margins of the page's section.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -266,18 +267,28 @@ namespace Syncfusion.Pdf.Graphics
         }
     }
 
+    /// <summary>
+    /// Debian's Liberation fonts; on Windows, where the program runs, Arial and Courier New, whose
+    /// metrics they copy.
+    /// </summary>
     internal class LiberationFontResolver : IFontResolver
     {
         internal static string Folder = "/usr/share/fonts/truetype/liberation/";
+        private static readonly bool Windows = Environment.OSVersion.Platform == PlatformID.Win32NT;
         public FontResolverInfo ResolveTypeface(string familyName, bool isBold, bool isItalic)
         {
-            string family = familyName.StartsWith("Courier", StringComparison.OrdinalIgnoreCase) ? "LiberationMono" : "LiberationSans";
+            bool courier = familyName.StartsWith("Courier", StringComparison.OrdinalIgnoreCase);
+            if (Windows)
+            {
+                return new FontResolverInfo((courier ? "cour" : "arial") + (isBold ? (isItalic ? "bi" : "bd") : (isItalic ? "i" : "")));
+            }
+            string family = courier ? "LiberationMono" : "LiberationSans";
             string face = isBold ? (isItalic ? "BoldItalic" : "Bold") : (isItalic ? "Italic" : "Regular");
             return new FontResolverInfo(family + "-" + face);
         }
         public byte[] GetFont(string faceName)
         {
-            return File.ReadAllBytes(Folder + faceName + ".ttf");
+            return File.ReadAllBytes(Path.Combine(Windows ? Environment.GetFolderPath(Environment.SpecialFolder.Fonts) : Folder, faceName + ".ttf"));
         }
     }
 
