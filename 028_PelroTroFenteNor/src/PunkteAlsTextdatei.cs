@@ -94,10 +94,6 @@ namespace PelroTro.FenteNor
 		{
 		private readonly bool Trennzeichenliste;
 
-		public PunkteAlsTextdatei(IAX_Bestandsdatenauszug bestand) : this(bestand, false)
-			{
-			}
-
 		public PunkteAlsTextdatei(IAX_Bestandsdatenauszug bestand, bool trennzeichenliste) : base(bestand)
 			{
 			Trennzeichenliste = trennzeichenliste;
