@@ -33,29 +33,9 @@ namespace PelroTro.CadBase
         public double Z { get; set; }
     }
 
-    /// <summary>24-bit colour; R12 has no true colour, so the writer uses the nearest AutoCAD colour index.</summary>
+    /// <summary>24-bit colour. R12 has no true colour: the writer writes the AutoCAD colour index (Color) only.</summary>
     public sealed class fm_ac_TrueColor
     {
-        public fm_ac_TrueColor(int r, int g, int b) { R = r; G = g; B = b; }
-        public int R { get; private set; }
-        public int G { get; private set; }
-        public int B { get; private set; }
-
-        static readonly int[,] Basisfarben = { { 1, 255, 0, 0 }, { 2, 255, 255, 0 }, { 3, 0, 255, 0 }, { 4, 0, 255, 255 },
-            { 5, 0, 0, 255 }, { 6, 255, 0, 255 }, { 7, 255, 255, 255 }, { 8, 128, 128, 128 }, { 9, 192, 192, 192 } };
-
-        public int ToAci()
-        {
-            int best = 7;
-            int bestAbstand = int.MaxValue;
-            for (int i = 0; i < Basisfarben.GetLength(0); i++)
-            {
-                int dr = R - Basisfarben[i, 1], dg = G - Basisfarben[i, 2], db = B - Basisfarben[i, 3];
-                int abstand = dr * dr + dg * dg + db * db;
-                if (abstand < bestAbstand) { bestAbstand = abstand; best = Basisfarben[i, 0]; }
-            }
-            return best;
-        }
     }
 
     /// <summary>Layer, colour (ACI, 256 = BYLAYER), true colour and plot style of a layer or an element.</summary>
@@ -145,8 +125,7 @@ namespace PelroTro.CadBase
             w.Gruppe(0, typ);
             w.Gruppe(8, DxfGruppenSchreiber.Name(LayerName));
             if (IsInPaperSpace) w.Gruppe(67, 1);
-            int farbe = TrueColor != null ? TrueColor.ToAci() : Color;
-            if (farbe != 256) w.Gruppe(62, farbe);
+            if (Color != 256) w.Gruppe(62, Color);
         }
 
         internal void SchreibeXData(DxfGruppenSchreiber w)
@@ -259,7 +238,6 @@ namespace PelroTro.CadBase
     public sealed class DXFResult
     {
         public bool Ok { get; set; }
-        public List<string> Dateien = new List<string>();
     }
 
     public sealed class DxfWriteProgressBarEventArgs : EventArgs
@@ -347,7 +325,6 @@ namespace PelroTro.CadBase
         {
             DXFResult result = new DXFResult();
             SchreibeDatei(dateiName, ModelSpace.Elemente);
-            result.Dateien.Add(dateiName);
             result.Ok = true;
             return result;
         }
@@ -374,7 +351,6 @@ namespace PelroTro.CadBase
                 try
                 {
                     SchreibeDatei(teil, gruppe.Value);
-                    result.Dateien.Add(teil);
                 }
                 catch (Exception)
                 {
@@ -480,7 +456,7 @@ namespace PelroTro.CadBase
                 w.Gruppe(0, "LAYER");
                 w.Gruppe(2, DxfGruppenSchreiber.Name(layer.LayerName));
                 w.Gruppe(70, 0);
-                w.Gruppe(62, layer.TrueColor != null ? layer.TrueColor.ToAci() : (layer.Color > 0 && layer.Color < 256 ? layer.Color : 7));
+                w.Gruppe(62, layer.Color > 0 && layer.Color < 256 ? layer.Color : 7);
                 w.Gruppe(6, "CONTINUOUS");
                 Melde(LayerGeschrieben, layer.LayerName);
             }
