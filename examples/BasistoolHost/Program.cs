@@ -47,7 +47,8 @@ namespace BasistoolHost
             List<string> dateien = new List<string>();
             foreach (string arg in args)
             {
-                if (arg.StartsWith("/"))
+                // A switch starts with "/"; so does an absolute path on Linux, which is taken as a file when it exists.
+                if (arg.StartsWith("/") && !System.IO.File.Exists(arg))
                 {
                     int i = arg.IndexOf(':');
                     schalter[i < 0 ? arg.Substring(1) : arg.Substring(1, i - 1)] = i < 0 ? "" : arg.Substring(i + 1);
