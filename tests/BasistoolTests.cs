@@ -129,6 +129,11 @@ namespace Tests
                 Assert.Equal(';', zeile[position - 1]);
             }
             Assert.StartsWith("323505530000001;32350000,000;5530000,000;11003;1100;2000;", zeile);
+            // As the CSV program reads it (each line padded to 105): the second system does not land in BZA's columns.
+            ALKIS_Punkt punkt = new ALKIS_Punkt(zeile.PadRight(105));
+            Assert.Equal(350000.0, punkt.Rechts, 3);
+            Assert.Equal("    ", punkt.BZA);
+            Assert.Equal("", punkt.ZugeordneterPunkt);
             Assert.StartsWith("323505530000001;32350000,000;5530000,000;11003;1100;2000;1000;1010;;;;;;", Text("nrwcsv.plan.csv"));
             Assert.StartsWith("*110001+0323505530000001 81..00+0000000350000000 82..00+0000005530000000 ", Text("GSI16.plan.gsi"));
         }

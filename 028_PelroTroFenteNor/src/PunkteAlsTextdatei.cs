@@ -101,6 +101,12 @@ namespace PelroTro.FenteNor
 
 		protected override string Trenner { get { return ";"; } }
 
+		/// <summary>
+		/// In the fixed columns BZA and the assigned point follow LZK (columns 85-104, see ALKIS_Punkt): there the
+		/// coordinates of the second system would be read as those, so only the csv takes them.
+		/// </summary>
+		protected override bool MitZweitSystem { get { return Trennzeichenliste; } }
+
 		protected override string Zeile(IAX_Punkte punkt, IAX_Punktort ort)
 			{
 			string[] felder = {
