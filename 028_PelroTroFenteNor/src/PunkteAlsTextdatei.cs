@@ -94,16 +94,18 @@ namespace PelroTro.FenteNor
 		{
 		private readonly bool Trennzeichenliste;
 
-		public PunkteAlsTextdatei(IAX_Bestandsdatenauszug bestand) : this(bestand, false)
-			{
-			}
-
 		public PunkteAlsTextdatei(IAX_Bestandsdatenauszug bestand, bool trennzeichenliste) : base(bestand)
 			{
 			Trennzeichenliste = trennzeichenliste;
 			}
 
 		protected override string Trenner { get { return ";"; } }
+
+		/// <summary>
+		/// In the fixed columns BZA and the assigned point follow LZK (columns 85-104, see ALKIS_Punkt): there the
+		/// coordinates of the second system would be read as those, so only the csv takes them.
+		/// </summary>
+		protected override bool MitZweitSystem { get { return Trennzeichenliste; } }
 
 		protected override string Zeile(IAX_Punkte punkt, IAX_Punktort ort)
 			{
