@@ -216,6 +216,10 @@ namespace Tests
             Host.Config.VerschiebenAufNull = false;
             DXF_Ausgabe.Transformiere(Host.Config, Host.Bestand, null);
             Assert.Equal(350000.0, ort.Rechts, 3);
+            // The UTM scale comes from the mean easting of the drawn points (about 350.1 km), not of the GK points.
+            Host.Config.MaßstabHerausrechnen = true;
+            DXF_Ausgabe.Transformiere(Host.Config, Host.Bestand, null);
+            Assert.InRange(ort.Rechts, 350043.2, 350043.6);
             NortaZa.XanaDu = xanaDu;
         }
 

@@ -150,10 +150,20 @@ namespace PelroTro.FenteNor
 					{
 					double minR = double.MaxValue, minH = double.MaxValue, summeR = 0.0;
 					int n = 0;
+					// Only the drawn points count: the points of Punktorte in another system than the drawing's, found by their
+					// coordinates as read, are left out.
+					HashSet<Tuple<double, double>> andereSysteme = new HashSet<Tuple<double, double>>();
+					foreach (IAX_Punktort ort in bestand.Punktorte.Values)
+						{
+						if (ort.Position != null && ort.Position.IsPoint && !string.IsNullOrEmpty(ort.crs) && ort.crs != bestand.StandardKoordinatenSystem)
+							{
+							andereSysteme.Add(Tuple.Create(ort.RechtsFix, ort.HochFix));
+							}
+						}
 					foreach (NortaZa punkt in NortaZa.AllePunkte)
 						{
 						ISimplePoint p = punkt.GetSimplePoint();
-						if (double.IsNaN(p.Rechts) || double.IsNaN(p.Hoch))
+						if (double.IsNaN(p.Rechts) || double.IsNaN(p.Hoch) || andereSysteme.Contains(Tuple.Create(punkt.RechtsFix, punkt.HochFix)))
 							{
 							continue;
 							}
