@@ -230,6 +230,53 @@ namespace Tests
         }
 
         [Fact]
+        public void Lesefilter_ResetAllVergisstDasFenster()
+        {
+            IBestandEinleseFilter filter = AX_Bestandsdatenauszug.GetReadFilter();
+            try
+            {
+                // As LeseNAS prepares two reads: first a window outside the data, then only group 1.
+                FilterAus();
+                filter.IsActive = true;
+                filter.BoundingBox = new SimpleBoundingBox(340000, 100, 5520000, 100);
+                filter.Gruppe1_Flurstuecke = true;
+                filter.ResetAll();
+                filter.IsActive = true;
+                filter.Gruppe1_Flurstuecke = true;
+                IAX_Bestandsdatenauszug b = Lies(Path.Combine(Daten, "bestand.xml"));
+                Assert.Equal(2, b.Flurstuecke.Count);
+                Assert.Equal(0, b.TatsächlicheNutzungen.Count);
+            }
+            finally
+            {
+                FilterAus();
+            }
+        }
+
+        [Fact]
+        public void Lesefilter_DeleteWirdAuchOhneGruppe1Gelesen()
+        {
+            IBestandEinleseFilter filter = AX_Bestandsdatenauszug.GetReadFilter();
+            string datei = Path.Combine(Path.GetTempPath(), "nas_loeschung_" + Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                File.WriteAllText(datei, File.ReadAllText(Path.Combine(Daten, "fortfuehrung.xml"))
+                    .Replace("typeName=\"AX_Flurstueck\"", "typeName=\"AX_Landwirtschaft\"").Replace("DENW43AL0000FLS220121031", "DENW43AL0000LWS120121031"));
+                FilterAus();
+                filter.IsActive = true;
+                filter.Gruppe4_TatsNutzungen = true;
+                IAX_Bestandsdatenauszug b = Lies(Path.Combine(Daten, "bestand.xml"), datei);
+                Assert.Null(b.getHat("DENW43AL0000LWS1"));
+                Assert.NotNull(b.getHat("DENW43AL0000WBF1"));
+            }
+            finally
+            {
+                FilterAus();
+                File.Delete(datei);
+            }
+        }
+
+        [Fact]
         public void OrdneMoeglicheNutzungsartenZu_FlaechenJeNutzung()
         {
             FilterAus();

@@ -160,6 +160,8 @@ namespace PelroTro.FenteNor
             _AllObjects = false;
             _Path = 1;
             this.IsBoundingBox = false;
+            this._BoundingBox = null;
+            this._ClipPolygon = null;
         }
 
         /// <summary>
@@ -295,8 +297,8 @@ namespace PelroTro.FenteNor
 
         
         /// <summary>
-        /// Catalog classes and AP_Darstellung are always part of the selection. The catalog list
-        /// must already be filled, otherwise this throws.
+        /// Catalog classes, AP_Darstellung and the Filter of a wfs:Delete are always part of the
+        /// selection. The catalog list must already be filled, otherwise this throws.
         /// </summary>
         private void InitThemenObjektliste()
         {
@@ -313,6 +315,7 @@ namespace PelroTro.FenteNor
                 throw new IndexOutOfRangeException("Die KatalogObjektListe muss initialisiert sein!");
             }
             this.Add("AP_Darstellung");
+            this.Add("Filter");
         }
 
         private bool _WithPoints = false;
@@ -812,9 +815,10 @@ namespace PelroTro.FenteNor
                 }
                 else
                 {
-                    // Null only turns off the pass logic. The previous _BoundingBox and clip
-                    // polygon stay stored, and Overlaps still uses that box.
+                    // Null turns off the pass logic and clears the window and the clip polygon.
                     this.IsBoundingBox = false;
+                    this._BoundingBox = null;
+                    this._ClipPolygon = null;
                 }
             }
         }
