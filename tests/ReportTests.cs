@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Text;
+using System.Text.RegularExpressions;
 using _7_GCR_Anlage08_NRW;
 using _8_GCR_Anlage08_NRW;
 using Anlage8NRW;
@@ -137,8 +139,8 @@ namespace Tests
             {
                 richtungen.Add(r.ID, new Beobachtung { AnfPNR = s.Name, EndPNR = r.ZielPunkt.Name, EV = r.EV, NV = r.NV, EP = r.EP, GF = r.GF });
             }
-            a.Result.RichtungsStatistik = new BeobachtungsStatistik(richtungen, kafka.Kopfdaten1.GrenzwertNormierteVerbesserung);
-            a.Result.GemesseneKoordinatenStatistik = new BeobachtungsStatistik(new Dictionary<string, Beobachtung> { { "5", new Beobachtung { EV = 0.5, NV = 0.2 } } }, 2.5);
+            a.Result.RichtungsStatistik = new BeobachtungsStatistik(richtungen, kafka.Kopfdaten1.GrenzwertNormierteVerbesserung, kafka.Kopfdaten1.Kontrolle / 100);
+            a.Result.GemesseneKoordinatenStatistik = new BeobachtungsStatistik(new Dictionary<string, Beobachtung> { { "5", new Beobachtung { EV = 0.5, NV = 0.2 } } }, 2.5, 0.1);
             a.Result.DynKoordinatenStatistikRechts = new KlaffungsStatistik(a.BODY.GemessenePunkte);
             a.Result.NumDirections = 2;
             a.Result.NumObservationsXY = 8;
@@ -177,6 +179,8 @@ namespace Tests
         {
             KAFKASteuerdatei kafka = Kafka();
             Ausgleich a = Ausgleichsergebnis(kafka);
+            a.Result.NumDirections = 12;
+            a.Result.M0Ri = 2.0;
             AbschnittB1_Echtzeit b1 = new AbschnittB1_Echtzeit { GBNr = "2024-0815" };
             b1.ListeDerMesswerte.Add(new GNSSMesswerte { Referenz = "SAPOS", Zielpunkt = "1001", Ostwert = 363679.99, Nordwert = 5654321.44, sx = 0.008, SV = 14, GDOP = 1.6, Epochen = 5 });
             IGenericPrinter printer = new PDFPrinter();
@@ -194,6 +198,74 @@ namespace Tests
             // G sets the GNSS weight factor from SigmaGPS before it prints, F still has factor 1.
             Assert.Equal("", fields["BemerkungenGN"]);
             Assert.Contains(fields, f => f.Key.StartsWith("BemerkungenGN_") && f.Value == "Optimiert");
+            // A variance component of 2.0 over ten or more directions: the checklist's box is yellow.
+            Assert.Contains("|Richtungen|: 2.00|Anzahl: 12|", Texte(file));
+            Assert.Contains("bungserlaß 3.2.3.1.5)|gelb|", Texte(file));
+        }
+
+        /// <summary>
+        /// The texts of the PDF's pages in the order they are drawn, joined by '|', with "gelb" and
+        /// "grün" where a box of that colour is filled.
+        /// </summary>
+        internal static string Texte(string file)
+        {
+            StringBuilder texte = new StringBuilder("|");
+            using (SharpPdf.PdfDocument pdf = PdfReader.Open(file, PdfDocumentOpenMode.Import))
+            {
+                foreach (SharpPdf.PdfPage page in pdf.Pages)
+                {
+                    string inhalt = Encoding.GetEncoding(1252).GetString(page.Contents.CreateSingleContent().Stream.UnfilteredValue);
+                    foreach (Match m in Regex.Matches(inhalt, @"\(((?:[^()\\]|\\.)*)\) Tj|(1 1 0|0\.565 0\.933 0\.565) rg"))
+                    {
+                        texte.Append(m.Groups[1].Success ? Regex.Replace(m.Groups[1].Value, @"\\(.)", "$1") : m.Groups[2].Value == "1 1 0" ? "gelb" : "grün").Append('|');
+                    }
+                }
+            }
+            return texte.ToString();
+        }
+
+        [Fact]
+        public void Anlage8Beispiel_StatistikErreichtAbschnitteUndCheckliste()
+        {
+            // 5 points and 2 stations (12 unknowns); 6 directions, one above the NV limit of 3.0;
+            // 4 polar and 2 tape distances, one with EV 3 % below the EV limit of 5 %; 3 GNSS records.
+            string folder = Path.Combine(Folder, "Anlage8Beispiel");
+            Directory.CreateDirectory(folder);
+            File.WriteAllLines(Path.Combine(folder, "Ausgleich.txt"), new[] {
+                "Projekt;2025-0001;1.1", "Kafka;0.02;3.0;5",
+                "Punkt;1001;363679.98;5654321.445;363679.99;5654321.44;0.012;0.02;0;0", "Punkt;1002;363700.5;5654400.25;363700.502;5654400.247;0.015;0.035;0;0",
+                "Punkt;1003;363650.125;5654380.8;363650.12;5654380.806;0.03;0.07;0;0", "Punkt;1004;363660;5654350;363660.01;5654350.01;0.02;0.03;0;0",
+                "Punkt;1005;363690;5654360;363690.004;5654360.002;0.02;0.03;0;0", "Standpunkt;100;12.3456;0.001", "Standpunkt;101;22.3456;0.001",
+                "Richtung;1;100;1001;45.1234;0.45;0.8;0.004", "Richtung;2;100;1002;98.765;0.38;4.2;0.041", "Richtung;3;100;1003;160.221;0;1.1;0.01",
+                "Richtung;4;101;1004;45.1234;0.45;0.5;0.004", "Richtung;5;101;1005;98.765;0.38;2.4;0.006", "Richtung;6;101;1001;160.221;0.3;0.6;0.01",
+                "Strecke;7;Polare;100;1001;25.431;0.5;1.5;0.003", "Strecke;8;Polare;100;1002;84.212;0.42;0.6;0.002",
+                "Strecke;9;Polare;101;1004;25.431;0.5;0.5;0.003", "Strecke;10;Polare;101;1005;84.212;0.42;0.6;0.002",
+                "Strecke;11;Messband;1001;1002;84.2;0.03;0.4;0.004", "Strecke;12;Messband;1003;1004;84.2;0.3;0.4;0.004",
+                "GNSS;13;1003;GNSS;363650.12;5654380.806;0.004;-0.006;0.62", "GNSS;14;1004;GNSS;363660.01;5654350.01;0.004;-0.006;0.62",
+                "GNSS;15;2001;Anschlusspunkt;363600;5654300;0.012;0.025;0.55" });
+            string current = System.Environment.CurrentDirectory;
+            System.Environment.CurrentDirectory = folder;
+            try
+            {
+                global::Program.Main(new[] { Path.Combine(folder, "Ausgleich.txt") });
+            }
+            finally
+            {
+                System.Environment.CurrentDirectory = current;
+            }
+            string texte = Texte(Path.Combine(folder, "Anlage8.PDF"));
+            // F and H: one gross error, and the list names it; the tape distance is uncontrolled.
+            Assert.Contains("|Anzahl geschätzter grober Datenfehler|   1|", texte);
+            Assert.Contains("|Anzahl geschätzter grober Datenfehler|1|", texte);
+            Assert.Contains("|2|Richtung|0,000|4,20|0,041|", texte);
+            Assert.Contains("|Liste der unkontrollierten Beobachtungen| 2)|Beob.Nr.|EV(%)|Bearbeitungsvermerk|Messband|11|3|", texte);
+            // 18 observations (a GNSS record gives two) for 12 unknowns.
+            Assert.Contains("|Redundanz|6|", texte);
+            Assert.Contains("|n/u (Min. = 2.0, Opt. > 3.0)|1.50|", texte);
+            Assert.Contains("|( Max: 4.2)|", texte);
+            Assert.Contains("|Polarstrecken|: 0.00|Anzahl: 4|", texte);
+            Assert.Contains("|Spannmaße|: 0.00|Anzahl: 2|", texte);
+            Assert.Contains("|Grobe Datenfehler, NV > 2 und EP > 3 cm |1|gelb|Maximales EP <= 0,03|0.041|", texte);
         }
     
         /// <summary>

@@ -87,24 +87,33 @@ public static class Program
                     GemessenerPunkt g = new GemessenerPunkt { ID = f[1], Name = f[2], Group = (GemKoordinatenGruppe)Enum.Parse(typeof(GemKoordinatenGruppe), f[3]),
                         BeobachtungsWertRechts = d(4), BeobachtungsWertHoch = d(5), BeobachtungsWertRechtsUrsprunglich = d(4) - d(6), BeobachtungsWertHochUrsprunglich = d(5) - d(7), VRechts = d(6), VHoch = d(7), EVRechts = d(8), EVHoch = d(8) };
                     g.BeobachtungRechts = new Beobachtung { AnfPNR = f[2], EndPNR = f[2], EV = d(8) };
+                    g.BeobachtungHoch = new Beobachtung { AnfPNR = f[2], EndPNR = f[2], EV = d(8) };
                     a.BODY.GemessenePunkte.Add(g);
                     gnss.Add(f[1], g.BeobachtungRechts);
+                    a.Beobachtungen.Add(g.BeobachtungHoch);
                     break;
             }
         }
-        double grenzwert = kafka.Kopfdaten1.GrenzwertNormierteVerbesserung;
-        a.Result.RichtungsStatistik = new BeobachtungsStatistik(richtungen, grenzwert);
-        a.Result.ElektroStreckenStatistik = new BeobachtungsStatistik(polar, grenzwert);
-        a.Result.MessbandStreckenStatistik = new BeobachtungsStatistik(messband, grenzwert);
-        a.Result.GemesseneKoordinatenStatistik = new BeobachtungsStatistik(gnss, grenzwert);
+        double grenzwert = kafka.Kopfdaten1.GrenzwertNormierteVerbesserung, grenzwertEV = kafka.Kopfdaten1.Kontrolle / 100;
+        a.Result.RichtungsStatistik = new BeobachtungsStatistik(richtungen, grenzwert, grenzwertEV);
+        a.Result.ElektroStreckenStatistik = new BeobachtungsStatistik(polar, grenzwert, grenzwertEV);
+        a.Result.MessbandStreckenStatistik = new BeobachtungsStatistik(messband, grenzwert, grenzwertEV);
+        a.Result.GemesseneKoordinatenStatistik = new BeobachtungsStatistik(gnss, grenzwert, grenzwertEV);
         a.Result.DynKoordinatenStatistikRechts = new KlaffungsStatistik(a.BODY.GemessenePunkte);
         a.Result.NumDirections = richtungen.Count;
-        a.Result.NumDistances = polar.Count + messband.Count;
+        a.Result.NumStationDistances = polar.Count;
+        a.Result.NumDistances = messband.Count;
         a.Result.NumCoordinates = gnss.Count;
         a.Result.NumObservationsXY = richtungen.Count + polar.Count + messband.Count + 2 * gnss.Count;
         a.Beobachtungen.AddRange(new[] { richtungen, polar, messband, gnss }.SelectMany(b => b.Values));
         a.ZahlDerKoordinatenUnbekanntenLage = a.AllePunkte.Sum(p => p.ZahlDerUnbekanntenLage);
         a.Redundanz = a.Beobachtungen.Count - a.ZahlDerKoordinatenUnbekanntenLage - a.ZahlDerStandpunkte;
+        IBeobachtungsStatistik[] statistiken = { a.Result.RichtungsStatistik, a.Result.ElektroStreckenStatistik, a.Result.MessbandStreckenStatistik, a.Result.GemesseneKoordinatenStatistik };
+        a.Result.AnzahlGroberFehler = statistiken.Sum(s => s.ListeGroberFehler.Count);
+        a.Result.MaximalesNV = statistiken.Max(s => s.MaximalesNV);
+        a.Result.MaximalesEP = statistiken.Max(s => s.MaximalesEP);
+        a.Result.AnzahlNV01 = a.Beobachtungen.Count(b => Math.Abs(b.NV) < 1);
+        a.Result.Observations2UnKnownRatio = a.Result.NumObservationsXY / (a.ZahlDerKoordinatenUnbekanntenLage + a.ZahlDerStandpunkte);
         a.Accept(new AddiereZuschlägeVisitor());
         return a;
     }

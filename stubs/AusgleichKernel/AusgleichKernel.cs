@@ -165,7 +165,8 @@ namespace PelroTro.AusgleichKernel
     /// <summary>
     /// Statistics of one group of observations, worked out from the observations: shares of the
     /// normalised corrections |NV| below 1, 1 to 2 and from 2, maxima and means (of the absolute
-    /// values), gross errors (|NV| above the limit) and uncontrolled observations (EV below 1 %).
+    /// values), gross errors (|NV| above the limit) and uncontrolled observations (EV below the
+    /// lower limit, the Kafka file's Kontrolle as a fraction).
     /// The corrections V and the lateral deviations are set by the adjustment.
     /// </summary>
     public class BeobachtungsStatistik : IBeobachtungsStatistik
@@ -174,14 +175,14 @@ namespace PelroTro.AusgleichKernel
         {
         }
 
-        public BeobachtungsStatistik(IDictionary<string, Beobachtung> beobachtungen, double grenzwertNV)
+        public BeobachtungsStatistik(IDictionary<string, Beobachtung> beobachtungen, double grenzwertNV, double grenzwertEV)
         {
             Anzahl = beobachtungen.Count;
             foreach (KeyValuePair<string, Beobachtung> b in beobachtungen)
             {
                 double nv = Math.Abs(b.Value.NV);
                 if (nv > grenzwertNV) { ListeGroberFehler.Add(b.Key, b.Value); }
-                if (b.Value.EV < 0.01) { ListeUnkontrollierterBeobachtungen.Add(b.Key, b.Value); }
+                if (b.Value.EV < grenzwertEV) { ListeUnkontrollierterBeobachtungen.Add(b.Key, b.Value); }
                 if (nv < 1) { ProzentNV01++; } else if (nv < 2) { ProzentNV12++; } else { ProzentNV2Bis++; }
                 if (nv > MaximalesNV || IDDesMaximalenNV == null) { MaximalesNV = nv; IDDesMaximalenNV = b.Key; }
                 if (Math.Abs(b.Value.EP) > MaximalesEP || IDDesMaximalenEP == null) { MaximalesEP = Math.Abs(b.Value.EP); IDDesMaximalenEP = b.Key; }

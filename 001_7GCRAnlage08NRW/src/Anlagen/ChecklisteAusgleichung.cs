@@ -235,20 +235,17 @@ namespace Anlagen
             Vertikal += ZeilenAbstand;
             var withBlock = GCRAusgleich.Result;
             var VarianzOK = true;
-            // Because of the OR with a starting value of true, VarianzOK stays true whatever
-            // PrintNumObs returns. The yellow box after the four types can therefore never appear
-            // from these rows.
-            VarianzOK = PrintNumObs("Richtungen", withBlock.NumDirections, withBlock.M0Ri) | VarianzOK;
+            VarianzOK = PrintNumObs("Richtungen", withBlock.NumDirections, withBlock.M0Ri) & VarianzOK;
 
             Printer.WriteText("der entsprechenden Beobachtungen < 10", Spalte3, Vertikal);
             Vertikal += ZeilenAbstand;
-            VarianzOK = PrintNumObs("Polarstrecken", withBlock.NumStationDistances, withBlock.M0SO) | VarianzOK;
+            VarianzOK = PrintNumObs("Polarstrecken", withBlock.NumStationDistances, withBlock.M0SO) & VarianzOK;
 
             Vertikal += ZeilenAbstand;
-            VarianzOK = PrintNumObs("GPS-Punkte", withBlock.NumCoordinates, withBlock.M0C) | VarianzOK;
+            VarianzOK = PrintNumObs("GPS-Punkte", withBlock.NumCoordinates, withBlock.M0C) & VarianzOK;
 
             Vertikal += ZeilenAbstand;
-            VarianzOK = PrintNumObs("Spannmaße", withBlock.NumDistances, withBlock.M0SM) | VarianzOK;
+            VarianzOK = PrintNumObs("Spannmaße", withBlock.NumDistances, withBlock.M0SM) & VarianzOK;
 
             Vertikal += ZeilenAbstand;
             Printer.SetActualFont(GCRFont.Helvetica25);
