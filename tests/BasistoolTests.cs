@@ -62,6 +62,10 @@ namespace Tests
         [Fact]
         public void LeseDXF_ModellbereichsPolygoneFilternDasEinlesen()
         {
+            // Mono's file dialog starts in the folder it was last left in: here one that is gone, as after a test that
+            // deleted its folder.
+            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue")
+                .Invoke(null, new object[] { "FileDialog", "LastFolder", Path.Combine(Ordner, "weg") });
             Host.Dialoge.Dateinamen.Enqueue(Path.Combine(Daten, "filter.dxf"));
             Host.DoLeseDXF();
             // The paper-space polyline is not taken; the closed one is closed back to its first vertex.
@@ -138,6 +142,45 @@ namespace Tests
             Assert.StartsWith("*110001+0323505530000001 81..00+0000000350000000 82..00+0000005530000000 ", Text("GSI16.plan.gsi"));
         }
 
+        /// <summary>The options of /anderessystem: the outputs in the GK system.</summary>
+        void AnderesSystem()
+        {
+            Host.Config.KoordinatenTransformation = true;
+            Host.Config.CheckedKoordinatensysteme = 1;
+            Host.Config.AufAnderesSystem = true;
+            Host.Config.AnderesSystem = GK;
+        }
+
+        [Fact]
+        public void Punktliste_AnderesSystem_ZweitsystemWieImBestand()
+        {
+            Lies();
+            AnderesSystem();
+            Host.Config.PunktDateitypen = new System.Collections.Generic.List<string> { "Einfach" };
+            Host.DoSchreibeRaus();
+            string zeile = Text("Einfach.plan.txt").Split(new[] { "\r\n" }, StringSplitOptions.None)[0];
+            Assert.StartsWith("323505530000001 25501", zeile);
+            Assert.EndsWith(" 2550123.400 5532056.700", zeile);
+        }
+
+        [Fact]
+        public void Hausnummern_AnderesSystem_OhneVorherigeAusgabe()
+        {
+            // A house-number label for the address at 350061.300/5530070.700 (UTM).
+            string datei = Path.Combine(Ordner, "bestand.xml");
+            string bestand = File.ReadAllText(datei);
+            int anfang = bestand.IndexOf("<AP_PTO gml:id=\"DENW43AL0000PTO1\">"), ende = bestand.IndexOf("</AP_PTO>", anfang) + 9;
+            string pto = bestand.Substring(anfang, ende - anfang).Replace("PTO1", "PTO2").Replace("FLS1", "LMH1").Replace("350051.300 5530050.700", "350061.300 5530070.700");
+            File.WriteAllText(datei, bestand.Insert(ende, pto));
+            Lies();
+            AnderesSystem();
+            // Only the house numbers: no drawing or point list transforms the points before.
+            Host.Config.ACAD2007 = false;
+            Host.Config.EigentümerDateitypen = new System.Collections.Generic.List<string> { "Hausnummern" };
+            Host.DoSchreibeRaus();
+            Assert.Contains("Musterweg;7;;25501", Text("Hausnummern.plan.txt"));
+        }
+
         [Fact]
         public void Eigentümerverzeichnisse_TextTabelleHausnummern()
         {
@@ -145,11 +188,11 @@ namespace Tests
             Host.Config.EigentümerDateitypen = new System.Collections.Generic.List<string> { "Text", "Tabelle", "Hausnummern", "Html" };
             Host.DoSchreibeRaus();
             // Demo mode: owners and sheet numbers are fantasy values; the parcels and their locations stay.
-            Assert.Contains("054430-001-00020/_______  Gemarkung", Text("Flurstücksliste_Text.plan.txt"));
+            Assert.Contains("054430-001-00020/_______  Gemarkung   (054430), Flur 1, Flurstück 20\r\n", Text("Flurstücksliste_Text.plan.txt"));
             Assert.Contains("  Lage: Musterweg 7", Text("Flurstücksliste_Text.plan.txt"));
             string[] tabelle = Text("Flurstücksliste_Tabelle.plan.csv").Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
             Assert.Equal(3, tabelle.Length);
-            Assert.Contains(";Musterweg 7;", tabelle[1]);
+            Assert.Contains(";1;10;10000,00;Musterweg 7;", tabelle[1]);
             Assert.Contains("Musterweg;7;", Text("Hausnummern.plan.txt"));
             Assert.Contains("<a id=\"05443000100020______\">", Text("Flurstücksliste_Html.plan.html"));
         }
@@ -207,8 +250,6 @@ namespace Tests
             IAX_Punkte punkt = Host.Bestand.VermessungspunktePKN.Values.First();
             punkt.SetzeErstenPunktort("ETRS89_UTM32");
             IAX_Punktort ort = punkt.AktuellerPunktort;
-            bool xanaDu = NortaZa.XanaDu;
-            NortaZa.XanaDu = false;
             DXF_Ausgabe.Transformiere(Host.Config, Host.Bestand, null);
             DXF_Ausgabe.Transformiere(Host.Config, Host.Bestand, null);
             Assert.Equal(0.0, ort.Rechts, 3);
@@ -216,11 +257,11 @@ namespace Tests
             Host.Config.VerschiebenAufNull = false;
             DXF_Ausgabe.Transformiere(Host.Config, Host.Bestand, null);
             Assert.Equal(350000.0, ort.Rechts, 3);
-            // The UTM scale comes from the mean easting of the drawn points (about 350.1 km), not of the GK points.
+            // The UTM scale comes from the mean easting of the drawn points (about 350.1 km), not of the GK points:
+            // 350043.4, in demo mode rounded to 2 m.
             Host.Config.MaßstabHerausrechnen = true;
             DXF_Ausgabe.Transformiere(Host.Config, Host.Bestand, null);
-            Assert.InRange(ort.Rechts, 350043.2, 350043.6);
-            NortaZa.XanaDu = xanaDu;
+            Assert.Equal(350044.0, ort.Rechts, 3);
         }
 
         [Fact]

@@ -49,7 +49,18 @@ namespace Tests
                     break;
             }
             bestand.AbschlussAktion();
+            NortaZa.XanaDu = NortaZa.VariaDu;
             return bestand;
+        }
+
+        /// <summary>
+        /// The shell's start: the licence check of the about form. Without a licence the library reads in its demo mode.
+        /// </summary>
+        static NasLibraryTests()
+        {
+            PelroTro.FenteNor.ViewModels.AboutMelreRaViewModel lizenz = new PelroTro.FenteNor.ViewModels.AboutMelreRaViewModel();
+            lizenz.DoOnLoadPreBinding();
+            lizenz.DoOnLoadPostBinding();
         }
 
         private static void FilterAus()
@@ -60,7 +71,7 @@ namespace Tests
             filter.BoundingBox = null;
         }
 
-        private static void PrüfeBestand(IAX_Bestandsdatenauszug b)
+        private static void PrüfeBestand(IAX_Bestandsdatenauszug b, double rechts = 350010.123, double hoch = 5530010.456, double hochGebäudepunkt = 5530030.25)
         {
             Assert.Equal(2, b.Flurstuecke.Count);
             IAX_Flurstueck flurstück = (IAX_Flurstueck)b.getHat("DENW43AL0000FLS1");
@@ -72,12 +83,12 @@ namespace Tests
             Assert.Equal("323505530000101", ap.PKN);
             IAX_Punktort au = Assert.Single(ap.AllePunktorte.Values);
             Assert.Equal("DENW43AL0000POA1", au.id);
-            Assert.Equal(350010.123, au.Rechts, 3);
-            Assert.Equal(5530010.456, au.Hoch, 3);
+            Assert.Equal(rechts, au.RechtsFix, 3);
+            Assert.Equal(hoch, au.HochFix, 3);
 
             IAX_Punkte gp = b.Vermessungspunkte["DENW43AL0000GEP1"];
             Assert.IsType<AX_BesondererGebaeudepunkt>(gp);
-            Assert.Equal(5530030.25, Assert.Single(gp.AllePunktorte.Values).Hoch, 3);
+            Assert.Equal(hochGebäudepunkt, Assert.Single(gp.AllePunktorte.Values).HochFix, 3);
 
             Assert.Equal(1, b.Anschriften.Count);
             Assert.Equal(2, b.TatsächlicheNutzungen.Count);
@@ -103,7 +114,8 @@ namespace Tests
             {
                 File.WriteAllText(datei, b.Write_XML(), new UTF8Encoding(false));
                 IAX_Bestandsdatenauszug wieder = Lies(datei);
-                PrüfeBestand(wieder);
+                // Demo mode: Write_XML writes the coordinates rounded to 2 m.
+                PrüfeBestand(wieder, 350010, 5530010, 5530030);
                 // The surfaces survive the trip: their area is the same as before.
                 wieder.OrdneMöglicheNutzungsartenZu();
                 AX_Flurstueck f = (AX_Flurstueck)wieder.getHat("DENW43AL0000FLS1");
@@ -190,6 +202,7 @@ namespace Tests
             IAX_Bestandsdatenauszug b = Lies(Path.Combine(Daten, "bestand.xml"));
             IAA_Objekt flurstück = b.getHat("DENW43AL0000FLS1");
             TestBestand.LeseNAShinzu(b, File.ReadAllText(Path.Combine(Daten, "bestand.xml")));
+            NortaZa.XanaDu = NortaZa.VariaDu;
             // An insert of an id already stored keeps the stored object.
             Assert.Same(flurstück, b.getHat("DENW43AL0000FLS1"));
             PrüfeBestand(b);
@@ -221,6 +234,7 @@ namespace Tests
                 AX_Bestandsdatenauszug b = new AX_Bestandsdatenauszug();
                 NortaZa.XanaDu = false;
                 Assert.False(b.LeseBestand(reader, "bestand.xml"));
+                NortaZa.XanaDu = NortaZa.VariaDu;
                 Assert.Null(b.getHat("DENW43AL0000FLS1"));
             }
             finally
@@ -328,8 +342,8 @@ namespace Tests
                 IAX_Punkte alt = b.VermessungspunktePKN["323505530000101"];
                 alt.Abmarkung = "1100";
                 Assert.True(alt.SetzeErstenPunktort("ETRS89_UTM32"));
-                alt.AktuellerPunktort.SetzeRechtsHoch(350010.2, 5530010.5);
-                auftrag.AddiereGeändertenPunkt(alt, Punkt("323505530000101", "32350010,200", "5530010,500", "13001", "1100", false));
+                alt.AktuellerPunktort.SetzeRechtsHoch(350012.2, 5530010.5);
+                auftrag.AddiereGeändertenPunkt(alt, Punkt("323505530000101", "32350012,200", "5530010,500", "13001", "1100", false));
                 Assert.Equal(2, auftrag.AnzahlderPunkte);
 
                 File.WriteAllText(datei, auftrag.WriteXML(), new UTF8Encoding(false));
@@ -338,13 +352,14 @@ namespace Tests
                 IAX_Punkte geändert = fortgeführt.VermessungspunktePKN["323505530000101"];
                 Assert.Equal("DENW43AL0000AP01", geändert.id);
                 Assert.Equal("1100", geändert.Abmarkung);
-                Assert.Equal(350010.2, Assert.Single(geändert.AllePunktorte.Values).Rechts, 3);
+                // Demo mode: the order's coordinates are rounded to 2 m.
+                Assert.Equal(350012.0, Assert.Single(geändert.AllePunktorte.Values).RechtsFix, 3);
 
                 IAX_Punkte neuGelesen = fortgeführt.VermessungspunktePKN["323505530000102"];
                 Assert.Equal(neu.id, neuGelesen.id);
                 IAX_Punktort ort = Assert.Single(neuGelesen.AllePunktorte.Values);
-                Assert.Equal(350030.0, ort.Rechts, 3);
-                Assert.Equal(5530040.0, ort.Hoch, 3);
+                Assert.Equal(350030.0, ort.RechtsFix, 3);
+                Assert.Equal(5530040.0, ort.HochFix, 3);
                 Assert.Equal(3, fortgeführt.Vermessungspunkte.Count);
             }
             finally

@@ -64,45 +64,19 @@ namespace Tests
         }
 
         /// <summary>
-        /// Runs the action and, in the Windows Forms file dialog it opens, chooses the file.
+        /// Runs the action and, in the Windows Forms file dialog it opens, chooses the file as the Basistool host does.
         /// </summary>
         static void WähleImDialog(string datei, Action aktion)
         {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form dialog in Application.OpenForms)
-                {
-                    ComboBox dateiname = Steuerelemente(dialog).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
-                    if (dateiname != null)
-                    {
-                        timer.Stop();
-                        dateiname.Text = datei;
-                        dialog.AcceptButton.PerformClick();
-                        return;
-                    }
-                }
-            };
-            timer.Start();
+            BasistoolHost.DialogBediener bediener = new BasistoolHost.DialogBediener();
+            bediener.Dateinamen.Enqueue(datei);
             try
             {
                 aktion();
             }
             finally
             {
-                timer.Dispose();
-            }
-        }
-
-        static IEnumerable<Control> Steuerelemente(Control control)
-        {
-            foreach (Control c in control.Controls)
-            {
-                yield return c;
-                foreach (Control d in Steuerelemente(c))
-                {
-                    yield return d;
-                }
+                bediener.Stop();
             }
         }
 

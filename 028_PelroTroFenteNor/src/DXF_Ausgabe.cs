@@ -135,31 +135,37 @@ namespace PelroTro.FenteNor
 		/// Applies the coordinate options to all points in place. It starts from the coordinates as read
 		/// (FixeAllePunkte), so it can run again: the other system (Helmert parameters of the rechner), then the UTM
 		/// scale removed and/or the shift to the whole kilometre below the smallest coordinates, then the digits
-		/// before the easting.
+		/// before the easting. The points of Punktorte in another system than the drawing's are not transformed.
 		/// </summary>
 		public static void Transformiere(IDXFAusgabeOptionen config, IAX_Bestandsdatenauszug bestand, TransformationsparameterRechner rechner)
 			{
 			NortaZa.FixeAllePunkte();
 			if (config.KoordinatenTransformation)
 				{
+				// The points of Punktorte in another system than the drawing's, found by their coordinates as read: they
+				// keep their coordinates in the transformation, and only the drawn points count for scale and shift.
+				HashSet<Tuple<double, double>> andereSysteme = new HashSet<Tuple<double, double>>();
+				foreach (IAX_Punktort ort in bestand.Punktorte.Values)
+					{
+					if (ort.Position != null && ort.Position.IsPoint && !string.IsNullOrEmpty(ort.crs) && ort.crs != bestand.StandardKoordinatenSystem)
+						{
+						andereSysteme.Add(Tuple.Create(ort.RechtsFix, ort.HochFix));
+						}
+					}
 				if (config.AufAnderesSystem && rechner != null && rechner.DoIt())
 					{
-					NortaZa.TransformiereAllePunkte(rechner.TPara);
+					foreach (NortaZa punkt in NortaZa.AllePunkte)
+						{
+						if (!andereSysteme.Contains(Tuple.Create(punkt.RechtsFix, punkt.HochFix)))
+							{
+							punkt.TransformierePunkt(rechner.TPara);
+							}
+						}
 					}
 				if (config.MaßstabHerausrechnen || config.VerschiebenAufNull)
 					{
 					double minR = double.MaxValue, minH = double.MaxValue, summeR = 0.0;
 					int n = 0;
-					// Only the drawn points count: the points of Punktorte in another system than the drawing's, found by their
-					// coordinates as read, are left out.
-					HashSet<Tuple<double, double>> andereSysteme = new HashSet<Tuple<double, double>>();
-					foreach (IAX_Punktort ort in bestand.Punktorte.Values)
-						{
-						if (ort.Position != null && ort.Position.IsPoint && !string.IsNullOrEmpty(ort.crs) && ort.crs != bestand.StandardKoordinatenSystem)
-							{
-							andereSysteme.Add(Tuple.Create(ort.RechtsFix, ort.HochFix));
-							}
-						}
 					foreach (NortaZa punkt in NortaZa.AllePunkte)
 						{
 						ISimplePoint p = punkt.GetSimplePoint();

@@ -86,7 +86,13 @@ namespace PelroTro.FenteNor
 		protected static string Bezeichnung(FlurstücksBeschreibung fb)
 			{
 			return "Gemarkung " + fb.GemarkungName + " (" + fb.GemarkungNummer + "), Flur " + fb.FlurNummer + ", Flurstück "
-				+ fb.Flurstücksnummer + (string.IsNullOrEmpty(fb.Flurstücksfolge) ? "" : "/" + fb.Flurstücksfolge);
+				+ Nummer(fb);
+			}
+
+		/// <summary>The parcel number with "/" and its Folge, where it has one (the "__" of the Kennzeichen is none).</summary>
+		protected static string Nummer(FlurstücksBeschreibung fb)
+			{
+			return fb.Flurstücksnummer + (string.IsNullOrEmpty(fb.Flurstücksfolge?.Trim('_')) ? "" : "/" + fb.Flurstücksfolge);
 			}
 		}
 
@@ -200,7 +206,7 @@ namespace PelroTro.FenteNor
 		protected override void Flurstück(StringBuilder sb, FlurstücksBeschreibung fb)
 			{
 			string flurstück = string.Join(";", fb.FlurstückskennzeichenLesBar, fb.GemarkungName, fb.FlurNummer,
-				fb.Flurstücksnummer + (string.IsNullOrEmpty(fb.Flurstücksfolge) ? "" : "/" + fb.Flurstücksfolge), fb.Fläche.ToString(), Lagen(fb));
+				Nummer(fb), fb.Fläche.ToString(), Lagen(fb));
 			bool zeile = false;
 			foreach (var blatt in fb.ListeDerBuchungsBlätter)
 				{
@@ -278,6 +284,8 @@ namespace PelroTro.FenteNor
 
 		public void SchreibeEigentümerAlsTxt()
 			{
+			// The positions in the coordinate options' system, as the point lists give them.
+			DXF_Ausgabe.Transformiere(Config, Bestand, new TransformationsparameterRechner(Config, Bestand));
 			Bestand.Accept((IGeometryFeatureMemberVistorInterface)this);
 			if (Adressen.Count == 0)
 				{

@@ -173,6 +173,9 @@ namespace BasistoolHost
         public readonly List<string> Gesehen = new List<string>();
         private readonly Timer Timer = new Timer();
         private readonly Dictionary<Form, DateTime> Offen = new Dictionary<Form, DateTime>();
+        /// <summary>The file dialog last answered: its name is dequeued once it is gone.</summary>
+        private Form Beantwortet;
+        private bool Klickt;
 
         public DialogBediener()
         {
@@ -183,6 +186,11 @@ namespace BasistoolHost
 
         private void Tick(object sender, EventArgs e)
         {
+            if (Beantwortet != null && !Beantwortet.Visible)
+            {
+                Dateinamen.Dequeue();
+                Beantwortet = null;
+            }
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
             {
                 if (!Offen.ContainsKey(form))
@@ -195,9 +203,25 @@ namespace BasistoolHost
                 Button ok = alle.OfType<Button>().FirstOrDefault(b => b.Text == "Open" || b.Text == "Save");
                 if (name != null && ok != null && Dateinamen.Count > 0)
                 {
-                    name.Text = Dateinamen.Dequeue();
-                    Timer.Stop();
-                    form.BeginInvoke((Action)(() => { ok.PerformClick(); Timer.Start(); }));
+                    // Answered until the dialog is gone; a message box it shows meanwhile is closed as any other dialog. An
+                    // open dialog goes to the file's folder first: the folder it starts in may no longer exist.
+                    if (!Klickt)
+                    {
+                        Klickt = true;
+                        Beantwortet = form;
+                        string datei = Dateinamen.Peek();
+                        form.BeginInvoke((Action)(() =>
+                        {
+                            if (ok.Text == "Open")
+                            {
+                                name.Text = System.IO.Path.GetDirectoryName(datei);
+                                ok.PerformClick();
+                            }
+                            name.Text = datei;
+                            ok.PerformClick();
+                            Klickt = false;
+                        }));
+                    }
                 }
                 else if ((DateTime.Now - Offen[form]).TotalMilliseconds >= Wartezeit)
                 {

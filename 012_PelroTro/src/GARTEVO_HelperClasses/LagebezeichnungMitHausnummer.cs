@@ -56,7 +56,7 @@ namespace PelroTro.GARTEVO_HelperClasses {
                // Only the first point in the AP_PTOs order is taken; Rechts and Hoch stay null
                // when Hat_AP_PTO is false.
                foreach(var punkt in lmh.AP_PTOs.Values) {
-                   Rechts = punkt.RechtsStringMitPunkt; //Punkte in Adresse sind noch nicht transformiert
+                   Rechts = punkt.RechtsStringMitPunkt;
                    Hoch = punkt.HochStringMitPunkt;
                    break;
                }//foreach
