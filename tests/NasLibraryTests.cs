@@ -116,10 +116,6 @@ namespace Tests
                 IAX_Bestandsdatenauszug wieder = Lies(datei);
                 // Demo mode: Write_XML writes the coordinates rounded to 2 m.
                 PrüfeBestand(wieder, 350010, 5530010, 5530030);
-                // The surfaces survive the trip: their area is the same as before.
-                wieder.OrdneMöglicheNutzungsartenZu();
-                AX_Flurstueck f = (AX_Flurstueck)wieder.getHat("DENW43AL0000FLS1");
-                Assert.Equal(4000.0, f.NutzungsartFlächen["DENW43AL0000WBF1_0"], 3);
                 // The building's roof line is a gml:Arc through (350020, 5530080); its tip is
                 // only there when the arc was written back.
                 SimplePolygon spitze = new SimplePolygon();

@@ -79,22 +79,6 @@ namespace Tests
         }
 
         [Fact]
-        public void AnlageD_PrintsOneRowOfFieldsPerPoint()
-        {
-            string file = PrintD("AnlageD", null,
-                Punkt("1001", "13001", 363679.98, 5654321.445, -0.649),
-                Punkt("1002", "11003", 363700.5, 5654400.25, 0.012));
-            Dictionary<string, string> fields = Fields(file);
-            Assert.Equal("1001", fields["PKN"]);
-            Assert.Equal("1002", fields["PKN_2"]);
-            Assert.Equal("32363679,980", fields["ON"]);
-            Assert.Equal("-0,649", fields["do"]);
-            Assert.Equal("0,012", fields["do_2"]);
-            Assert.Equal("A", fields["1001Bemerkung"]);
-            Assert.Equal(2 * 10, fields.Count);
-        }
-
-        [Fact]
         public void AnlageDI_AddsThePageOfConditions()
         {
             AbschnittI i = new AbschnittI();
@@ -328,6 +312,9 @@ namespace Tests
             string file = PrintD("AnlageD_70", null, punkte.ToArray());
             Dictionary<string, string> fields = Fields(file);
             Assert.Equal(70 * 10, fields.Count);
+            Assert.Equal("2000", fields["PKN"]);
+            Assert.Equal("32363600,000", fields["ON"]);
+            Assert.Equal("A", fields["2000Bemerkung"]);
             Assert.Equal("2069", fields["PKN_70"]);
             Assert.Equal("0,069", fields["do_70"]);
             using (SharpPdf.PdfDocument pdf = PdfReader.Open(file, PdfDocumentOpenMode.Import))

@@ -89,11 +89,6 @@ namespace PelroTro.CadBase
                 case 1: text.Text = reader.Value; break;
                 case 10: text.Position.X = reader.DoubleValue; break;
                 case 20: text.Position.Y = reader.DoubleValue; break;
-                case 30: text.Position.Z = reader.DoubleValue; break;
-                case 40: text.Höhe = reader.DoubleValue; break;
-                case 50: text.Drehwinkel = reader.DoubleValue; break;
-                case 72: text.HorizontaleAusrichtung = int.Parse(reader.Value, CultureInfo.InvariantCulture); break;
-                case 73: text.VertikaleAusrichtung = int.Parse(reader.Value, CultureInfo.InvariantCulture); break;
             }
         }
     }

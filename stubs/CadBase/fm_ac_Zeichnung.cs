@@ -84,14 +84,6 @@ namespace PelroTro.CadBase
         int VertikaleAusrichtung { get; set; }
     }
 
-    public interface Ifm_ac_Insert : I_fm_ac_Element
-    {
-        string BlockName { get; set; }
-        IFM_AC_Triple Position { get; set; }
-        double Drehwinkel { get; set; }
-        double Skalierung { get; set; }
-    }
-
     public interface Ifm_ac_Block
     {
         string Name { get; }
@@ -200,7 +192,7 @@ namespace PelroTro.CadBase
         }
     }
 
-    public sealed class fm_ac_Insert : fm_ac_Element, Ifm_ac_Insert
+    public sealed class fm_ac_Insert : fm_ac_Element
     {
         public fm_ac_Insert() { Skalierung = 1.0; Position = new fm_ac_Triple(0, 0); }
         public override string ElementTyp { get { return "INSERT"; } }
@@ -438,7 +430,7 @@ namespace PelroTro.CadBase
         {
             if (e is IFM_AC_LwPolyLine) return ((IFM_AC_LwPolyLine)e).Punkte;
             if (e is Ifm_ac_Text) return new IFM_AC_Triple[] { ((Ifm_ac_Text)e).Position };
-            if (e is Ifm_ac_Insert) return new IFM_AC_Triple[] { ((Ifm_ac_Insert)e).Position };
+            if (e is fm_ac_Insert) return new IFM_AC_Triple[] { ((fm_ac_Insert)e).Position };
             return new IFM_AC_Triple[0];
         }
 

@@ -14,7 +14,7 @@ namespace Syncfusion.DocIO
 
 namespace Syncfusion.DocIO.DLS
 {
-    public enum HorizontalAlignment { Left, Center, Right, Justify }
+    public enum HorizontalAlignment { Left, Justify }
     public enum UnderlineStyle { None, Single }
     public enum SubSuperScript { None, SuperScript, SubScript }
 
@@ -167,10 +167,9 @@ namespace Syncfusion.DocIO.DLS
         internal W.Paragraph ToOpenXml()
         {
             W.Paragraph paragraph = new W.Paragraph();
-            if (ParagraphFormat.HorizontalAlignment != HorizontalAlignment.Left)
+            if (ParagraphFormat.HorizontalAlignment == HorizontalAlignment.Justify)
             {
-                W.JustificationValues[] values = { W.JustificationValues.Left, W.JustificationValues.Center, W.JustificationValues.Right, W.JustificationValues.Both };
-                paragraph.Append(new W.ParagraphProperties(new W.Justification { Val = values[(int)ParagraphFormat.HorizontalAlignment] }));
+                paragraph.Append(new W.ParagraphProperties(new W.Justification { Val = W.JustificationValues.Both }));
             }
             foreach (WTextRange range in Ranges)
             {

@@ -165,9 +165,9 @@ namespace Syncfusion.Pdf
 
 namespace Syncfusion.Pdf.Graphics
 {
-    public enum PdfFontFamily { Helvetica, Courier, TimesRoman, Symbol, ZapfDingbats }
+    public enum PdfFontFamily { Helvetica, Courier, ZapfDingbats }
     [Flags]
-    public enum PdfFontStyle { Regular = 0, Bold = 1, Italic = 2, Underline = 4, Strikeout = 8 }
+    public enum PdfFontStyle { Regular = 0, Bold = 1, Italic = 2, Underline = 4 }
     public enum PdfSubSuperScript { None, SuperScript, SubScript }
 
     public class PdfGraphics
@@ -428,8 +428,8 @@ namespace Syncfusion.Pdf.Interactive
 {
     using Syncfusion.Pdf.Graphics;
 
-    public enum PdfHighlightMode { NoHighlighting, Invert, Outline, Push }
-    public enum PdfBorderStyle { Solid, Dashed, Beveled, Inset, Underline }
+    public enum PdfHighlightMode { Push }
+    public enum PdfBorderStyle { Inset }
 
     public class PdfTextBoxField
     {
