@@ -232,30 +232,14 @@ namespace Tests
                 Assert.False(b.LeseBestand(reader, "bestand.xml"));
                 NortaZa.XanaDu = NortaZa.VariaDu;
                 Assert.Null(b.getHat("DENW43AL0000FLS1"));
-            }
-            finally
-            {
-                FilterAus();
-            }
-        }
 
-        [Fact]
-        public void Lesefilter_ResetAllVergisstDasFenster()
-        {
-            IBestandEinleseFilter filter = AX_Bestandsdatenauszug.GetReadFilter();
-            try
-            {
-                // As LeseNAS prepares two reads: first a window outside the data, then only group 1.
-                FilterAus();
-                filter.IsActive = true;
-                filter.BoundingBox = new SimpleBoundingBox(340000, 100, 5520000, 100);
-                filter.Gruppe1_Flurstuecke = true;
+                // The next read, prepared as LeseNAS does, with group 1 and no window: the old window is gone.
                 filter.ResetAll();
                 filter.IsActive = true;
                 filter.Gruppe1_Flurstuecke = true;
-                IAX_Bestandsdatenauszug b = Lies(Path.Combine(Daten, "bestand.xml"));
-                Assert.Equal(2, b.Flurstuecke.Count);
-                Assert.Equal(0, b.TatsächlicheNutzungen.Count);
+                IAX_Bestandsdatenauszug zweiter = Lies(Path.Combine(Daten, "bestand.xml"));
+                Assert.Equal(2, zweiter.Flurstuecke.Count);
+                Assert.Equal(0, zweiter.TatsächlicheNutzungen.Count);
             }
             finally
             {
