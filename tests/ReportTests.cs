@@ -91,7 +91,7 @@ namespace Tests
             Dictionary<string, string> fields = Fields(file);
             Assert.Equal("1.2 cm", fields["MaxAbw"]);
             Assert.Equal("3", fields["AnzDefBed"]);
-            Assert.Equal("1002", fields["AnzDefBed_2"]);
+            Assert.Equal("1002", fields["MaxPKN"]);
             using (SharpPdf.PdfDocument pdf = PdfReader.Open(file, PdfDocumentOpenMode.Import))
             {
                 Assert.Equal(2, pdf.PageCount);

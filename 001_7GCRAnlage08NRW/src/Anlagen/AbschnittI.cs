@@ -149,7 +149,7 @@ namespace Anlagen
             Printer.WriteTextCentered("~", Spalte2, Vertikal);
             // Only the intermediate-point column is a text box, and it holds MaxPKN. Every other
             // cell in this row is a fixed "~".
-            Printer.WriteTextBox("AnzDefBed", "Anzahl definierter Bedingungen", MaxPKN, Spalte3, Vertikal, 2.3f);
+            Printer.WriteTextBox("MaxPKN", "PKN Zwischenpunkt", MaxPKN, Spalte3, Vertikal, 2.3f);
             Printer.WriteTextCentered("~", Spalte4, Vertikal);
             Printer.WriteTextCentered("~", Spalte5, Vertikal);
 
