@@ -321,6 +321,11 @@ namespace Tests
             {
                 Assert.Equal(2, pdf.PageCount);
             }
+            // 65 rows fill the first page: the headings of the groups without points and the frame break to a second one.
+            using (SharpPdf.PdfDocument pdf = PdfReader.Open(PrintD("AnlageD_65", null, punkte.GetRange(0, 65).ToArray()), PdfDocumentOpenMode.Import))
+            {
+                Assert.Equal(2, pdf.PageCount);
+            }
         }
 
         [Fact]

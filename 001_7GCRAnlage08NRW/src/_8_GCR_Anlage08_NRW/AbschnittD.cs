@@ -34,8 +34,8 @@ namespace _8_GCR_Anlage08_NRW
             : base()
         {
             this._Messwerte = new ListeDerVPPunkte();
-            // Row height in the page's length unit. PrintErläuterung halves it for good, so
-            // printing a second time starts with the smaller spacing.
+            // Row height in the page's length unit. PrintErläuterung halves it only while it
+            // prints and then restores it.
             this.ZeilenAbstand = 0.35f;
         }
         #endregion
@@ -183,6 +183,14 @@ namespace _8_GCR_Anlage08_NRW
             }
             this.Vertikal += this.ZeilenAbstand;
             this.BoxVertikal += this.ZeilenAbstand;
+            if (this.BoxVertikal + this.VertikalPosition > (float)26.5)
+            {
+                this.BoxVertikal -= this.ZeilenAbstand;
+                this.PrintRahmenMesswerte();
+                this.PrintKopf();
+                this.BoxVertikal = (float)0.5;
+                this.Vertikal = this.VertikalPosition + (float).1;
+            }
             this.Printer.SetActualFont(GCRFont.Helvetica25);
             this.Printer.WriteText(Abschnitt, (float).15, this.Vertikal);
             // Top of the PKN separator line for this group; it starts below the group heading so
@@ -312,8 +320,9 @@ namespace _8_GCR_Anlage08_NRW
             {
                 this.Vertikal = this.VertikalPosition + (float)0.15;
                 this.Printer.SetActualFont(GCRFont.Helvetica15);
-                // Half spacing for the small font, e.g. 0.35 becomes 0.175. This changes the field
-                // itself, so it stays halved after this method.
+                // Half spacing for the small font, e.g. 0.35 becomes 0.175. The field is restored
+                // at the end of this block.
+                float zeilenAbstandAlt = this.ZeilenAbstand;
                 this.ZeilenAbstand = (float)(this.ZeilenAbstand * 0.5);
                 this.Printer.WriteText("Erläuterungen zur Spalte \"Bemerkungen\":", 0.02f, this.Vertikal);
                 this.Vertikal += this.ZeilenAbstand;
@@ -329,6 +338,7 @@ namespace _8_GCR_Anlage08_NRW
                 this.Vertikal += this.ZeilenAbstand;
                 this.Printer.WriteText("4) Sollkoordinaten werden mit dem Kürzel \"SK\" gekennzeichnet.", 0.02f, this.Vertikal);
                 this.Vertikal += this.ZeilenAbstand;
+                this.ZeilenAbstand = zeilenAbstandAlt;
 
             }
         }
