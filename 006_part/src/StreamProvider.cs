@@ -572,7 +572,7 @@ public class StreamProviderErrormessageEventArgs : EventArgs
             if (this.StreamDescription != null)
             {
 
-                this.StreamDescription.Stream.Dispose();
+                if (this.StreamDescription.Stream != null) this.StreamDescription.Stream.Dispose();
 
                 this.StreamDescription = null;
 
@@ -639,6 +639,22 @@ public class StreamProviderErrormessageEventArgs : EventArgs
                     {
 
                         Console.WriteLine(e.ToString());
+
+                        this.StreamProvider.RaiseErrormessageEvent("Die in '" + Item.ExternalFileName + "' enthaltene Datei '" + Item.FileName + "' kann nicht geöffnet werden: " + e.Message);
+
+                        Allowed = false;
+
+                        if (Index < Length)
+                        {
+
+                            Index = Index + 1;
+                            Item = this.StreamProvider.GetStreamDescription(Index);
+
+                            SetNextStreamDescription();
+
+                        }
+
+                        return;
 
                     }
 
