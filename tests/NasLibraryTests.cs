@@ -113,6 +113,8 @@ namespace Tests
             try
             {
                 File.WriteAllText(datei, b.Write_XML(), new UTF8Encoding(false));
+                // The time stamp is a valid xs:dateTime (no offset followed by Z).
+                System.Xml.XmlConvert.ToDateTime(System.Text.RegularExpressions.Regex.Match(File.ReadAllText(datei), "timeStamp=\"([^\"]*)\"").Groups[1].Value, System.Xml.XmlDateTimeSerializationMode.RoundtripKind);
                 IAX_Bestandsdatenauszug wieder = Lies(datei);
                 // Demo mode: Write_XML writes the coordinates rounded to 2 m.
                 PrüfeBestand(wieder, 350010, 5530010, 5530030);

@@ -467,9 +467,12 @@ namespace PelroTro.FenteNor
             }
             // Only element nodes are handled. Text, whitespace and end tags are stepped over by
             // the Read at the top of each pass.
+            bool bereitsWeiter = false;
             while (!xmlR.EOF)
             {
-                xmlR.Read();
+                if (!bereitsWeiter)
+                    xmlR.Read();
+                bereitsWeiter = false;
                 zähler++;
                 string localName = xmlR.LocalName;
                 if (xmlR.NodeType == XmlNodeType.Element)
@@ -481,16 +484,20 @@ namespace PelroTro.FenteNor
                             // ReadInnerXml keeps any markup inside the element as text, and leaves
                             // the reader past the element.
                             erlaeuterung.Text = xmlR.ReadInnerXml();
+                            bereitsWeiter = true;
                             break;
                         case "erfolgreich":
                             this.Erfolgreich = xmlR.ReadElementContentAsBoolean();
+                            bereitsWeiter = true;
                             break;
 
                         case "antragsnummer":
                             this.Antragsnummer = xmlR.ReadElementContentAsString();
+                            bereitsWeiter = true;
                             break;
                         case "auftragsnummer":
                             this.Auftragsnummer = xmlR.ReadElementContentAsString();
+                            bereitsWeiter = true;
                             break;
                         case "allgemeineAngaben":
                             allgemeineAngaben = new AX_K_Benutzungsergebnis(xmlR, "BEN");
@@ -2886,9 +2893,9 @@ namespace PelroTro.FenteNor
             // Uppercase T and Z are not format specifiers and are copied as literals. zzz writes
             // the local offset as +hh:mm, and ffffff writes six fractional digits.
             if (FM_AA_XmlBase.AusgabeArt == AA_ObjektAusgabeArt.TrimXml)
-                currentDate = System.DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ssZ");
+                currentDate = System.DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ssZ");
             else
-                currentDate = System.DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss.ffffffzzzZ");
+                currentDate = System.DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss.ffffffzzz");
 
             // numberMatched and numberReturned are always written as "0", whatever the number of
             // features.
