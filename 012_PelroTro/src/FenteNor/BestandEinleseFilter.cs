@@ -159,6 +159,7 @@ namespace PelroTro.FenteNor
             _WithPoints = false;
             _AllObjects = false;
             _Path = 1;
+            InternerPath = 0;
             this.IsBoundingBox = false;
             this._BoundingBox = null;
             this._ClipPolygon = null;
