@@ -140,9 +140,9 @@ namespace PelroTro.FenteNor
                     }
                     else
                     {
-                        // Unlike AnalyseXMLOffen, a repeated office key is logged and skipped
-                        // here, so the first entry with a given GesamtSchlüssel wins and the
-                        // record keeps loading.
+                        // As in AnalyseXMLOffen, a repeated office key is skipped, and here it is
+                        // also logged, so the first entry with a given GesamtSchlüssel wins and
+                        // the record keeps loading.
                         NAS_Utility.ReportMessages("zusFl", LogEventType.Error, "Fehler beim Lesen von: AX_Flurstueck, id: " + id +
                                             "\r\nDoppelter Dienstellenschlüssel: " + dSch.GesamtSchlüssel + "\r\n");
                     }
@@ -185,11 +185,13 @@ namespace PelroTro.FenteNor
                     if (zustaendigeStelle == null)
                         zustaendigeStelle = new SortedList<string, AX_Dienststelle_Schluessel>();
 
-                    // No duplicate check on this path: a second office with the same
-                    // GesamtSchlüssel makes SortedList.Add throw ArgumentException and aborts
-                    // reading this record.
-                    zustaendigeStelle.Add(dSch.GesamtSchlüssel, dSch);
-                    _AlleAttribute.Add(dSch);
+                    // A second office with the same GesamtSchlüssel is skipped, so the first
+                    // entry wins and the record keeps loading.
+                    if (!zustaendigeStelle.ContainsKey(dSch.GesamtSchlüssel))
+                    {
+                        zustaendigeStelle.Add(dSch.GesamtSchlüssel, dSch);
+                        _AlleAttribute.Add(dSch);
+                    }
                     break;
                 case "istGebucht":
                     istGebucht.Read_NAS_Relations(xmlR);
