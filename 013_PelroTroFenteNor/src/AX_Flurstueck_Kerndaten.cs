@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Security;
 using System.Text;
 using System.Xml;
 using PelroTro;
@@ -826,28 +827,28 @@ namespace PelroTro.FenteNor
             xml_out.AppendLine(tabs + "\t<AX_SonstigeEigenschaften_Flurstueck>");
             if (kennungSchluessel != null)
             {
-                xml_out.AppendLine(tabs + "\t\t<kennungSchluessel>" + this.kennungSchluessel + "</kennungSchluessel>");
+                xml_out.AppendLine(tabs + "\t\t<kennungSchluessel>" + SecurityElement.Escape(this.kennungSchluessel) + "</kennungSchluessel>");
             }
             if (flaecheDesAbschnitts != null)
             {
                 // The section area is written with square metres as the unit of measure.
-                xml_out.AppendLine(tabs + "\t\t" + string.Format("<flaecheDesAbschnitts uom=\"urn:adv:uom:m2\">{0}", this.flaecheDesAbschnitts) + "</flaecheDesAbschnitts>");
+                xml_out.AppendLine(tabs + "\t\t" + string.Format("<flaecheDesAbschnitts uom=\"urn:adv:uom:m2\">{0}", SecurityElement.Escape(this.flaecheDesAbschnitts)) + "</flaecheDesAbschnitts>");
             }
             if (angabenZumAbschnittFlurstueck != null)
             {
-                xml_out.AppendLine(tabs + "\t\t<angabenZumAbschnittFlurstueck>" + this.angabenZumAbschnittFlurstueck + "</angabenZumAbschnittFlurstueck>");
+                xml_out.AppendLine(tabs + "\t\t<angabenZumAbschnittFlurstueck>" + SecurityElement.Escape(this.angabenZumAbschnittFlurstueck) + "</angabenZumAbschnittFlurstueck>");
             }
             if (angabenZumAbschnittStelle != null)
             {
-                xml_out.AppendLine(tabs + "\t\t<angabenZumAbschnittStelle>" + this.angabenZumAbschnittStelle + "</angabenZumAbschnittStelle>");
+                xml_out.AppendLine(tabs + "\t\t<angabenZumAbschnittStelle>" + SecurityElement.Escape(this.angabenZumAbschnittStelle) + "</angabenZumAbschnittStelle>");
             }
             if (angabenZumAbschnittNummerAktenzeichen != null)
             {
-                xml_out.AppendLine(tabs + "\t\t<angabenZumAbschnittNummerAktenzeichen>" + this.angabenZumAbschnittNummerAktenzeichen + "</angabenZumAbschnittNummerAktenzeichen>");
+                xml_out.AppendLine(tabs + "\t\t<angabenZumAbschnittNummerAktenzeichen>" + SecurityElement.Escape(this.angabenZumAbschnittNummerAktenzeichen) + "</angabenZumAbschnittNummerAktenzeichen>");
             }
             if (angabenZumAbschnittBemerkung != null)
             {
-                xml_out.AppendLine(tabs + "\t\t<angabenZumAbschnittBemerkung>" + this.angabenZumAbschnittBemerkung + "</angabenZumAbschnittBemerkung>");
+                xml_out.AppendLine(tabs + "\t\t<angabenZumAbschnittBemerkung>" + SecurityElement.Escape(this.angabenZumAbschnittBemerkung) + "</angabenZumAbschnittBemerkung>");
             }
             xml_out.AppendLine(tabs + "\t</AX_SonstigeEigenschaften_Flurstueck>");
             xml_out.AppendLine(tabs + "</" + this.xmlBezeichnung + ">");
