@@ -72,8 +72,8 @@ namespace PelroTro.FenteNor {
 		public AX_Art_Punktkennung() : this("    ") { }
 
 		/// <summary>
-		/// The list is never assigned to InterneListe here, unlike AX_Art_Reservierung.
+		/// The list is assigned to InterneListe here, as in AX_Art_Reservierung.
 		/// </summary>
-		private AX_Art_Punktkennung(string schlüssel) : base(schlüssel, "punktkennung", "PKN") { }
+		private AX_Art_Punktkennung(string schlüssel) : base(schlüssel, "punktkennung", "PKN") { InterneListe = Liste; }
 	}
 }

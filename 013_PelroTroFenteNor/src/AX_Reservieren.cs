@@ -211,7 +211,7 @@ namespace PelroTro.FenteNor {
 
 		private AX_Art_Reservierung(string schlüssel) : base(schlüssel, "art", "ART")
 		{
-			// Unlike AX_Art_Punktkennung, this class assigns the list to InterneListe, so lookups
+			// Like AX_Art_Punktkennung, this class assigns the list to InterneListe, so lookups
 			// for reservation kinds use these codes.
 			this.InterneListe = Liste;
 		}
