@@ -84,11 +84,12 @@ namespace PelroTro.FenteNor
                     beginn = GetFM_NAS_StringAttribut(xmlR, "BEG");
                     _AlleAttribute.Add(beginn);
                     break;
-                // ReadOuterXml consumes the whole element, including its children, so the reader
-                // is positioned on the next sibling. None of these values is kept. Because ende is
-                // consumed here, that property stays null when reading, and Write_XML therefore
-                // never outputs it for a point that came from a file.
                 case "ende":
+                    ende = GetFM_NAS_StringAttribut(xmlR, "END");
+                    _AlleAttribute.Add(ende);
+                    break;
+                // ReadOuterXml consumes the whole element, including its children, so the reader
+                // is positioned on the next sibling. None of these values is kept.
                 case "gnssEmpfaenger":
                 case "gnssAntenne":
                 case "offsetL1":
