@@ -113,9 +113,9 @@ namespace PelroTro.FenteNor
 			xml_out.AppendLine(tabs + "<AX_LagebezeichnungOhneHausnummer gml:id=\""+this.id+"\">");
 			base.Write_XML(xml_out, tabs + "\t");
 			if(this.zusatzZurLagebezeichnung != null)
-			{ xml_out.AppendLine(tabs + "\t" + "<zusatzZurLagebezeichnung>"+this.zusatzZurLagebezeichnung+"</zusatzZurLagebezeichnung>"); }
+			{ xml_out.AppendLine(tabs + "\t" + "<zusatzZurLagebezeichnung>"+System.Security.SecurityElement.Escape(this.zusatzZurLagebezeichnung)+"</zusatzZurLagebezeichnung>"); }
 			if(this.ortsteil != null)
-			{ xml_out.AppendLine(tabs + "\t" + "<ortsteil>"+this.ortsteil+"</ortsteil>"); }
+			{ xml_out.AppendLine(tabs + "\t" + "<ortsteil>"+System.Security.SecurityElement.Escape(this.ortsteil)+"</ortsteil>"); }
 			this.gehoertZu.Write_XML(xml_out, tabs + "\t");
 			this.beschreibt.Write_XML(xml_out, tabs + "\t");
 			xml_out.AppendLine(tabs + "</AX_LagebezeichnungOhneHausnummer>");
@@ -284,7 +284,7 @@ namespace PelroTro.FenteNor
 			xml_out.AppendLine(tabs + "\t" + "<pseudonummer>"+this.pseudonummer+"</pseudonummer>");
 			xml_out.AppendLine(tabs + "\t" + "<laufendeNummer>"+this.laufendeNummer+"</laufendeNummer>");
 			if(this.ortsteil != null)
-			{ xml_out.AppendLine(tabs + "\t" + "<ortsteil>"+this.ortsteil+"</ortsteil>"); }
+			{ xml_out.AppendLine(tabs + "\t" + "<ortsteil>"+System.Security.SecurityElement.Escape(this.ortsteil)+"</ortsteil>"); }
 			this.gehoertZu.Write_XML(xml_out, tabs + "\t");
 			xml_out.AppendLine(tabs + "</AX_LagebezeichnungMitPseudonummer>");
 			
@@ -475,7 +475,7 @@ namespace PelroTro.FenteNor
 			// hausnummer is written even when null, which produces an empty element.
 			xml_out.AppendLine(tabs + "\t" + "<hausnummer>"+this.hausnummer+"</hausnummer>");
 			if(this.ortsteil != null)
-			{ xml_out.AppendLine(tabs + "\t" + "<ortsteil>"+this.ortsteil+"</ortsteil>"); }
+			{ xml_out.AppendLine(tabs + "\t" + "<ortsteil>"+System.Security.SecurityElement.Escape(this.ortsteil)+"</ortsteil>"); }
 			this.beziehtSichAuf.Write_XML(xml_out, tabs + "\t");
 			this.weistZum.Write_XML(xml_out, tabs + "\t");
 			this.gehoertZu.Write_XML(xml_out, tabs + "\t");
