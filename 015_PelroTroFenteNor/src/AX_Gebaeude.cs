@@ -436,7 +436,8 @@ namespace PelroTro.FenteNor
                 fm_sigNr.LinienSignaturName = "2505";
                 if (gf != null)
                 {
-                    string gfk = gf.Schlüssel;
+                    // A null or empty key counts as the unset key of four blanks.
+                    string gfk = string.IsNullOrEmpty(gf.Schlüssel) ? "    " : gf.Schlüssel;
                     // Only the first character of the function key decides the area symbol: 1
                     // gives 1301, 2 and 9 give 1304, 3 gives 1309. Any other leading digit keeps
                     // the area symbol unset. Example: key 2030 starts with 2, so the area symbol
@@ -1115,7 +1116,7 @@ namespace PelroTro.FenteNor
                             // Unknown keys produce a composite name such as "31001_GFK_1234" and
                             // an error message, so the missing mapping can be traced by object id.
                             ppo.Signatur = Objektart + "_" + art + "_" + GFK;
-                            NAS_Utility.ReportMessages("PELROTRO.FENTENOR.AX_GEBAEUDE.GETPPOSIGNATUR", LogEventType.Error, "PPO " + Objektart + " GFK:" + GFK.ToString() + " keine Signatur definiert!", id);
+                            NAS_Utility.ReportMessages("PELROTRO.FENTENOR.AX_GEBAEUDE.GETPPOSIGNATUR", LogEventType.Error, "PPO " + Objektart + " GFK:" + GFK + " keine Signatur definiert!", id);
                             break;
                     }
                     break;
@@ -1213,7 +1214,7 @@ namespace PelroTro.FenteNor
                         default:
                             // Same fallback as for GFK. Example: WGF 1234 gives "31001_WGF_1234".
                             ppo.Signatur = Objektart + "_" + art + "_" + WGF;
-                            NAS_Utility.ReportMessages("PELROTRO.FENTENOR.AX_GEBAEUDE.GETPPOSIGNATUR", LogEventType.Error, "PPO " + Objektart + " WGF:" + WGF.ToString() + " keine Signatur definiert! Nehme Vorgabe.", id);
+                            NAS_Utility.ReportMessages("PELROTRO.FENTENOR.AX_GEBAEUDE.GETPPOSIGNATUR", LogEventType.Error, "PPO " + Objektart + " WGF:" + WGF + " keine Signatur definiert! Nehme Vorgabe.", id);
                             break;
                     }
                     break;
