@@ -191,9 +191,9 @@ namespace PelroTro.FenteNor
             else
             {
                 string teil;
-                // Defaults to the last part, so when no part starts with a digit the last word
-                // becomes the house number, e.g. "Am Markt" gives "Am" and "Markt".
-                int erster_teil_mit_ziffer = teile.Length - 1;
+                // Defaults past the last part, so when no part starts with a digit all words
+                // form the street, e.g. "Am Markt" gives "Am Markt" and "".
+                int erster_teil_mit_ziffer = teile.Length;
                 // Scans from the end, so the last part starting with a digit marks the number
                 // start: "Laufweg 15 a" gives street "Laufweg" and number "15 a".
                 for (int i = teile.Length - 1; i >= 0; i--)
