@@ -262,8 +262,8 @@ namespace PelroTro.FenteNor
 				{
 					string schl = gfk.Schlüssel;
 					// The first digit of the function key picks the area symbol, so 2000 gives
-					// 1304. An empty key throws here.
-					var k = schl.Substring(0,1);
+					// 1304. An empty key picks no area symbol.
+					var k = string.IsNullOrEmpty(schl) ? "" : schl.Substring(0,1);
 					switch(k)
 					{
 						case "1": //Wohngebäude
@@ -496,7 +496,7 @@ namespace PelroTro.FenteNor
 							// level.
 							r.Signatur = Objektart + "_" + art + "_" + gfk;
 							NAS_Utility.ReportMessages("PELROTRO.FENTENOR.GEBAEUDEBAUWERK.GETPPOSIGNATUR",LogEventType.Debug,
-								"PPO 31001 GFK:" + gfk.ToString()  + " keine Signatur definiert!",id);
+								"PPO 31001 GFK:" + gfk  + " keine Signatur definiert!",id);
 							break;
 					}
 					break;
@@ -532,7 +532,7 @@ namespace PelroTro.FenteNor
 							// 31001X_WGF_1100 is returned and logged.
 							r.Signatur = Objektart + "_" + art + "_" + wgf;
 							NAS_Utility.ReportMessages("PELROTRO.FENTENOR.GEBAEUDEBAUWERK.GETPPOSIGNATUR",LogEventType.Debug,
-								"PPO 31001 WGF:" + wgf.ToString()  + " keine Signatur definiert! Nehme Vorgabe.",id);
+								"PPO 31001 WGF:" + wgf  + " keine Signatur definiert! Nehme Vorgabe.",id);
 							break;
 					} // Ende switch(wgf
 				break;
