@@ -42,9 +42,9 @@ namespace PelroTro.FenteNor
 		{
 			xml_out.AppendLine(tabs + "<AA_Fachdatenobjekt>");
 			if (uri != null)
-				xml_out.AppendLine(tabs + "\t" + "<uri>" + uri + "</uri>");
+				xml_out.AppendLine(tabs + "\t" + "<uri>" + System.Security.SecurityElement.Escape(uri) + "</uri>");
 			if (name != null)
-				xml_out.AppendLine(tabs + "\t" + "<name>" + name + "</name>");
+				xml_out.AppendLine(tabs + "\t" + "<name>" + System.Security.SecurityElement.Escape(name) + "</name>");
 			xml_out.AppendLine(tabs + "</AA_Fachdatenobjekt>");
 		}
 	}
