@@ -71,9 +71,9 @@ namespace PelroTro.FenteNor
             if (description != null)
             {
                 xml_out.AppendLine(tabs + "\t\t" + @"<gmd:description>");
-                // Text is inserted unescaped, so markup characters in the description go into the
-                // output as they are.
-                xml_out.AppendLine(tabs + "\t\t\t" + @"<AX_LI_ProcessStep_OhneDatenerhebung_Description>" + this.description.Text + @"</AX_LI_ProcessStep_OhneDatenerhebung_Description>");
+                // Text is escaped, so markup characters in the description are written as entities
+                // in the output.
+                xml_out.AppendLine(tabs + "\t\t\t" + @"<AX_LI_ProcessStep_OhneDatenerhebung_Description>" + System.Security.SecurityElement.Escape(this.description.Text) + @"</AX_LI_ProcessStep_OhneDatenerhebung_Description>");
                 xml_out.AppendLine(tabs + "\t\t" + @"</gmd:description>");
             }
             if (dateTime != null)
