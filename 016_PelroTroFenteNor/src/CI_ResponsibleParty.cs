@@ -148,11 +148,11 @@ namespace PelroTro.FenteNor
 				{
 					if (this.individualName != null)
 					{
-						xml_out.AppendLine(tabs + "\t\t" + @"<individualName>" + this.individualName + @"</individualName>");
+						xml_out.AppendLine(tabs + "\t\t" + @"<individualName>" + System.Security.SecurityElement.Escape(this.individualName) + @"</individualName>");
 					}
 					if (this.organisationName != null)
 					{
-						xml_out.AppendLine(tabs + "\t\t" + @"<organisationName>" + this.organisationName + @"</organisationName>");
+						xml_out.AppendLine(tabs + "\t\t" + @"<organisationName>" + System.Security.SecurityElement.Escape(this.organisationName) + @"</organisationName>");
 					}
 					if (this.role != null)
 					{
@@ -165,13 +165,13 @@ namespace PelroTro.FenteNor
 					if (this.individualName != null)
 					{
 						xml_out.AppendLine(tabs + "\t\t" + @"<gmd:individualName>");
-						xml_out.AppendLine(tabs + "\t\t\t" + @"<gco:CharacterString>" + this.individualName + @"</gco:CharacterString>");
+						xml_out.AppendLine(tabs + "\t\t\t" + @"<gco:CharacterString>" + System.Security.SecurityElement.Escape(this.individualName) + @"</gco:CharacterString>");
 						xml_out.AppendLine(tabs + "\t\t" + @"</gmd:individualName>");
 					}
 					if (this.organisationName != null)
 					{
 						xml_out.AppendLine(tabs + "\t\t" + @"<gmd:organisationName>");
-						xml_out.AppendLine(tabs + "\t\t\t" + @"<gco:CharacterString>" + this.organisationName + @"</gco:CharacterString>");
+						xml_out.AppendLine(tabs + "\t\t\t" + @"<gco:CharacterString>" + System.Security.SecurityElement.Escape(this.organisationName) + @"</gco:CharacterString>");
 						xml_out.AppendLine(tabs + "\t\t" + @"</gmd:organisationName>");
 					}
 
