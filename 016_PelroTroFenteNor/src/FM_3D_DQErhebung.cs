@@ -53,6 +53,7 @@ namespace PelroTro.FenteNor
         if (herkunft == null)
         {
           herkunft = new AX_LI_Lineage3D_MitDatenerhebung();
+          herkunft.xmlBezeichnung = "herkunft3D";
         }
 
         herkunft.QAG = value;
