@@ -21,8 +21,10 @@ namespace PelroTro.FenteNor
 			{
 				// Splits at colons and drops empty parts. The first part picks the field and the
 				// last part becomes the value, so "NW_TEX:abc" stores "abc". An empty or
-				// colon-only value leaves an empty array, and txt[0] then throws.
+				// colon-only value leaves an empty array and is ignored.
 				string[] txt = value.Split(new char[] { ':' }, StringSplitOptions.RemoveEmptyEntries);
+				if (txt.Length == 0)
+					return;
 				switch (txt[0])
 				{
 					case "NW_GKA":
