@@ -295,7 +295,7 @@ namespace PelroTro.FenteNor
             //Text des Schildes
             if (null != schriftinhalt)
             {
-                xml_out.AppendLine(tabs + "<schriftinhalt>" + schriftinhalt + "</schriftinhalt>");
+                xml_out.AppendLine(tabs + "<schriftinhalt>" + System.Security.SecurityElement.Escape(schriftinhalt) + "</schriftinhalt>");
             }
 
             //Sperrung der Schrift. Alle Schriften können gesperrt werden
