@@ -176,8 +176,8 @@ namespace PelroTro.FenteNor
 
             if (this.name != null)
             {
-                // The name is written as it stands, with no escaping of XML special characters.
-                xml_out.AppendLine("\t<adv:name>" + this.name + "</adv:name>");
+                // The name is written with XML special characters escaped.
+                xml_out.AppendLine("\t<adv:name>" + System.Security.SecurityElement.Escape(this.name) + "</adv:name>");
             }
 
             // The coded attributes are written whether or not they hold a key, so skipping an
