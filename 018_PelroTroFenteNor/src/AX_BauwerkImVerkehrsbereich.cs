@@ -143,7 +143,7 @@ namespace PelroTro.FenteNor
 
         /// <summary>
         /// bauwerksfunktion and zustand are always written, even when unset. name and bezeichnung
-        /// are written only when they are not null. The text is appended without escaping.
+        /// are written only when they are not null. Their text is escaped for XML before it is appended.
         /// </summary>
         public override void Write_XML(StringBuilder xml_out, string tabs)
         {
@@ -155,12 +155,12 @@ namespace PelroTro.FenteNor
 
             if (name != null)
             {
-                xml_out.AppendLine("\t<adv:name>" + name + "</adv:name>");
+                xml_out.AppendLine("\t<adv:name>" + System.Security.SecurityElement.Escape(name) + "</adv:name>");
             }
 
             if (bezeichnung != null)
             {
-                xml_out.AppendLine("\t<adv:bezeichnung>" + bezeichnung + "</adv:bezeichnung>");
+                xml_out.AppendLine("\t<adv:bezeichnung>" + System.Security.SecurityElement.Escape(bezeichnung) + "</adv:bezeichnung>");
             }
 
             xml_out.AppendLine("\t<adv:zustand>" + zustand.Schlüssel + "</adv:zustand>");
