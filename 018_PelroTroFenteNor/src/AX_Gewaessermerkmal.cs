@@ -111,9 +111,9 @@ namespace PelroTro.FenteNor
             #region nicht überschreiben
             art.Write_XML(xml_out, tabs);
 
-            // The name is written as raw text, with no XML escaping; it is left out when null.
-            if (name != null) xml_out.AppendLine("\t<adv:name>" + name + "</adv:name>");
-            if (bezeichnung != null) xml_out.AppendLine("\t<adv:bezeichnung>" + bezeichnung + "</adv:bezeichnung>");
+            // The name is written as XML-escaped text; it is left out when null.
+            if (name != null) xml_out.AppendLine("\t<adv:name>" + System.Security.SecurityElement.Escape(name) + "</adv:name>");
+            if (bezeichnung != null) xml_out.AppendLine("\t<adv:bezeichnung>" + System.Security.SecurityElement.Escape(bezeichnung) + "</adv:bezeichnung>");
 
             #endregion
             xml_out.AppendLine("</adv:AX_Gewaessermerkmal>");
