@@ -144,7 +144,7 @@ namespace PelroTro.FenteNor {
 			foreach (var objekthoehe in objekthoehen) objekthoehe.Write_XML(xml_out, tabs + "\t");
 			hydrologischesMerkmal.Write_XML(xml_out, tabs);
 			funktion.Write_XML(xml_out, tabs);
-			if (bezeichnung != null) xml_out.AppendLine("\t<adv:bezeichnung>" + bezeichnung + "</adv:bezeichnung>");
+			if (bezeichnung != null) xml_out.AppendLine("\t<adv:bezeichnung>" + System.Security.SecurityElement.Escape(bezeichnung) + "</adv:bezeichnung>");
 			dachform.Write_XML(xml_out, tabs);
 			gehoertZu.Write_XML(xml_out, tabs);
 			gehoertZuBauwerk.Write_XML(xml_out, tabs);
