@@ -177,8 +177,9 @@ namespace PelroTro.FenteNor
         #region abstract
 
         /// <summary>
-        /// A missing bewuchs is mapped to the internal key "0000", which is not in the list. It
-        /// draws line signature BE2006, so the default case only sees valid keys missing from the
+        /// A missing bewuchs without a valid zustand is mapped to the internal key "0000", which is
+        /// not in the list. It draws line signature BE2006. A missing bewuchs with a valid zustand
+        /// uses the zustand key and reaches the default case, as do valid keys missing from the
         /// switch, such as 1250.
         /// </summary>
         public override FM_ALKIS_SignaturNummern PosSignatur
@@ -201,6 +202,10 @@ namespace PelroTro.FenteNor
                 if(this.bewuchs.Valid == true)
                 {                                  
                   Schlüssel = this.bewuchs.Schlüssel;                   
+                }
+                else if (this.zustand.Valid == true)
+                {
+                   Schlüssel = this.zustand.Schlüssel;
                 }
                 else
                 {
