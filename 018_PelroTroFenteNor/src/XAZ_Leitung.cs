@@ -175,9 +175,9 @@ namespace PelroTro.FenteNor
             {
                 case "BWF":
                     ret.Signatur = "4100";
-                    // Looks the function attribute up by its short name; a null result leaves the
+                    // Uses the function attribute when its code is valid; a null result leaves the
                     // label text unset.
-                    FM_NAS_SchlüsselWerte bwf = (FM_NAS_SchlüsselWerte)GetAttributByKurzbezeichnung("BWF");
+                    FM_NAS_SchlüsselWerte bwf = bauwerksfunktion.Valid ? bauwerksfunktion : null;
                     if (!(bwf is null))
                         ret.Schriftinhalt = bwf.Beschreibung;
 
