@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Text;
+using System.Globalization;
 using PelroTro.VelbeTra;
 
 namespace PelroTro.VelbeTra
@@ -13,9 +14,9 @@ namespace PelroTro.VelbeTra
         /// <param name="kurzbezeichnung">The kurzbezeichnung.</param>
         public FM_NAS_RealAttribut(XmlReader xmlR,string kurzbezeichnung):base(xmlR,kurzbezeichnung)
         {
-            // The dot is swapped for a comma before parsing, so "12.05" is read as 12,05 under the
-            // current culture; text that does not parse leaves Wert at 0.
-            Decimal.TryParse(Text.Replace('.', ','), out this._Wert);
+            // A comma is swapped for a dot and the text is parsed with the invariant culture, so
+            // "12,05" and "12.05" are both read as 12.05; text that does not parse leaves Wert at 0.
+            Decimal.TryParse(Text.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out this._Wert);
             // 2011-07-08 Text mit dem "richtigen" dezimal Symbol überschreiben
             Text = this.ToString();
         }
@@ -48,6 +49,8 @@ namespace PelroTro.VelbeTra
 
         public FM_NAS_RealAttribut(string Text,string xmlBezeichnung,string kurzbezeichnung,string uom): base(Text,xmlBezeichnung,kurzbezeichnung)
         {
+            this.uom = uom;
+            Decimal.TryParse((Text ?? "").Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out this._Wert);
         }
         #endregion
         #endregion
