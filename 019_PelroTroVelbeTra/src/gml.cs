@@ -427,9 +427,9 @@ namespace PelroTro.VelbeTra
 				ISimpleBoundingBox strRück = new SimpleBoundingBox();
 				foreach (gml_curveMember member in curveMembers)
 				{
-					// Uses only Curve. A member that holds a nested CompositeCurve instead has
-					// Curve null, and this throws.
-					strRück.Extend(member.Curve.BoundingBox);
+					// Uses the member bounding box, which covers a simple Curve as well as a
+					// nested CompositeCurve.
+					strRück.Extend(member.BoundingBox);
 				}
 				return strRück;
 			}
@@ -438,7 +438,10 @@ namespace PelroTro.VelbeTra
 		{
 			foreach (gml_curveMember member in curveMembers)
 			{
-				member.Curve.FillGeometryList(simpleGeometryList);
+				if (member.Curve != null)
+					member.Curve.FillGeometryList(simpleGeometryList);
+				else if (member.CompositeCurve != null)
+					member.CompositeCurve.FillGeometryList(simpleGeometryList);
 			}
 		}
 		public override void FillGeometryListReverse( SimpleGeometryList simpleGeometryList)
@@ -452,7 +455,10 @@ namespace PelroTro.VelbeTra
 			for (i = (i - 1); i >= 0; i += -1)
 			{
 				member = curveMembers[i];
-				member.Curve.FillGeometryListReverse(simpleGeometryList);
+				if (member.Curve != null)
+					member.Curve.FillGeometryListReverse(simpleGeometryList);
+				else if (member.CompositeCurve != null)
+					member.CompositeCurve.FillGeometryListReverse(simpleGeometryList);
 			}
 
 		}
@@ -480,7 +486,10 @@ namespace PelroTro.VelbeTra
 
 			foreach (gml_curveMember member in curveMembers)
 			{
-				member.Curve.UpdatePolygon(polygon);
+				if (member.Curve != null)
+					member.Curve.UpdatePolygon(polygon);
+				else if (member.CompositeCurve != null)
+					member.CompositeCurve.UpdatePolygon(polygon);
 			}
 		}
 		public override void Schieben(double deltaR)
@@ -1520,8 +1529,7 @@ namespace PelroTro.VelbeTra
 		}
 
 		/// <summary>
-		/// Uses the member bounding box, which also covers nested CompositeCurve members; the
-		/// CompositeCurve version does not.
+		/// Uses the member bounding box, which also covers nested CompositeCurve members.
 		/// </summary>
 		public override ISimpleBoundingBox BoundingBox
 		{
@@ -1538,16 +1546,15 @@ namespace PelroTro.VelbeTra
 		public ISimpleSurfaceGeometries GetSimpleCurveGeometries()
 		{
 			ISimpleSurfaceGeometries strRück = new SimpleSurfaceGeometries();
-			// geotyp is not reset inside the loop, so a member without Curve adds the previous
-			// geometry again, or null for the first member.
+			// Only members that hold a simple Curve contribute a geometry.
 			ISimpleSurfaceGeometry geotyp = null;
 			foreach (gml_curveMember member in curveMembers)
 			{
 				if ((member.Curve != null))
 				{
 					geotyp = member.Curve.GetSimpleCurveGeometry();
+					strRück.Add(geotyp);
 				}
-				strRück.Add(geotyp);
 			}
 
 			return strRück;
@@ -1558,7 +1565,18 @@ namespace PelroTro.VelbeTra
 
 			foreach (gml_curveMember member in curveMembers)
 			{
-				member.Curve.UpdatePolygon(polygon);
+				if (member.Curve != null)
+				{
+					member.Curve.UpdatePolygon(polygon);
+				}
+				else
+				{
+					gml_CompositeCurve composite = member.CompositeCurve as gml_CompositeCurve;
+					if (composite != null)
+					{
+						composite.UpdatePolygon(polygon);
+					}
+				}
 			}
 		}
 		public override void Schieben( double deltaR)
