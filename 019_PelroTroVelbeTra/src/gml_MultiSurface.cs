@@ -83,9 +83,8 @@ namespace PelroTro.VelbeTra
                             break;
                         case "Polygon":
                             this.m_surfaceMemberSurface.Add(new gml_Polygon(xmlR));
-                            // Once set, this flag makes Write_XML cast every member to
-                            // gml_Polygon, so a MultiSurface that mixes Polygon and Surface
-                            // members fails on write.
+                            // Once set, this flag makes Write_XML wrap every member in its own
+                            // surfaceMember element, writing each as Polygon or Surface.
                             IsPolygon = true;
                             break;
                         default:
@@ -176,10 +175,14 @@ namespace PelroTro.VelbeTra
                 }
                 else if (IsPolygon)
                 {
-                    foreach (gml_Polygon sm in this.m_surfaceMemberSurface)
+                    foreach (Igml_Surface su in this.m_surfaceMemberSurface)
                     {
                         xml_out.AppendLine(tabs + "\t" + "<gml:" + "surfaceMember>");
-                        sm.Write_XML(xml_out, tabs + "\t\t");
+                        gml_Polygon sm = su as gml_Polygon;
+                        if (sm != null)
+                            sm.Write_XML(xml_out, tabs + "\t\t");
+                        else
+                            ((gml_Surface)su).Write_XML(xml_out, tabs + "\t\t");
                         xml_out.AppendLine(tabs + "\t" + "</gml:" + "surfaceMember>");
                     }
                 }
