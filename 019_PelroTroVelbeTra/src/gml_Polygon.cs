@@ -129,7 +129,9 @@ namespace PelroTro.VelbeTra
         ISimplePoint Igml_Surface.FindPunktInPolygon()
         {
             ISimplePoint punktInPolygon =
-                    ExteriorPolygon.FindPunktInPolygon(new ISimplePolygon[0]);
+                    ExteriorPolygon.FindPunktInPolygon(interiors != null
+                        ? ((Igml_Surface)this).GetInteriorPolygons()
+                        : new ISimplePolygon[0]);
             return punktInPolygon;
         }
 
