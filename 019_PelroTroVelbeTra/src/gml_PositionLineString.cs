@@ -157,7 +157,7 @@ namespace PelroTro.VelbeTra
         public void UpdatePolygon(ISimplePolygon polygon)
         {
             // Only start points are added, so the final end point of an open line string is not in
-            // the polygon or in the bounding box.
+            // the polygon. The BoundingBox property adds it.
             foreach (IFM_NAS_Linie line in m_LineStrings)
             {
                 polygon.Add(new SimplePoint(line.StartPunkt.Rechts, line.StartPunkt.Hoch, 0.0));
@@ -170,6 +170,11 @@ namespace PelroTro.VelbeTra
             {
                 ISimplePolygon polygon = new SimplePolygon();
                 UpdatePolygon(polygon);
+                if (m_LineStrings.Count > 0)
+                {
+                    IFM_NAS_Linie last = m_LineStrings[m_LineStrings.Count - 1];
+                    polygon.Add(new SimplePoint(last.EndPunkt.Rechts, last.EndPunkt.Hoch, 0.0));
+                }
                 return polygon.BoundingBox;
             }
         }
