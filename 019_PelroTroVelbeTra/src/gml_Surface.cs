@@ -762,7 +762,7 @@ namespace PelroTro.VelbeTra
 
         /// <summary>
         /// Turns a path such as "a:b/c:d" into nested tags without their prefixes, for example
-        /// "&lt;b&gt;&lt;d&gt;value&lt;/d&gt;&lt;/b&gt;". The value is inserted without escaping.
+        /// "&lt;b&gt;&lt;d&gt;value&lt;/d&gt;&lt;/b&gt;". Markup characters in the value are escaped.
         /// </summary>
         public static string GetXmlStringFromNameAndValue(string name, string value)
         {
@@ -773,7 +773,7 @@ namespace PelroTro.VelbeTra
                 string[] cutColons = cutNames[n].Split(':');
                 xmlString += "<" + cutColons[cutColons.Length - 1] + ">";
             }
-            xmlString += value;
+            xmlString += System.Security.SecurityElement.Escape(value);
             for (int n = cutNames.Length - 1; n >= 0; n--)
             {
                 string[] cutColons = cutNames[n].Split(':');
