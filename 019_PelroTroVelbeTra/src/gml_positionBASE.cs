@@ -720,6 +720,8 @@ namespace PelroTro.VelbeTra
             if (IsCompositeCurve)
                 CompositeCurve.Write_XML(xml_out, tabs + "\t");
             if (IsCurve) Curve.Write_XML(xml_out, tabs + "\t");
+            if (IsMultiPoint)
+                MultiPoint.Write_XML(xml_out, tabs + "\t");
             xml_out.AppendLine(tabs + "</" + nameSpace + LocalName + ">");
         }
     }
