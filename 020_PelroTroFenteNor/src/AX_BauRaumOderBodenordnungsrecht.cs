@@ -197,9 +197,9 @@ namespace PelroTro.FenteNor
         ausfuehrendeStelle.Write_XML(xml_out, tabs + "\t");
       
       if (name != null)
-        xml_out.AppendLine("\t<adv:name>" + name + "</adv:name>");
+        xml_out.AppendLine("\t<adv:name>" + System.Security.SecurityElement.Escape(name) + "</adv:name>");
       if (bezeichnung != null)
-        xml_out.AppendLine("\t<adv:bezeichnung>" + bezeichnung + "</adv:bezeichnung>");
+        xml_out.AppendLine("\t<adv:bezeichnung>" + System.Security.SecurityElement.Escape(bezeichnung) + "</adv:bezeichnung>");
 
       // Always written, because the bool has no "absent" state. A missing element is read back as
       // false.
