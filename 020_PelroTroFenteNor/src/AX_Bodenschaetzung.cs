@@ -307,6 +307,7 @@ namespace PelroTro.FenteNor
             base.Write_XML(xml_out, tabs);
 
             this.kulturart.Write_XML(xml_out, tabs);
+            this.nutzungsart.Write_XML(xml_out, tabs);
             this.bodenart.Write_XML(xml_out, tabs);
             this.zustandsstufeOderBodenstufe.Write_XML(xml_out, tabs);
             this.zustandsstufe.Write_XML(xml_out, tabs);
