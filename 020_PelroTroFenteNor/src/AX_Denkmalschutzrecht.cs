@@ -139,8 +139,7 @@ namespace PelroTro.FenteNor
       }
     }
     /// <summary>
-    /// name is not written back, even though it is read in, so a read-then-write round trip loses
-    /// it.
+    /// name is written back together with the other attributes that were read in.
     /// </summary>
     public override void Write_XML(StringBuilder xml_out, string tabs)
     {
@@ -149,6 +148,8 @@ namespace PelroTro.FenteNor
       artDerFestlegung.Write_XML(xml_out, tabs);
       if (ausfuehrendeStelle != null)
         ausfuehrendeStelle.Write_XML(xml_out, tabs);
+      if (name != null)
+        name.Write_XML(xml_out, tabs);
       if (bezeichnung != null)
         bezeichnung.Write_XML(xml_out, tabs);
 
