@@ -77,7 +77,7 @@ namespace PelroTro.FenteNor
                     break;
 
                 case "gemeindekennzeichen":
-                    this.schluessel = new AX_Gemeindekennzeichen(xmlR, "GKZ");
+                    this.gemeindekennzeichen = new AX_Gemeindekennzeichen(xmlR, "GKZ");
                     break;
                 
                 default:
