@@ -101,7 +101,7 @@ return layer; } }
 			xml_out.AppendLine(tabs + "<AX_KlassifizierungNachStrassenrecht gml:id=\"" + id + "\">");
 			base.Write_XML(xml_out, tabs + "\t");
 			if (artDerFestlegung.Valid) { artDerFestlegung.Write_XML(xml_out, tabs + "\t"); }
-			if (bezeichnung != null) { xml_out.AppendLine(tabs + "\t<bezeichnung>" + bezeichnung + "</bezeichnung>"); }
+			if (bezeichnung != null) { xml_out.AppendLine(tabs + "\t<bezeichnung>" + System.Security.SecurityElement.Escape(bezeichnung) + "</bezeichnung>"); }
 			if (ausfuehrendeStelle != null) { ausfuehrendeStelle.Write_XML(xml_out, tabs + "\t"); }
 			if (qualitaetsangaben != null) { qualitaetsangaben.Write_XML(xml_out, tabs + "\t"); }
 			xml_out.AppendLine(tabs + "</AX_KlassifizierungNachStrassenrecht>");
