@@ -77,8 +77,8 @@ namespace PelroTro.FenteNor
 				break;
 								case "bezeichnung":
 				{
-					// The designation is kept as a raw string and is written back without escaping
-					// the XML text.
+					// The designation is kept as a raw string and is escaped as XML text when
+					// written back.
 					bezeichnung = xmlR.ReadElementContentAsString();
 				}
 				break;
@@ -119,7 +119,7 @@ return layer; } }
 			// written.
 			if (artDerFestlegung.Valid){artDerFestlegung.Write_XML(xml_out, tabs);}
 			if(ausfuehrendeStelle != null){ausfuehrendeStelle.Write_XML(xml_out, tabs);}
-			if(bezeichnung != null){xml_out.AppendLine("\t<adv:bezeichnung>" + bezeichnung + "</adv:bezeichnung>");}
+			if(bezeichnung != null){xml_out.AppendLine("\t<adv:bezeichnung>" + System.Security.SecurityElement.Escape(bezeichnung) + "</adv:bezeichnung>");}
 			if(qualitaetsangaben != null){qualitaetsangaben.Write_XML(xml_out, tabs);}
 			ergebnisDerUeberpruefung.Write_XML(xml_out, tabs);
 			xml_out.AppendLine("</adv:AX_KlassifizierungNachWasserrecht>");
