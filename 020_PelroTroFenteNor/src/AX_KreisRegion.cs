@@ -49,14 +49,17 @@ namespace PelroTro.FenteNor
         /// <summary>
         /// Registration has to wait until ReadXmlNodes has run, because schluessel is only set
         /// while the nodes are read. If the XML has no schluessel element, schluessel stays null
-        /// when the key is read. A later object with the same combined key replaces the earlier
+        /// and the object is not registered. A later object with the same combined key replaces the earlier
         /// entry.
         /// </summary>
         public AX_KreisRegion(XmlReader xmlR) : this (false)
         {
             ReadXmlNodes("AX_KreisRegion", xmlR);
             // Im Katalog ablegen - über den gesamt schlüssel
-            KatalogEintrag[schluessel.GesamtSchlüssel] = this ;
+            if (schluessel != null)
+            {
+                KatalogEintrag[schluessel.GesamtSchlüssel] = this ;
+            }
         }
         #endregion Konstruktoren
 
