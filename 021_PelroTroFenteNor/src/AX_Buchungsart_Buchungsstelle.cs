@@ -64,9 +64,9 @@ namespace PelroTro.FenteNor
             Liste.Add("2404", "Aufgeteiltes anteiliges Recht, Körperschaft", "Hierbei wurde der Anteil an einem anteiligem Recht Körperschaft nochmals unterteilt. Es handelt sich um eine Buchungsart für das Fiktive Blatt.");
             Liste.Add("2405", "Aufgeteilter Anteil am Gebäudeeigentum", "Hierbei wurde der Anteil an einem Gebäudeeigentum nochmals unterteilt. Es handelt sich um eine Buchungsart für das Fiktive Blatt.");
             Liste.Add("2501", "Anteil am Wohnungs-/Teilerbbaurechtsanteil", "Hier wird der Anteil an dem Wohnungs-/Teilerbbaurechtsanteil im Grundbuch eingetragen.");
-            // Keys 2501 and 2502 share the same short name and differ only in their long
-            // description, so the name alone does not identify the key.
-            Liste.Add("2502", "Anteil am Wohnungs-/Teilerbbaurechtsanteil", "Hier wird der Anteil an dem Wohnungs-/Teiluntererbbaurechtsanteil im Grundbuch eingetragen.");
+            // Keys 2501 and 2502 differ in their short name and in their long
+            // description, so the name alone identifies the key.
+            Liste.Add("2502", "Anteil am Wohnungs-/Teiluntererbbaurechtsanteil", "Hier wird der Anteil an dem Wohnungs-/Teiluntererbbaurechtsanteil im Grundbuch eingetragen.");
             Liste.Add("2503", "Anteil am Erbbaurechtsanteil Par. 3 Abs. 4 GBO", "Hier wird der Anteil an dem Erbbaurechtsanteil im Grundbuch eingetragen.");
             Liste.Add("2504", "Anteil am anteiligen Recht, Körperschaft", "Hier wird der Anteil an dem anteiligen Recht Körperschaft im Grundbuch eingetragen.");
             Liste.Add("2505", "Anteil am Anteil zum Gebäudeeigentum", "Hier wird der Anteil an dem Anteil zum Gebäudeeigentum im Grundbuch eingetragen.");
