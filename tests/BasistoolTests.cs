@@ -198,6 +198,18 @@ namespace Tests
         }
 
         [Fact]
+        public void Eigentümerverzeichnis_NamensnummerBenenntEineAnschrift()
+        {
+            // An entry whose benennt links an address, not a person: the parcel is listed without that owner.
+            string datei = Path.Combine(Ordner, "bestand.xml");
+            File.WriteAllText(datei, File.ReadAllText(datei).Replace("<benennt xlink:href=\"urn:adv:oid:DENW43AL0000PER1\"/>", "<benennt xlink:href=\"urn:adv:oid:DENW43AL0000ANS1\"/>"));
+            Lies();
+            Host.Config.EigentümerDateitypen = new System.Collections.Generic.List<string> { "Text" };
+            Host.DoSchreibeRaus();
+            Assert.Contains("Flurstück 20", Text("Flurstücksliste_Text.plan.txt"));
+        }
+
+        [Fact]
         public void About_ZeigtLizenzdialogUndLässtDenDemoModus()
         {
             Host.DoShowAboutGCRALKISBasisTool();

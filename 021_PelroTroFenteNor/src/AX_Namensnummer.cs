@@ -309,7 +309,7 @@ namespace PelroTro.FenteNor
         #region Rel - Getter
         /// <summary>
         /// Returns the first linked object as a person, or null if there is none; a linked object
-        /// of another type, such as an address, makes the cast throw.
+        /// of another type, such as an address, also gives null.
         /// </summary>
         public AX_Person Person
         {
@@ -318,7 +318,7 @@ namespace PelroTro.FenteNor
                 AX_Person person = null;
                 foreach (Igml_Object obj in benennt.Objekte)
                 {
-                    AX_Person ax_person = (AX_Person)obj;
+                    AX_Person ax_person = obj as AX_Person;
                     person = ax_person;
                     break;
                 }
