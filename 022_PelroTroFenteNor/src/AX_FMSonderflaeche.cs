@@ -142,11 +142,11 @@ namespace PelroTro.FenteNor
 				}
 
 				// The Name getter never returns null and, as a side effect, creates the name
-				// attribute. As a result the layer always ends in "_" plus the name, with nothing
-				// after the underscore when no name was read.
-				if (Name != null)
+				// attribute. The layer therefore reads the name field directly and ends in "_" plus
+				// the name only when a name attribute exists.
+				if (name != null)
 				{
-					l = l + "_" + Name;
+					l = l + "_" + name.Text;
 				}
 
 				return l;
