@@ -235,7 +235,7 @@ namespace PelroTro.FenteNor
             funktion.Write_XML(xml_out, tabs);
             artDerBebauung.Write_XML(xml_out, tabs);
             // Written directly with a single tab, since name has no attribute object of its own.
-            if (name!=null) { xml_out.AppendLine("\t<adv:name>" + name + "</adv:name>"); }
+            if (name!=null) { xml_out.AppendLine("\t<adv:name>" + System.Security.SecurityElement.Escape(name) + "</adv:name>"); }
             zustand.Write_XML(xml_out, tabs);
             xml_out.AppendLine("</adv:AX_FlaecheBesondererFunktionalerPraegung>");
         }
