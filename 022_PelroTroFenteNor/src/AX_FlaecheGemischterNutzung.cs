@@ -292,7 +292,7 @@ namespace PelroTro.FenteNor {
             base.Write_XML(xml_out, tabs);
             xml_out.AppendLine("\t<adv:artDerBebauung>" + artDerBebauung.Schlüssel + "</adv:artDerBebauung>");
             if (name != null) {
-                xml_out.AppendLine("\t<adv:name>" + name + "</adv:name>");
+                xml_out.AppendLine("\t<adv:name>" + System.Security.SecurityElement.Escape(name) + "</adv:name>");
             }
             xml_out.AppendLine("\t<adv:funktion>" + funktion.Schlüssel + "</adv:funktion>");
             xml_out.AppendLine("\t<adv:zustand>" + zustand.Schlüssel + "</adv:zustand>");
