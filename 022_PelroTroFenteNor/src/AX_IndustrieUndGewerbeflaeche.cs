@@ -264,7 +264,7 @@ namespace PelroTro.FenteNor
           case "2521": _NutzungsartNRWSchlüssel = "12321"; break;
           case "2522": _NutzungsartNRWSchlüssel = "12322"; break;
           case "2530": _NutzungsartNRWSchlüssel = "12330"; break;
-          case "2531": _NutzungsartNRWSchlüssel = "12332"; break;
+          case "2531": _NutzungsartNRWSchlüssel = "12331"; break;
           case "2532": _NutzungsartNRWSchlüssel = "12332"; break;
           case "2540": _NutzungsartNRWSchlüssel = "12340"; break;
           case "2550": _NutzungsartNRWSchlüssel = "12350"; break;
@@ -406,8 +406,8 @@ namespace PelroTro.FenteNor
       xml_out.AppendLine("<adv:AX_IndustrieUndGewerbeflaeche gml:id=\"" + id + "\">");
       base.Write_XML(xml_out, tabs);
       funktion.Write_XML(xml_out, tabs);
-      // The name element is written only when a name was set. Its text is inserted as given.
-      if (name != null) xml_out.AppendLine("\t<adv:name>" + name + "</adv:name>");
+      // The name element is written only when a name was set. Its text is escaped for XML.
+      if (name != null) xml_out.AppendLine("\t<adv:name>" + System.Security.SecurityElement.Escape(name) + "</adv:name>");
       foerdergut.Write_XML(xml_out, tabs);
       lagergut.Write_XML(xml_out, tabs);
       primaerenergie.Write_XML(xml_out, tabs);
