@@ -270,12 +270,11 @@ namespace PelroTro.FenteNor
           this._NutzungsartNRWSchlüssel = "31050000";
           break;
         case "1051":
-          // 1051 and 1052 return the five-digit values also used by NutzungsartNRWSchlüssel6,
-          // unlike every other case here.
-          this._NutzungsartNRWSchlüssel = "31510";
+          // 1051 and 1052 return eight-digit values below 1050, like every other case here.
+          this._NutzungsartNRWSchlüssel = "31050100";
           break;
         case "1052":
-          this._NutzungsartNRWSchlüssel = "31520";
+          this._NutzungsartNRWSchlüssel = "31050200";
           break;
         // 1060 and 1100 have no case in NutzungsartNRWSchlüssel6, so there they fall to the report
         // branch.
