@@ -16,8 +16,8 @@ namespace PelroTro.FenteNor
             // The keys are four-digit strings. The public constructor passes four spaces as the
             // initial key, which is not among them.
             Liste = FM_NAS_AttributBase.CreateIFM_NAS_SchlüsselWerte_WerteListe();
-            Liste.Add("1000", "Laubholz", "'Forstwirtschaftsfläche' bezeichnet eine Waldfläche, mit oder ohne Bäumen, welche forstwirtschaftlich genutzt wird. Hierzu zählen keine Kurzumtriebsplantagen.");
-            Liste.Add("2000", "Nadelholz", "'Unbewirtschaftet' bezeichnet eine Waldfläche, mit oder ohne Bäumen, welche nicht bewirtschaftet bzw. nicht wirtschaftlich genutzt wird.");
+            Liste.Add("1000", "Forstwirtschaftsfläche", "'Forstwirtschaftsfläche' bezeichnet eine Waldfläche, mit oder ohne Bäumen, welche forstwirtschaftlich genutzt wird. Hierzu zählen keine Kurzumtriebsplantagen.");
+            Liste.Add("2000", "Unbewirtschaftet", "'Unbewirtschaftet' bezeichnet eine Waldfläche, mit oder ohne Bäumen, welche nicht bewirtschaftet bzw. nicht wirtschaftlich genutzt wird.");
             Liste.Add("3000", "Waldbestattungsfläche", "'Waldbestattungsfläche' ist eine Fläche im Wald, die zur Bestattung dient oder gedient hat.");
         }
         /// <summary>
