@@ -275,6 +275,7 @@ namespace PelroTro.FenteNor
                 FM_ALKIS_SignaturNummern P = new FM_ALKIS_SignaturNummern();
                 if (zustand.Valid == true)
                 {
+                    P.FlächenSignaturName = "1702";
                     switch (zustand.Schlüssel)
                     {
                         case "4000":
