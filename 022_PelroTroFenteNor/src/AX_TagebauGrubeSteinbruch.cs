@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Security;
 using PelroTro.VelbeTra;
 
 namespace PelroTro.FenteNor
@@ -374,13 +375,13 @@ namespace PelroTro.FenteNor
 
 		/// <summary>
 		/// Element order is id, inherited content, name, abbaugut, zustand. The name is written
-		/// without escaping, so it is output exactly as stored.
+		/// with XML special characters escaped.
 		/// </summary>
 		public override void Write_XML( StringBuilder xml_out, string tabs)
 		{
 			xml_out.AppendLine("<adv:AX_TagebauGrubeSteinbruch gml:id=\"" + id + "\">");
 			base.Write_XML(xml_out, tabs);
-			if ( name != null) {xml_out.AppendLine ( "\t<adv:name>" + name + "</adv:name>" );}
+			if ( name != null) {xml_out.AppendLine ( "\t<adv:name>" + SecurityElement.Escape(name) + "</adv:name>" );}
 			abbaugut.Write_XML(xml_out, tabs);
 			zustand.Write_XML(xml_out, tabs);
 			xml_out.AppendLine("</adv:AX_TagebauGrubeSteinbruch>");
