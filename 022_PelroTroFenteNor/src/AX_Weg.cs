@@ -397,9 +397,13 @@ namespace PelroTro.FenteNor
 		public void GetPtoSignatur_WNAM(PTO_Signatur _PtoSignatur)
 		{
 			// Unlike FKT, the symbol is set even when funktion is invalid, and the text is then
-			// left unset.
+			// left unset unless a name is present.
 			_PtoSignatur.Signatur = "4107";   // Label
-			if (funktion.Valid)
+			if (name != null)
+			{
+				_PtoSignatur.Schriftinhalt = name.LageBezeichnung;
+			}
+			else if (funktion.Valid)
 			{
 				switch (funktion.Schlüssel)
 				{
