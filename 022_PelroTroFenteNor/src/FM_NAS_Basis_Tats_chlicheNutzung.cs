@@ -39,6 +39,7 @@ namespace PelroTro.FenteNor
     {
       verkehrsbedeutungInneroertlich = new AX_VerkehrsbedeutungInneroertlich();
       verkehrsbedeutungUeberoertlich = new AX_VerkehrsbedeutungInneroertlich();
+      verkehrsbedeutungUeberoertlich.xmlBezeichnung = "verkehrsbedeutungUeberoertlich";
       besondereVerkehrsbedeutung = new AX_BesondereVerkehrsbedeutung();
       besondereFahrstreifen = new AX_BesondereFahrstreifen();
       funktion = new AX_Funktion_Strassenachse();
@@ -241,6 +242,7 @@ namespace PelroTro.FenteNor
       base.Write_XML(xml_out, tabs);
 
       verkehrsbedeutungInneroertlich.Write_XML(xml_out, tabs);
+      verkehrsbedeutungUeberoertlich.Write_XML(xml_out, tabs);
       besondereVerkehrsbedeutung.Write_XML(xml_out, tabs);
       besondereFahrstreifen.Write_XML(xml_out, tabs);
       if (breiteDerFahrbahn != null)
