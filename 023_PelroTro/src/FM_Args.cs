@@ -103,8 +103,7 @@ namespace PelroTro
                 else
                 {
                     // The iterator steps back so that nextArgument reports the index of the first
-                    // non-flag argument. With currentIndex at 0, _HasPrevious is false, so
-                    // Previous throws NoSuchElementException when args[0] is not a flag.
+                    // non-flag argument.
                     this.currentArgument.Previous();
                     break;
                 }
@@ -236,9 +235,8 @@ namespace PelroTro
         }
         bool _HasPrevious
         {
-            // This is false at index 0 as well as before the start, so Previous can never return
-            // to element 0.
-            get { return currentIndex > 0; }
+            // This is false only before the start, so Previous can step back from element 0.
+            get { return currentIndex >= 0; }
         }
 
         bool IListIterator.HasNext
@@ -279,7 +277,7 @@ namespace PelroTro
             if (_HasPrevious)
             {
                 currentIndex--;
-                return internalListe[currentIndex];
+                return currentIndex >= 0 ? internalListe[currentIndex] : null;
             }
             else
             {
