@@ -148,10 +148,15 @@ namespace PelroTro {
         public virtual void ReadXmlNodes(string tagname, XmlReader xmlR) {
             FM_XmlBase.SkipToNextElement(xmlR);
             if (xmlR.LocalName == tagname) {
+                bool isEmptyElement = xmlR.IsEmptyElement;
                 SaveTagname(tagname);
                 // Attributes belong to the start tag, so they must be read before the Read below
                 // moves off it.
                 ReadAttributes(xmlR);
+                // A self-closing element has no children and no end tag, so the caller reads past it.
+                if (isEmptyElement) {
+                    return;
+                }
 
                 xmlR.Read();
                 while (!xmlR.EOF) {
@@ -162,7 +167,13 @@ namespace PelroTro {
                     }
                     if (xmlR.NodeType == XmlNodeType.Element || xmlR.NodeType == XmlNodeType.Comment) {
                         // Overrides must advance the reader, or this loop never ends.
+                        bool leeresKind = xmlR.IsEmptyElement;
+                        string kind = xmlR.LocalName;
                         AnalyseXML(xmlR);
+                        // A child read from a self-closing element stays on it (see above); step past it.
+                        if (leeresKind && xmlR.IsEmptyElement && xmlR.LocalName == kind) {
+                            xmlR.Read();
+                        }
                     } else {
                         xmlR.Read();
                     }
