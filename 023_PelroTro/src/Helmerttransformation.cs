@@ -160,8 +160,8 @@ namespace PelroTro {
         void IHelmerttransformation.Transformiere(ISimplePoint quelle, ISimplePoint point) {
             double restklaffeRechts = 0;
             double restklaffeHoch = 0;
-            double zielRechts = B0 + B1 * quelle.Hoch + A1 * quelle.Rechts;
-            double zielHoch = A0 + A1 * quelle.Hoch - B1 * quelle.Rechts;
+            double zielRechts = Is_Aen == 6 ? B0 + A2 * quelle.Hoch + B2 * quelle.Rechts : B0 + B1 * quelle.Hoch + A1 * quelle.Rechts;
+            double zielHoch = Is_Aen == 6 ? A0 + A1 * quelle.Hoch + B1 * quelle.Rechts : A0 + A1 * quelle.Hoch - B1 * quelle.Rechts;
 
             if (FaktorRestklaffenverteilung > 0) {
                 ErmittleRestklaffen(quelle.Rechts, quelle.Hoch, ref restklaffeRechts, ref restklaffeHoch);
@@ -395,7 +395,7 @@ namespace PelroTro {
                     // A scale within 1e-10 of 1 keeps the four-parameter result. Otherwise the
                     // scale is fixed to 1 and one correction is solved, without further iteration.
                     if (Math.Abs(1.0d - temp1) > 0.0000000001d) {
-                        phi = Math.Atan2(xl2[2], xl2[3]);
+                        phi = Math.Atan2(xl2[3], xl2[2]);
                         sh = xl2[0];
 
                         sr = xl2[1];
