@@ -231,7 +231,7 @@ namespace PelroTro.FenteNor
 						{
 						Mediator.ShowMessageBox("Ausgabe", "Die Datei\r\n" +
 							auswahlname + "\r\nkonnte nicht erzeugt werden." +
-							"\r\nGrund: " + AS.ErrorMessage);
+							"\r\nGrund: " + (AS != null ? AS.ErrorMessage : String.Empty));
 						}
 					}
 
