@@ -1,5 +1,6 @@
 using NUnit.Framework;
 using System;
+using System.Globalization;
 
 /// <summary>
 /// Auszug aus den Ergebnissen des Ausgleiches
@@ -94,16 +95,16 @@ public sealed class AusgleichPunkt
         // The point number is the 14 characters starting at index 6.
         string pkz = csvZeile.Substring(posPNum, 14);
         double coord = 0f;
-        // Points are turned into commas, so the value parses only where the current culture uses a
-        // comma as decimal separator. A failed parse leaves coord at 0. The ten characters start
+        // Commas are turned into points and the value is parsed independently of the current
+        // culture. A failed parse leaves coord at 0. The ten characters start
         // one place after the leading digit, e.g. "2312319.307" gives 312319.307.
         double.TryParse(
-            csvZeile.Substring(posRechts - 1, 10).Replace('.', ','),
-            out coord);
+            csvZeile.Substring(posRechts - 1, 10).Replace(',', '.'),
+            NumberStyles.Float, CultureInfo.InvariantCulture, out coord);
         Rechts = coord;
         double.TryParse(
-            csvZeile.Substring(posHoch - 1, 11).Replace('.', ','),
-            out coord);
+            csvZeile.Substring(posHoch - 1, 11).Replace(',', '.'),
+            NumberStyles.Float, CultureInfo.InvariantCulture, out coord);
         Hoch = coord;
         // The leading 2000000 restores the part cut off above, e.g. 312319.307 becomes 2312319.307
         // before the number is adjusted.
@@ -119,8 +120,8 @@ public sealed class AusgleichPunkt
                 // keep accuracy 0 and zero observations.
                 if (csvZeile.Length > posStdAbwGPS)
                 {
-                    double.TryParse(csvZeile.Substring(posStdAbwGPS - 1, 8).Replace('.', ','),
-                        out coord);
+                    double.TryParse(csvZeile.Substring(posStdAbwGPS - 1, 8).Replace(',', '.'),
+                        NumberStyles.Float, CultureInfo.InvariantCulture, out coord);
                     Standardabweichung = coord;
                     int.TryParse(csvZeile.Substring(posNumRevs - 1, 2), out numobs);
                     // Two observations are counted per value read at posNumRevs, e.g. 3 gives 6.
@@ -130,11 +131,11 @@ public sealed class AusgleichPunkt
             }
             else
             {
-                double.TryParse(csvZeile.Substring(posStdAbw - 1, 8).Replace('.', ','),
-                    out coord);
+                double.TryParse(csvZeile.Substring(posStdAbw - 1, 8).Replace(',', '.'),
+                    NumberStyles.Float, CultureInfo.InvariantCulture, out coord);
                 Standardabweichung = coord;
-                double.TryParse(csvZeile.Substring(posLokStdAbw - 1, 8).Replace('.', ','),
-                    out coord);
+                double.TryParse(csvZeile.Substring(posLokStdAbw - 1, 8).Replace(',', '.'),
+                    NumberStyles.Float, CultureInfo.InvariantCulture, out coord);
                 LokaleStandardabweichung = coord;
                 int.TryParse(csvZeile.Substring(posNumObs - 1, 8), out numobs);
                 NumObservations = numobs;
