@@ -220,6 +220,10 @@ namespace GCR_CSVNAS
 			this.AnzahlUnveränderterPunkte = 0;
 			if (DoAuswahlAusgabeDatei())
 			{
+				if (this.MitBestand)
+				{
+					this.ErzeugeBestandAbgabe();
+				}
 				this.AnzahlNeuerOderVeränderterPunkte = this.ProduceXml();
 				SchreibeStatusZeile(AnzahlNeuerOderVeränderterPunkte + " neue oder geänderte Punkte erfolgreich geschrieben.");
 
@@ -578,6 +582,8 @@ namespace GCR_CSVNAS
 		{
 			WarEinrechnen = false;
 			AnzahlEinrechnen = 0; ;
+			MaximaleAbweichung = 0;
+			MaxPKN = "~";
 			foreach (ALKIS_Punkt alkisPunkt in AlleAlkisPunkte.Values)
 			{
 				LeseEinzelnenAlkisPunkt(alkisPunkt);
