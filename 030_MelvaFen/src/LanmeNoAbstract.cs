@@ -149,7 +149,7 @@ namespace MelvaFen
             _VM_DruFZ();
             int X = 0;
             X = _VM_DruF(0, X, "Kopfzeile 2");
-            _VM_DruF(50, X, "Seite: " + DF_ZAkt);
+            _VM_DruF(50, X, "Seite: " + DF_Seite);
         }
         public void VM_SVor(bool Abschluss)
         {
@@ -546,6 +546,10 @@ namespace MelvaFen
 
         public void RMR_Code(string Character) // (207)
         {
+            if (!war_DrInit)
+            {
+                RMR_Open();
+            }
             FM_SetFont(true);
             String x = Character;
             RMR_QQOut(x);  // (209)
