@@ -41,7 +41,12 @@ namespace MelvaFen
         /// </summary>
         public override bool PrNewPage()
         {
+            IWSection previous = Section;
             SetPageSettings();
+            Section.PageSetup.Margins.Left = previous.PageSetup.Margins.Left;
+            Section.PageSetup.Margins.Right = previous.PageSetup.Margins.Right;
+            Section.PageSetup.Margins.Top = previous.PageSetup.Margins.Top;
+            Section.PageSetup.Margins.Bottom = previous.PageSetup.Margins.Bottom;
             return true;
         }
 
