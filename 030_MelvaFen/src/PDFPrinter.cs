@@ -85,7 +85,7 @@ namespace MelvaFen
             }
         }
         /// <summary>
-        /// Uses the graphics of the last page added, so SetNewPage must have run first.
+        /// Uses the graphics of the current page, so SetNewPage must have run first.
         /// </summary>
         float[] IGenericPrinter.GetPaperSize()
         {
@@ -216,9 +216,9 @@ namespace MelvaFen
                 PdfFont font;
                 if (track)
                 {
-                    // This path ignores fontStyle, so underline, italic and bold have no effect on
-                    // Arial even though they are in the key.
-                    font = new PdfTrueTypeFont(new System.Drawing.Font(_Name,12), size, true);
+                    // The style flags share their values with System.Drawing.FontStyle, so they
+                    // are passed on to the Arial font.
+                    font = new PdfTrueTypeFont(new System.Drawing.Font(_Name, 12, (System.Drawing.FontStyle)fontStyle), size, true);
                 }
                 else
                 {
@@ -265,13 +265,14 @@ namespace MelvaFen
             return pdfPrPage;
         }
         /// <summary>
-        /// Only Page changes; Graphics still belongs to the last page added, so lines drawn by
-        /// DrawLine go there.
+        /// Page and Graphics both change to the chosen page, so lines drawn by DrawLine go there
+        /// too.
         /// </summary>
         void IGenericPrinter.SetActualPage(IGenericPrinterPage page)
         {
             PDFPrinterPage pdfPrPage = (PDFPrinterPage)page;
             Page = pdfPrPage.Page;
+            Graphics = Page.Graphics;
         }
         /// <summary>
         /// Moves down by the height of the last text written, not by the height of the current
