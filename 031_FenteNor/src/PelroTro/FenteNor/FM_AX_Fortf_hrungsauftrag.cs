@@ -165,6 +165,9 @@ namespace PelroTro.FenteNor
 					NeueTP++;
 					aP = AddiereBesondererTopographischerPunkt(punkt);
 					break;
+				default:
+					this.AnzahlNeuerPunkte--;
+					return null;
 			}
 			if (aP != null)
 			{
