@@ -1221,8 +1221,9 @@ namespace _7_GCR_Anlage08_NRW
             {
                 Vertikal = VertikalPosition + 0.15f;
                 Printer.SetActualFont(GCRFont.Helvetica15);
-                // Halves the line spacing for the small footer font. The field keeps the halved
-                // value after this method.
+                // Halves the line spacing for the small footer font. The field is restored at the
+                // end of this block.
+                float zeilenAbstandAlt = ZeilenAbstand;
                 ZeilenAbstand = (float)(ZeilenAbstand * 0.5);
                 Printer.WriteText("Erläuterung: Zutreffendes ist auszufüllen.", 0.02f, Vertikal);   // 1. Zeile
                 Vertikal += ZeilenAbstand;
@@ -1240,6 +1241,7 @@ namespace _7_GCR_Anlage08_NRW
                 Vertikal += ZeilenAbstand;   // 7. Zeile
                 Printer.WriteText("Gewichtseinheitsfaktor = Varianzkomponente", 0.02f, Vertikal);   // 8. Zeile
                 Vertikal += ZeilenAbstand;
+                ZeilenAbstand = zeilenAbstandAlt;
             }
         }
         #endregion
