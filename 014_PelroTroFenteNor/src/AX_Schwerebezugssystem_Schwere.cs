@@ -17,12 +17,12 @@ public sealed class AX_Schwerebezugssystem_Schwere : FM_NAS_SchlüsselWerte
     Liste.Add("1100", "Schwerewert im System des DSGN 62 (auch als DSN 62 bezeichnet)");
     Liste.Add("1200", "Schwerewert im System des SGN der DDR (auch als System 71 bezeichnet)");
     Liste.Add("1300", "Schwerewert im System des DHSN 96(System der Landesvermessung)");
-    // These keys end in a space, so "4000" written without the space does not find them.
-    Liste.Add("4000 ", "Schwerewert im System des ISGN 71 (wissenschaftliches System)");
-    Liste.Add("4010 ", "Schwerewert im System des DSGN 76 (wissenschaftliches System)");
-    Liste.Add("4020 ", "Schwerewert im System des DSGN 94 (wissenschaftliches System)");
-    Liste.Add("6000 ", "Potsdamer Schweresystem 1909");
-    Liste.Add("6100 ", "Schweresystem der Geophysikalischen Reichsaufnahme 1934 - 1943");
+    // These keys are four characters long, like the ones above, so a lookup with "4000" matches.
+    Liste.Add("4000", "Schwerewert im System des ISGN 71 (wissenschaftliches System)");
+    Liste.Add("4010", "Schwerewert im System des DSGN 76 (wissenschaftliches System)");
+    Liste.Add("4020", "Schwerewert im System des DSGN 94 (wissenschaftliches System)");
+    Liste.Add("6000", "Potsdamer Schweresystem 1909");
+    Liste.Add("6100", "Schweresystem der Geophysikalischen Reichsaufnahme 1934 - 1943");
   }
   /// <summary>
   /// The default key is four spaces, which matches no entry in the list.
