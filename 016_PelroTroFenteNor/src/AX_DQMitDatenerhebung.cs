@@ -64,6 +64,7 @@ namespace PelroTro.FenteNor
 				if (herkunft == null)
 				{
 					herkunft = new AX_LI_Lineage_MitDatenerhebung();
+					herkunft.xmlBezeichnung = "herkunft";
 				}
 				herkunft.QAG = value;
 			}
