@@ -108,7 +108,14 @@ namespace Tests
         public void WriteXml_LiestSichWieder()
         {
             FilterAus();
-            IAX_Bestandsdatenauszug b = Lies(Path.Combine(Daten, "bestand.xml"));
+            // Names with & and < (a string attribute and a plain string) must be written escaped.
+            string eingabe = Path.Combine(Path.GetTempPath(), "nas_namen_" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(eingabe, File.ReadAllText(Path.Combine(Daten, "bestand.xml"))
+                .Replace("</AX_Wohnbauflaeche>", "\t<name>Am Bach &amp; Feld</name>\n\t\t\t\t</AX_Wohnbauflaeche>")
+                .Replace("</AX_Landwirtschaft>", "\t<name>Grube &lt;Nord&gt; &amp; Süd</name>\n\t\t\t\t</AX_Landwirtschaft>")
+                .Replace("AX_Landwirtschaft", "AX_TagebauGrubeSteinbruch"), new UTF8Encoding(false));
+            IAX_Bestandsdatenauszug b = Lies(eingabe);
+            File.Delete(eingabe);
             string datei = Path.Combine(Path.GetTempPath(), "nas_rundlauf_" + Guid.NewGuid().ToString("N") + ".xml");
             try
             {
@@ -118,6 +125,8 @@ namespace Tests
                 IAX_Bestandsdatenauszug wieder = Lies(datei);
                 // Demo mode: Write_XML writes the coordinates rounded to 2 m.
                 PrüfeBestand(wieder, 350010, 5530010, 5530030);
+                Assert.Equal("Am Bach & Feld", ((AX_Wohnbauflaeche)wieder.getHat("DENW43AL0000WBF1")).name.Text);
+                Assert.Equal("Grube <Nord> & Süd", ((AX_TagebauGrubeSteinbruch)wieder.getHat("DENW43AL0000LWS1")).name);
                 // The building's roof line is a gml:Arc through (350020, 5530080); its tip is
                 // only there when the arc was written back.
                 SimplePolygon spitze = new SimplePolygon();

@@ -254,7 +254,8 @@ namespace PelroTro.VelbeTra
                 {
                   // 2013-07-19 Enities muss raus
                   string s = _Text;
-                  // Only < and > are escaped; for example "a<b" is written as "a&lt;b".
+                  // &, < and > are escaped; for example "a<b" is written as "a&lt;b".
+                  if (s.Contains("&")) s = s.Replace("&", "&amp;");
                   if (s.Contains("<")) s=s.Replace("<", "&lt;");
                   if (s.Contains(">")) s = s.Replace(">", "&gt;");
                   xml_out.AppendLine(tabs + "<" + nameSpace + xmlBezeichnung + ">" + s + "</" + nameSpace + xmlBezeichnung + ">");

@@ -481,9 +481,9 @@ namespace PelroTro.FenteNor
                     switch (localName)
                     {
                         case "erlaeuterung":
-                            // ReadInnerXml keeps any markup inside the element as text, and leaves
-                            // the reader past the element.
-                            erlaeuterung.Text = xmlR.ReadInnerXml();
+                            // The text is read decoded, as every other attribute, and the reader is
+                            // left past the element.
+                            erlaeuterung.Text = xmlR.ReadElementContentAsString();
                             bereitsWeiter = true;
                             break;
                         case "erfolgreich":
