@@ -237,9 +237,12 @@ namespace PelroTro.FenteNor
         {
             ReadXmlNodes("AX_LagebezeichnungKatalogeintrag", xmlR);
             // Registration happens only after ReadXmlNodes has filled schluessel, so an entry
-            // without a schluessel element fails here. A later entry with the same concatenated
-            // key replaces the earlier one in the shared registry.
-            AX_VerschluesselteLagebezeichnung.KatalogEintrag[schluessel.ToString()] = this;
+            // without a schluessel element is not registered. A later entry with the same
+            // concatenated key replaces the earlier one in the shared registry.
+            if (schluessel != null)
+            {
+                AX_VerschluesselteLagebezeichnung.KatalogEintrag[schluessel.ToString()] = this;
+            }
         }
 
         public override void AnalyseXML(XmlReader xmlR)
@@ -824,8 +827,11 @@ namespace PelroTro.FenteNor
         {
             ReadXmlNodes("AX_Bundesland", xmlR);
             // Registered under the land code after reading, so a state without a schluessel
-            // element fails here. A repeated land code replaces the earlier entry.
-            KatalogEintrag[schluessel.Land] = this;
+            // element is not registered. A repeated land code replaces the earlier entry.
+            if (schluessel != null)
+            {
+                KatalogEintrag[schluessel.Land] = this;
+            }
         }
 
         #endregion Constructor
