@@ -298,11 +298,11 @@ namespace PelroTro.FenteNor
             get
             {
                 var sig = new FM_ALKIS_SignaturNummern();
-                // A valid zustand only picks the line symbol, 2516 for code 4000 and 2515
-                // otherwise, and sets no area symbol. The area symbol 1406 is used only when
-                // zustand is not valid.
+                // A valid zustand picks the line symbol, 2516 for code 4000 and 2515 otherwise.
+                // The area symbol is 1406 in either case.
                 if (zustand.Valid)
                 {
+                    sig.FlächenSignaturName = "1406";
                     switch (zustand.Schlüssel)
                     {
                         case "4000": sig.LinienSignaturName = "2516"; break;
