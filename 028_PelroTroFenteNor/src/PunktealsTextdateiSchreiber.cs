@@ -165,7 +165,7 @@ namespace PelroTro.FenteNor
 				Mediator.ShowMessageBox ("Fehler", ex.Message + "\r\n" + ex.ToString ());
 				}
 			// If GetAusgeber or StarteAusgabe threw, Ausgabe may be null at this point.
-			if (Ausgabe.OK)
+			if (Ausgabe != null && Ausgabe.OK)
 				{
 				try
 					{
