@@ -127,7 +127,7 @@ namespace Tests
             Host.Config.PunktDateitypen = new System.Collections.Generic.List<string> { "nrwtxt", "nrwcsv", "GSI16" };
             Host.DoSchreibeRaus();
             string zeile = Text("nrwtxt.plan.txt").Split(new[] { "\r\n" }, StringSplitOptions.None)[0];
-            // The delimiter positions that 029's stream provider checks (1-based).
+            // The delimiter positions that the CSV program's stream provider checks (1-based).
             foreach (int position in new[] { 16, 29, 41, 47, 52, 57, 62, 67, 70, 74, 79, 82 })
             {
                 Assert.Equal(';', zeile[position - 1]);

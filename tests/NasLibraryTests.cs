@@ -9,7 +9,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The NAS library's jobs on the small files in data/nas, read the way 028 LeseNAS reads them.
+    /// The NAS library's jobs on the small files in data/nas, read the way LeseNAS reads them.
     /// The library keeps its read filter and reader state in statics, so these tests run one after
     /// the other in one collection.
     /// </summary>
@@ -329,7 +329,7 @@ namespace Tests
 
                 IAX_Punkte neu = auftrag.AddiereNeuenPunkt(Punkt("323505530000102", "32350030,000", "5530040,000", "13001", "1200", true));
 
-                // As 029 does it: the stored point takes the new values, then goes into the order.
+                // As CSVNAS_Model does it: the stored point takes the new values, then goes into the order.
                 IAX_Punkte alt = b.VermessungspunktePKN["323505530000101"];
                 alt.Abmarkung = "1100";
                 Assert.True(alt.SetzeErstenPunktort("ETRS89_UTM32"));

@@ -1,5 +1,5 @@
 // Stand-in for PelroTro.AusgleichKernel, the result model of the adjustment program (not part of
-// this code) that it hands to the "Anlage 8" sections of part 001. Written from those sections:
+// this code) that it hands to the "Anlage 8" sections. Written from those sections:
 // only the members they read. The adjustment itself is not rebuilt; its caller fills the model.
 // What the model derives itself: the walk of the visitors over the observations, the statistics
 // of a group of observations, the coordinate gaps of the tie points and the point accuracies

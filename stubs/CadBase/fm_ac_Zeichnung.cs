@@ -1,4 +1,4 @@
-// Stand-in for PelroTro.CadBase, the drawing model of a CAD system that the DXF workers of 028 build and write
+// Stand-in for PelroTro.CadBase, the drawing model of a CAD system that the DXF workers build and write
 // (a CAD system is not rebuilt here). A plain one: a drawing with layers, blocks and a model space of polylines,
 // texts and block references, written as ASCII DXF in R12 (AC1009) syntax for every AutoCAD version asked for;
 // DXFReader.cs reads model-space LWPOLYLINE and TEXT back. Only the members that the callers use.

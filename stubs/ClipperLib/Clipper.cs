@@ -1,5 +1,5 @@
 // Stand-in for the Clipper 6 library (namespace ClipperLib), which no registry serves: only the members that
-// 023 FM_MathShapes.cs calls. The polygon clipping itself is handed on to the served package Clipper2.
+// PelroTro/FM_MathShapes.cs calls. The polygon clipping itself is handed on to the served package Clipper2.
 using System.Collections.Generic;
 using Clipper2Lib;
 

@@ -1,4 +1,4 @@
-// Stand-in for the Syncfusion.DocIO and Syncfusion.DocIO.DLS members that part 030 (WordPrinter,
+// Stand-in for the Syncfusion.DocIO and Syncfusion.DocIO.DLS members that MelvaFen (WordPrinter,
 // WordPrinterPage, LanmeNoToWordDoc) calls. Written from those callers; the document is held in
 // sections, paragraphs, text runs and tables, and Save writes a real .docx through
 // DocumentFormat.OpenXml 3.5.1. Sizes are in points.

@@ -1,5 +1,5 @@
 // Stand-in for the Syncfusion.Pdf, Syncfusion.Pdf.Graphics and Syncfusion.Pdf.Interactive members
-// that part 030 (PDFPrinter, LanmeNoToPDF) calls. Written from those callers; it writes real PDF
+// that MelvaFen (PDFPrinter, LanmeNoToPDF) calls. Written from those callers; it writes real PDF
 // through PDFsharp 6.2.4, with the Helvetica/Arial and Courier fonts taken from Debian's Liberation
 // fonts (on Windows from Arial and Courier New). Positions are client coordinates in points,
 // inside the margins of the page's section.
