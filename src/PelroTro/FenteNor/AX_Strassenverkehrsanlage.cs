@@ -90,8 +90,8 @@ namespace PelroTro.FenteNor {
 			xml_out.AppendLine("<adv:AX_Strassenverkehrsanlage gml:id=\"" + id + "\">");
 			base.Write_XML(xml_out, tabs);
 			art.Write_XML(xml_out, tabs);
-			if (bezeichnung != null) xml_out.AppendLine("\t<adv:bezeichnung>" + global::System.Security.SecurityElement.Escape(bezeichnung) + "</adv:bezeichnung>");
-			if (name != null) xml_out.AppendLine("\t<adv:name>" + global::System.Security.SecurityElement.Escape(name) + "</adv:name>");
+			if (bezeichnung != null) xml_out.AppendLine("\t<adv:bezeichnung>" + System.Security.SecurityElement.Escape(bezeichnung) + "</adv:bezeichnung>");
+			if (name != null) xml_out.AppendLine("\t<adv:name>" + System.Security.SecurityElement.Escape(name) + "</adv:name>");
 			if (strassenschluessel != null) strassenschluessel.Write_XML(xml_out, tabs + "\t");
 			xml_out.AppendLine("</adv:AX_Strassenverkehrsanlage>");
 		}

@@ -1569,13 +1569,9 @@ namespace PelroTro.VelbeTra
 				{
 					member.Curve.UpdatePolygon(polygon);
 				}
-				else
+				else if (member.CompositeCurve != null)
 				{
-					gml_CompositeCurve composite = member.CompositeCurve as gml_CompositeCurve;
-					if (composite != null)
-					{
-						composite.UpdatePolygon(polygon);
-					}
+					member.CompositeCurve.UpdatePolygon(polygon);
 				}
 			}
 		}
