@@ -359,5 +359,103 @@ namespace Tests
                 File.Delete(datei);
             }
         }
+            [Fact]
+        public void Praesentationsobjekte_ErstesFlurstueckOhneLabelplatz_AnschriftMitLeererId()
+        {
+            FilterAus();
+            string bestand = File.ReadAllText(Path.Combine(Daten, "bestand.xml"));
+            int anfang = bestand.IndexOf("<position>"), ende = bestand.IndexOf("</position>") + 11;
+            string eingabe = Path.Combine(Path.GetTempPath(), "nas_flur_" + Guid.NewGuid().ToString("N") + ".xml");
+            // Parcel 1 (read first) has a multi-surface without surfaces, so no label can be placed in it; the
+            // address has an empty id.
+            File.WriteAllText(eingabe, (bestand.Substring(0, anfang) + "<position>\n<gml:MultiSurface gml:id=\"DENW43AL0000FLS1M\">\n</gml:MultiSurface>\n</position>" + bestand.Substring(ende))
+                .Replace("gml:id=\"DENW43AL0000ANS1\"", "gml:id=\"\""), new UTF8Encoding(false));
+            try
+            {
+                IAX_Bestandsdatenauszug b = Lies(eingabe);
+                // The Flur label goes to the next parcel of the Flur that has a position.
+                AX_Flurstueck f2 = (AX_Flurstueck)b.getHat("DENW43AL0000FLS2");
+                Assert.Contains(f2.AP_PTOs.Values, pto => pto.art == "Flur");
+                Assert.Equal(1, b.Anschriften.Count);
+            }
+            finally
+            {
+                File.Delete(eingabe);
+            }
+        }
+
+        /// <summary>
+        /// One object of a NAS file, read as the Bestand reads it.
+        /// </summary>
+        private static XmlReader Leser(string objekt)
+        {
+            XmlReader reader = FM_XmlBase.CreateReader("<Wurzel xmlns=\"http://www.adv-online.de/namespaces/adv/gid/6.0\" xmlns:adv=\"http://www.adv-online.de/namespaces/adv/gid/6.0\""
+                + " xmlns:gml=\"http://www.opengis.net/gml/3.2\" xmlns:xlink=\"http://www.w3.org/1999/xlink\" xmlns:asdkom=\"http://www.adv-online.de/namespaces/adv/gid/6.0\">\n" + objekt + "\n</Wurzel>");
+            reader.Read();
+            while (reader.Read() && reader.NodeType == XmlNodeType.Whitespace)
+            {
+            }
+            return reader;
+        }
+
+        private static string Geschrieben(FM_XmlBase objekt)
+        {
+            StringBuilder xml = new StringBuilder();
+            objekt.Write_XML(xml, "");
+            return xml.ToString();
+        }
+
+        [Fact]
+        public void WriteXml_Einzelobjekte_LesenSichWieder()
+        {
+            // A state read registers itself in the catalogue that the owner lists use: here a catalogue of its own.
+            IKatalogEinträge katalog = AX_Bundesland.KatalogEintrag;
+            AX_Bundesland.KatalogEintrag = new KatalogEinträge();
+            try
+            {
+                // A comment may stand before an object.
+                AX_Bundesland land = new AX_Bundesland(Leser("<!-- Nordrhein-Westfalen -->\n<AX_Bundesland gml:id=\"DENW43AL0000BL05\">\n<schluessel>\n<AX_Bundesland_Schluessel>\n<land>05</land>\n</AX_Bundesland_Schluessel>\n</schluessel>\n</AX_Bundesland>"));
+                Assert.Equal("05", new AX_Bundesland(Leser(Geschrieben(land))).schluessel.Land);
+            }
+            finally
+            {
+                AX_Bundesland.KatalogEintrag = katalog;
+            }
+
+            string bauwerk = Geschrieben(new AX_BauwerkImGewaesserbereich(Leser("<AX_BauwerkImGewaesserbereich gml:id=\"DENW43AL0000BWG1\">\n<bauwerksfunktion>2030</bauwerksfunktion>\n<zustand>4000</zustand>\n</AX_BauwerkImGewaesserbereich>")));
+            Assert.Equal(1, System.Text.RegularExpressions.Regex.Matches(bauwerk, "<(adv:)?zustand>").Count);
+            Assert.Equal("4000", new AX_BauwerkImGewaesserbereich(Leser(bauwerk)).zustand.Schlüssel);
+
+            string schwere = Geschrieben(new AX_Schwere(Leser("<AX_Schwere gml:id=\"DENW43AL0000SWE1\">\n<schwerewert uom=\"urn:adv:uom:mGal\">981000.5</schwerewert>\n"
+                + "<schwereanomalie>\n<AX_Schwereanomalie_Schwere>\n<art>3100</art>\n<wert uom=\"urn:adv:uom:mGal\">12.5</wert>\n</AX_Schwereanomalie_Schwere>\n</schwereanomalie>\n"
+                + "<aufstellhoehe uom=\"urn:adv:uom:m\">1.25</aufstellhoehe>\n</AX_Schwere>")));
+            AX_Schwere wieder = new AX_Schwere(Leser(schwere));
+            Assert.Equal("3100", wieder.schwereanomalie.art.Schlüssel);
+            Assert.Equal(12.5m, wieder.schwereanomalie.wert.Wert);
+            Assert.Equal("1.250", wieder.aufstellhoehe.Text);
+        }
+
+        [Fact]
+        public void Schluessellisten_BeschreibungenUndKurzbezeichnungen()
+        {
+            KS_EinrichtungInOeffentlichenBereichen bank = new KS_EinrichtungInOeffentlichenBereichen(Leser("<KS_EinrichtungInOeffentlichenBereichen gml:id=\"DENW43AL0000KSE1\">\n<art>1100</art>\n<material>3000</material>\n</KS_EinrichtungInOeffentlichenBereichen>"));
+            Assert.Equal("Holz", bank.material.Beschreibung);
+            Assert.Contains("<asdkom:material>3000</asdkom:material>", Geschrieben(bank));
+
+            AX_Bahnverkehrsanlage bahnhof = new AX_Bahnverkehrsanlage(Leser("<AX_Bahnverkehrsanlage gml:id=\"DENW43AL0000BVA1\">\n<bahnhofskategorie>1010</bahnhofskategorie>\n<zustand>2100</zustand>\n</AX_Bahnverkehrsanlage>"));
+            Assert.Same(bahnhof.bahnhofskategorie, bahnhof.GetAttributByKurzbezeichnung("BFK"));
+            Assert.Same(bahnhof.zustand, bahnhof.GetAttributByKurzbezeichnung("ZUS"));
+
+            AX_HydrologischesMerkmal_Gewaesserachse merkmal = new AX_HydrologischesMerkmal_Gewaesserachse();
+            merkmal.Schlüssel = "3000";
+            Assert.Equal("Trocken, versiegt", merkmal.Beschreibung);
+            merkmal.Schlüssel = "2000";
+            Assert.DoesNotContain("Fußweg", merkmal.Erläuterung);
+
+            AX_Anteil anteil = new AX_Anteil();
+            anteil.Zähler = 10m;
+            anteil.Nenner = 30m;
+            Assert.Equal("10/30", anteil.ToString());
+        }
     }
 }

@@ -277,14 +277,14 @@ namespace PelroTro {
         /// <param name="innertext">text to disassemble</param>
         /// <returns></returns>
         public static string _GetIdFromInnerText(string innertext) {
-            // Empty parts are dropped, so "a:b:" gives "b". Text of only colons leaves no part and
-            // throws IndexOutOfRangeException.
+            // Empty parts are dropped, so "a:b:" gives "b". Empty text or text of only colons
+            // gives an empty id.
             int pos = 0;
             string id;
             string[] temp;
             temp = innertext.Split(":".ToCharArray(0, 1), StringSplitOptions.RemoveEmptyEntries);
             pos = temp.Length;
-            id = temp[pos - 1];
+            id = pos > 0 ? temp[pos - 1] : String.Empty;
             return id;
         }
 

@@ -80,9 +80,11 @@ namespace PelroTro.FenteNor
 		public override string ToString()
 		{
 			// Trailing zeros and then the point are trimmed, so "1.50/2.00" prints as "1.5/2". A
-			// value ending in zeros without a decimal point, such as "10", is trimmed to "1" as
-			// well.
-			return _zaehler.ToString().TrimEnd('0').TrimEnd('.') + "/" + _nenner.ToString().TrimEnd('0').TrimEnd('.');
+			// value without a decimal point, such as "10", keeps its zeros.
+			string zähler = _zaehler.ToString(), nenner = _nenner.ToString();
+			if (zähler.Contains(".")) zähler = zähler.TrimEnd('0').TrimEnd('.');
+			if (nenner.Contains(".")) nenner = nenner.TrimEnd('0').TrimEnd('.');
+			return zähler + "/" + nenner;
 		}
 		public override void Write_XML(StringBuilder xml_out, string tabs)
 		{

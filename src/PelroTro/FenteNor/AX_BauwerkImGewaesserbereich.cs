@@ -122,8 +122,6 @@ namespace PelroTro.FenteNor
             bauwerksfunktion.Write_XML(xml_out, tabs);
             if (name != null) name.Write_XML(xml_out, tabs);
             if (bezeichnung != null) bezeichnung.Write_XML(xml_out, tabs);
-            // The state element is written once by hand and again by zustand.Write_XML.
-            xml_out.AppendLine("\t<adv:zustand>" + zustand.Schlüssel + "</adv:zustand>");
             zustand.Write_XML(xml_out, tabs);
             xml_out.AppendLine("</adv:AX_BauwerkImGewaesserbereich>");
         }

@@ -19,8 +19,7 @@ namespace PelroTro.FenteNor
 				if (m_traegtBeiZu == null)
 				{
 					m_traegtBeiZu = GetFM_NAS_Relation(gt.traegtBeiZu);
-					// This short name is the same as the one for hatDirektUnten.
-					m_traegtBeiZu.KurzBezeichnung = "HDU";
+					m_traegtBeiZu.KurzBezeichnung = "TBZ";
 					m_AlleRelationen.Add(m_traegtBeiZu);
 				}
 				return (m_traegtBeiZu);

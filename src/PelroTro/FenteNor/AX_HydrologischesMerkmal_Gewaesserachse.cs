@@ -16,8 +16,8 @@ namespace PelroTro.FenteNor
             // The argument equals the two entries added below.
             Liste = new VelbeTra.FM_NAS_SchlüsselWerte_WerteListe(2);
 
-            Liste.Add("2000", "Nicht ständig Wasser führend", "	'Mit Fußweg' bedeutet, dass parallel zur <'Objektart>' ein Fußweg verläuft, der aber nicht als eigenständiges Objekt erfasst wird.");
-            Liste.Add("3000", "Mit Rad- und Fußweg", "	'Mit Rad- und Fußweg' bedeutet, dass parallel zur <'Objektart>' Objektart ein Rad- und Fußweg verläuft, der aber nicht als eigenständiges Objekt erfasst wird.");
+            Liste.Add("2000", "Nicht ständig Wasser führend", "'Nicht ständig Wasser führend' heißt, dass das Gewässer nicht ganzjährig Wasser führt.");
+            Liste.Add("3000", "Trocken, versiegt", "'Trocken, versiegt' heißt, dass das Gewässer ganzjährig kein Wasser führt.");
         }
         /// <summary>
         /// Konstruktor

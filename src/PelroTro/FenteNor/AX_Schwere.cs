@@ -188,8 +188,8 @@ namespace PelroTro.FenteNor
         }
 
         /// <summary>
-        /// Position, the display flag, the coordinate status, schwereanomalie and aufstellhoehe are
-        /// not written here. Only parts 1 and 3 of the base output are used.
+        /// Position, the display flag and the coordinate status are not written here. Only parts 1
+        /// and 3 of the base output are used.
         /// </summary>
         public override void Write_XML(StringBuilder xml_out, string tabs)
         {
@@ -211,6 +211,14 @@ namespace PelroTro.FenteNor
             if (schwerestatus != null)
             {
                 schwerestatus.Write_XML(xml_out, tabs + "\t");
+            }
+            if (schwereanomalie.wert != null)
+            {
+                schwereanomalie.Write_XML(xml_out, tabs + "\t");
+            }
+            if (aufstellhoehe != null)
+            {
+                aufstellhoehe.Write_XML(xml_out, tabs + "\t");
             }
             Write_XML3(xml_out, tabs + "\t");
             

@@ -43,5 +43,15 @@ namespace PelroTro.FenteNor
 					break;
 			}
 		}
+		public override void Write_XML(System.Text.StringBuilder xml_out, string tabs)
+		{
+			xml_out.AppendLine(tabs + "<" + xmlBezeichnung + ">");
+			xml_out.AppendLine(tabs + "\t<AX_Schwereanomalie_Schwere>");
+			this.art.Write_XML(xml_out, tabs + "\t\t");
+			if (this.wert != null)
+				this.wert.Write_XML(xml_out, tabs + "\t\t");
+			xml_out.AppendLine(tabs + "\t</AX_Schwereanomalie_Schwere>");
+			xml_out.AppendLine(tabs + "</" + xmlBezeichnung + ">");
+		}
 	}
 }

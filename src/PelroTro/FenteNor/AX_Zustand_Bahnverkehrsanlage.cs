@@ -19,11 +19,8 @@ namespace PelroTro.FenteNor
         {
         }
 
-        /// <summary>
-        /// Uses short code "BFK" too, which is the same code as bahnhofskategorie.
-        /// </summary>
         private AX_Zustand_Bahnverkehrsanlage(string schlüssel)
-                        : base(schlüssel, "zustand", "BFK")
+                        : base(schlüssel, "zustand", "ZUS")
         {
             InterneListe = Liste;
         }

@@ -35,12 +35,11 @@ namespace PelroTro.FenteNor
             {
                 if (flurstück.flurstueckskennzeichen != null)
                 {
-                    // Only the first parcel seen per nine-character key prefix gets a "Flur"
+                    // Only the first parcel placed per nine-character key prefix gets a "Flur"
                     // label; later parcels with the same prefix are skipped. A key shorter than
                     // nine characters throws here and is reported as EX1019a.
                     if (!FlurListe.Contains(flurstück.flurstueckskennzeichen.Text.Substring(0, 9)))
                     {
-                        FlurListe.Add(flurstück.flurstueckskennzeichen.Text.Substring(0, 9));
                         pto = new AP_PTOExtra();
                         pto.art = "Flur";
                         // Characters 6 to 8 of the key hold the Flur number; VM_NulEli is applied
@@ -52,6 +51,7 @@ namespace PelroTro.FenteNor
                         // Lifts the Flur label 5 units above the interior point, e.g. a point at
                         // Hoch 1000 gives 1005, so it does not overlap the number label there.
                         pto.SetzeRechtsHoch(centroid.Rechts, centroid.Hoch + 5);
+                        FlurListe.Add(flurstück.flurstueckskennzeichen.Text.Substring(0, 9));
                         istFlurnummerGesetzt = true;
                     }
                 }

@@ -873,9 +873,7 @@ namespace PelroTro.FenteNor
             base.Write_XML(xml_out, tabs);
             if (schluessel != null)
             {
-                xml_out.AppendLine("\t<adv:schluessel>");
                 schluessel.Write_XML(xml_out, tabs);
-                xml_out.AppendLine("</adv:schluessel>");
             }
             if (istAmtsbezirkVon != null)
             {

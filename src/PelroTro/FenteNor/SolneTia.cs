@@ -368,10 +368,11 @@ namespace PelroTro.FenteNor
         static KS_Material_EinrichtungInOeffentlichenBereichen()
         {
             Liste = CreateIFM_NAS_SchlüsselWerte_WerteListe();
-            Liste.Add("1100", "Bank", "Bank ist eine Sitzgelegenheit aus Holz, Stein o.ä., die mehreren Personen Platz bietet.");
-            Liste.Add("1200", "Spielgerät", "Ein 'Spielgerät' dient dem Erwerb von Wahrnehmungsleistungen, motorischen Fähigkeiten und Intelligenzleistungen des Kindes auf Spielplätzen o.ä.");
-            Liste.Add("1300", "Fahrradständer");
-            Liste.Add("1400", "Abfalleimer");
+            Liste.Add("1000", "Stein");
+            Liste.Add("2000", "Metall");
+            Liste.Add("3000", "Holz");
+            Liste.Add("4000", "Kunststoff");
+            Liste.Add("9999", "Sonstiges");
 
         }
         public KS_Material_EinrichtungInOeffentlichenBereichen() : this("    ") { }

@@ -72,9 +72,8 @@ namespace PelroTro.VelbeTra
                     break;
                 }
                 if (xmlR.NodeType == XmlNodeType.Comment)
-                    comment = xmlR.ReadElementContentAsString();
-                else
-                    xmlR.Read();
+                    comment = xmlR.Value;
+                xmlR.Read();
             }
             // The reader must now be on the element named by tagname, otherwise an exception is
             // thrown naming both the found and the expected name.
