@@ -40,6 +40,31 @@ namespace Tests
             Assert.Equal("***", 12345.0.Str(3));
         }
 
+        [Fact]
+        public void CommandLineArguments_ValueAfterParameterAndFlagAtTheEnd()
+        {
+            CommandLineArguments args = new CommandLineArguments(new[] { "-param1", "value1", "/param3:\"Test-:-work\"", "--param2" });
+            Assert.Equal("value1", args["param1"]);
+            Assert.Equal("Test-:-work", args["param3"]);
+            Assert.Equal("true", args["param2"]);
+        }
+
+        [Fact]
+        public void SimpleBoundingBox_Extend_CoversBothBoxesAndLeavesTheFirstOne()
+        {
+            SimplePolygon a = Square(0, 0, 10);
+            SimplePolygon b = Square(5, -5, 20);
+            SimpleBoundingBox box = new SimpleBoundingBox();
+            box.Extend(a.BoundingBox);
+            box.Extend(b.BoundingBox);
+            Assert.Equal(0.0, box.LowerLeftCorner.Rechts);
+            Assert.Equal(-5.0, box.LowerLeftCorner.Hoch);
+            Assert.Equal(25.0, box.UpperRightCorner.Rechts);
+            Assert.Equal(15.0, box.UpperRightCorner.Hoch);
+            Assert.Equal(10.0, a.BoundingBox.UpperRightCorner.Rechts);
+            Assert.Equal(0.0, a.BoundingBox.LowerLeftCorner.Hoch);
+        }
+
         private static SimplePolygon Square(double x, double y, double size)
         {
             SimplePolygon p = new SimplePolygon();

@@ -81,10 +81,10 @@ namespace PelroTro {
 						Parameter = null;
 						break;
 				}
-				// In case a parameter is still waiting
-				if (Parameter != null) {
-					if (!this.Parameters.ContainsKey(Parameter)) this.Parameters.Add(Parameter, "true");
-				}
+			}
+			// In case a parameter is still waiting
+			if (Parameter != null) {
+				if (!this.Parameters.ContainsKey(Parameter)) this.Parameters.Add(Parameter, "true");
 			}
 		}
 

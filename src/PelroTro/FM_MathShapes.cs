@@ -70,31 +70,29 @@ namespace PelroTro
         {
             if (!IsInit)
             {
-                // The first Extend takes over the other box's corner objects themselves, and later
-                // Extend calls then change them in place.
-                LowerLeftCorner = boundingBox.LowerLeftCorner;
-                UpperRightCorner = boundingBox.UpperRightCorner;
+                // The first Extend copies the other box's corners, so later Extend calls leave
+                // that box as it is.
+                LowerLeftCorner = new SimplePoint(boundingBox.LowerLeftCorner.Rechts, boundingBox.LowerLeftCorner.Hoch, boundingBox.LowerLeftCorner.Höhe);
+                UpperRightCorner = new SimplePoint(boundingBox.UpperRightCorner.Rechts, boundingBox.UpperRightCorner.Hoch, boundingBox.UpperRightCorner.Höhe);
                 IsInit = true;
             }
             else
             {
-                // The comparisons here use the opposite corner of the other box, so the box grows
-                // only as far as the other box's near edge.
-                if (LowerLeftCorner.Rechts > boundingBox.UpperRightCorner.Rechts)
+                if (LowerLeftCorner.Rechts > boundingBox.LowerLeftCorner.Rechts)
                 {
-                    LowerLeftCorner.Rechts = boundingBox.UpperRightCorner.Rechts;
+                    LowerLeftCorner.Rechts = boundingBox.LowerLeftCorner.Rechts;
                 }
-                if (UpperRightCorner.Hoch < boundingBox.LowerLeftCorner.Hoch)
+                if (UpperRightCorner.Hoch < boundingBox.UpperRightCorner.Hoch)
                 {
-                    UpperRightCorner.Hoch = boundingBox.LowerLeftCorner.Hoch;
+                    UpperRightCorner.Hoch = boundingBox.UpperRightCorner.Hoch;
                 }
-                if (UpperRightCorner.Rechts < boundingBox.LowerLeftCorner.Rechts)
+                if (UpperRightCorner.Rechts < boundingBox.UpperRightCorner.Rechts)
                 {
-                    UpperRightCorner.Rechts = boundingBox.LowerLeftCorner.Rechts;
+                    UpperRightCorner.Rechts = boundingBox.UpperRightCorner.Rechts;
                 }
-                if (LowerLeftCorner.Hoch > boundingBox.UpperRightCorner.Hoch)
+                if (LowerLeftCorner.Hoch > boundingBox.LowerLeftCorner.Hoch)
                 {
-                    LowerLeftCorner.Hoch = boundingBox.UpperRightCorner.Hoch;
+                    LowerLeftCorner.Hoch = boundingBox.LowerLeftCorner.Hoch;
                 }
             }
         }
