@@ -116,11 +116,12 @@ public sealed class AusgleichPunkt
             if (kommtVonge == "G")
             {
                 coord = 0f;
-                // GNSS accuracy is read only from lines longer than 82 characters; shorter lines
-                // keep accuracy 0 and zero observations.
+                // GNSS accuracy is read only from lines longer than 82 characters, up to eight
+                // characters as far as the line goes; shorter lines keep accuracy 0 and zero
+                // observations.
                 if (csvZeile.Length > posStdAbwGPS)
                 {
-                    double.TryParse(csvZeile.Substring(posStdAbwGPS - 1, 8).Replace(',', '.'),
+                    double.TryParse(csvZeile.Substring(posStdAbwGPS - 1, Math.Min(8, csvZeile.Length - posStdAbwGPS + 1)).Replace(',', '.'),
                         NumberStyles.Float, CultureInfo.InvariantCulture, out coord);
                     Standardabweichung = coord;
                     int.TryParse(csvZeile.Substring(posNumRevs - 1, 2), out numobs);

@@ -328,6 +328,15 @@ namespace Tests
             Assert.Equal(ort.Rechts, soll.Rechts);
         }
 
+        [Fact]
+        public void GnssResult_ShortLine_KeepsItsAccuracy()
+        {
+            // The accuracy starts in column 82 and the line ends after it.
+            AusgleichPunkt punkt = new AusgleichPunkt("G     23885832500129  388189.930 5832616.620".PadRight(67) + " 3".PadRight(14) + "0.012");
+            Assert.Equal(0.012, punkt.Standardabweichung, 3);
+            Assert.Equal(6, punkt.NumObservations);
+        }
+
         static PelroTro.FenteNor.AX_PunktortTA PunktortTA()
         {
             string xml = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "data", "program", "NAS", "bestand.xml"));
