@@ -359,7 +359,8 @@ namespace Tests
                 File.Delete(datei);
             }
         }
-            [Fact]
+
+        [Fact]
         public void Praesentationsobjekte_ErstesFlurstueckOhneLabelplatz_AnschriftMitLeererId()
         {
             FilterAus();
@@ -373,7 +374,7 @@ namespace Tests
             try
             {
                 IAX_Bestandsdatenauszug b = Lies(eingabe);
-                // The Flur label goes to the next parcel of the Flur that has a position.
+                // The Flur label goes to the next parcel of the Flur where a label can be placed.
                 AX_Flurstueck f2 = (AX_Flurstueck)b.getHat("DENW43AL0000FLS2");
                 Assert.Contains(f2.AP_PTOs.Values, pto => pto.art == "Flur");
                 Assert.Equal(1, b.Anschriften.Count);
@@ -385,12 +386,12 @@ namespace Tests
         }
 
         /// <summary>
-        /// One object of a NAS file, read as the Bestand reads it.
+        /// A reader on one object of a NAS file (or on a comment before it), inside a root that declares the prefixes.
         /// </summary>
         private static XmlReader Leser(string objekt)
         {
             XmlReader reader = FM_XmlBase.CreateReader("<Wurzel xmlns=\"http://www.adv-online.de/namespaces/adv/gid/6.0\" xmlns:adv=\"http://www.adv-online.de/namespaces/adv/gid/6.0\""
-                + " xmlns:gml=\"http://www.opengis.net/gml/3.2\" xmlns:xlink=\"http://www.w3.org/1999/xlink\" xmlns:asdkom=\"http://www.adv-online.de/namespaces/adv/gid/6.0\">\n" + objekt + "\n</Wurzel>");
+                + " xmlns:gml=\"http://www.opengis.net/gml/3.2\" xmlns:xlink=\"http://www.w3.org/1999/xlink\">\n" + objekt + "\n</Wurzel>");
             reader.Read();
             while (reader.Read() && reader.NodeType == XmlNodeType.Whitespace)
             {
