@@ -297,6 +297,7 @@ namespace Tests
                 string text = document.MainDocumentPart.Document.Body.InnerText;
                 Assert.Contains("    Zeile 2", text);
                 Assert.Contains("4,50", text);
+                Assert.DoesNotContain("Lorem", text);
                 Assert.Empty(new DocumentFormat.OpenXml.Validation.OpenXmlValidator().Validate(document));
             }
         }

@@ -65,8 +65,7 @@ namespace MelvaFen
         }
 
         /// <summary>
-        /// Order matters: the document must exist before SetPageSettings adds a section, and the
-        /// section and paragraph must exist before Tests writes into them.
+        /// Order matters: the document must exist before SetPageSettings adds a section.
         /// </summary>
         public override void AV_DrHoch()
         {
@@ -74,7 +73,6 @@ namespace MelvaFen
             SetPageSettings();
             SetDocInfoSettings();
             SetDocViewerSettings();
-            Tests();
         }
         private void SetPageSettings()
         {
@@ -89,8 +87,8 @@ namespace MelvaFen
 
         }
         /// <summary>
-        /// Writes fixed sample text with bold, outline and negative spacing into the document, so
-        /// every output file begins with it.
+        /// Writes fixed sample text with bold, outline and negative spacing into the document; a
+        /// report does not call it.
         /// </summary>
         private void Tests()
         {
